@@ -193,7 +193,7 @@ namespace GalbeTro
         }
   
 
-        public TarhelyModel getEgyebBizonylatTermekTarhely(string vonalkod)
+        public raktar.egyeb_kiadas.models.TarhelyModel getEgyebBizonylatTermekTarhely(string vonalkod)
         {
             // The caller opens the load window; this method only closes it.
             string postje = "{\"TYPE\":\"EGYEB_BIZONYLAT_GET_TERMEK_TARHELY\",\"DATA\":{\"vonalkod\":" + toJsonString(vonalkod) + "}}";

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using GalbeTro.Models;
 using System.Windows.Forms;
-using Utils;
-using GalbeTro.WM_Feladat_v1.Models;
-using GalbeTro.automatikus_raktar.betarolas;
-using GalbeTro.models;
 using GalbeTro.automatikus_raktar.EllFeladatValasztas.models;
 
 namespace GalbeTro
@@ -15,7 +11,7 @@ namespace GalbeTro
     /// reassign it at run time. Only the string value goes over the wire; the field name never
     /// does.
     /// </summary>
-    class ProgramCommunication : RemoteCommunication
+    partial class ProgramCommunication : RemoteCommunication
     {
         #region Belépés
 

@@ -1,8 +1,6 @@
 using GalbeTro.Bevetelezes.Szallitoi.models;
 using GalbeTro.Bizonylat.Rogzites;
 using GalbeTro.Bizonylat.Rogzites.models;
-using GalbeTro.Raktar.Raklapolas.models;
-using GalbeTro.Raktar.Termekmozgatas;
 using GalbeTro.raktar.vakbevet.models;
 using Newtonsoft.Json;
 using System;

@@ -331,7 +331,7 @@ namespace GalbeTro
         /// <summary>
         /// Loads the list of barcode types the server accepts when a new barcode is assigned.
         /// </summary>
-        public List<GalbeTro.raktar.vakbevet.vonalkodtipus.models.VonalkodTipus> getVakbevetVonalkodTipus()
+        public List<GalbeTro.raktar.kitarolas.vonalkodtipus.models.VonalkodTipus> getVakbevetVonalkodTipus()
         {
             Program.createLoadWindow();
 
@@ -352,7 +352,7 @@ namespace GalbeTro
                     SoundBeep.getInstance().beepQuestion();
                     Program.removeLoadWindow();
 
-                    GalbeTro.raktar.vakbevet.vonalkodtipus.models.VonalkodTipusWrapperModel retVal = JsonConvert.DeserializeObject<GalbeTro.raktar.vakbevet.vonalkodtipus.models.VonalkodTipusWrapperModel>(response);
+                    GalbeTro.raktar.kitarolas.vonalkodtipus.models.VonalkodTipusWrapperModel retVal = JsonConvert.DeserializeObject<GalbeTro.raktar.kitarolas.vonalkodtipus.models.VonalkodTipusWrapperModel>(response);
                     return retVal.DATA;
                 }
                 else

@@ -123,7 +123,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.MozgasWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.MozgasWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -134,7 +134,7 @@ namespace GalbeTro
         /// Getting all the bizonylatok
         /// </summary>
         /// <returns>Bizonylat list</returns>
-        public List<raktar.egyeb_bevet.models.Bizonylat> egyebBevetelGetBizonylatok()
+        public List<raktar.egyeb_kiadas.models.Bizonylat> egyebBevetelGetBizonylatok()
         {
             // The request carries no DATA part, only the TYPE.
             Program.createLoadWindow();
@@ -151,7 +151,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.BizonylatWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.BizonylatWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -190,7 +190,7 @@ namespace GalbeTro
 
         //#####EGYEB BEVETEL TÁRHELY FUGGVENYEK#####
 
-        public raktar.egyeb_bevet.models.TermekTarhely egyebBevetelGetTermekTarhely(String vonalkod)
+        public raktar.egyeb_kiadas.models.TermekTarhely egyebBevetelGetTermekTarhely(String vonalkod)
         {
             // Null means no reply, an unexpected TYPE or an empty DATA list, and only the
             // empty-list case shows a message. Otherwise the first storage place in DATA is
@@ -209,7 +209,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.TermekTarhelyWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.TermekTarhelyWrapperModel>(returnString);
                 // This check comes after the success beep, so on an empty list the user hears
                 // beepQuestion and then sees the message.
                 if (wrapper.DATA.Count == 0)
@@ -314,7 +314,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.TermekWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.TermekWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -347,7 +347,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.TermekWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.TermekWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -394,7 +394,7 @@ namespace GalbeTro
         /// Getting a list of eybeb kiadas mozgasok
         /// </summary>
         /// <returns>Mozgas list</returns>
-        public List<raktar.egyeb_kiadas.models.Mozgas> egyebKiadasGetMozgasok(String bizonylatId)
+        public List<raktar.egyeb_bevet.models.Mozgas> egyebKiadasGetMozgasok(String bizonylatId)
         {
             Program.createLoadWindow();
             String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_MOZGASOK + "\"}," +
@@ -580,7 +580,7 @@ namespace GalbeTro
         /// Null covers no reply, product not found and an unexpected TYPE; only not found shows a
         /// message.
         /// </summary>
-        public raktar.egyeb_kiadas.models.Termek egyebKiadasGetTermek(String vonalkod)
+        public raktar.egyeb_bevet.models.Termek egyebKiadasGetTermek(String vonalkod)
         {
             Program.createLoadWindow();
             String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_TERMEK + "\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) + "\"}}";
@@ -612,7 +612,7 @@ namespace GalbeTro
         /// The reply must echo this literal TYPE exactly; not found uses the same TYPE as
         /// egyebKiadasGetTermek.
         /// </summary>
-        public raktar.egyeb_kiadas.models.Termek egyebKiadasGetTermekByCikkszamAndPdakid(String vonalkod, String pdakId)
+        public raktar.egyeb_bevet.models.Termek egyebKiadasGetTermekByCikkszamAndPdakid(String vonalkod, String pdakId)
         {
             Program.createLoadWindow();
             String command = "{\"TYPE\":\"EGYEB_KIADAS_GET_TERMEK_BY_CIKKSZAM_AND_PDAKID\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) + "\",\"pdakId\":\"" + escapeJsonValue(pdakId) + "\"}}";

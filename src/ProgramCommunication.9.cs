@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using GalbeTro;
 using GalbeTro.Models;
 using GalbeTro.VezetettKomissio.models;
-using GalbeTro.ellenorzes;
 using GalbeTro.raktar.alternativ_vakbevet.models;
 using GalbeTro.raktar.alternativ_vakbevet;
 using GalbeTro.turarendeles.Models;
@@ -495,8 +494,8 @@ namespace GalbeTro
 
             if (JSONHelper.getTYPE(response).Equals("SELECT_ALTERNATIV_VAKBEVET_TERMEK_OK"))
             {
-                AlternativVakbevetRendelesTermekModelWrapperModel wm = Newtonsoft.Json.JsonConvert
-                    .DeserializeObject<AlternativVakbevetRendelesTermekModelWrapperModel>(response);
+                AlternativVakbevetRendelesTermekWrapperModels wm = Newtonsoft.Json.JsonConvert
+                    .DeserializeObject<AlternativVakbevetRendelesTermekWrapperModels>(response);
                 return wm.DATA[0];
             }
             else if (JSONHelper.getTYPE(response).Equals("SELECT_BEVETELEZES_SZALLITOTOL_SZALLITOIRENDELES_TERMEK_ERROR"))

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Dalnolio.ucDalnolio;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using GalbeTro.Models;

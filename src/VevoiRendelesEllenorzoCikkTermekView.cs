@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 using GalbeTro.Models;
 using System.Collections.Generic;
 using System.Drawing;

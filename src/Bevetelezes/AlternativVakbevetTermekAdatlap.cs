@@ -1,5 +1,4 @@
 using GalbeTro.raktar.alternativ_vakbevet.models;
-using GalbeTro.raktar.alternativ_vakbevet.view;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

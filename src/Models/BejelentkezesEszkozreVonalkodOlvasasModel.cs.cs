@@ -3,6 +3,13 @@ using System.Collections.Generic;
 namespace GalbeTro.Models
 {
     /// <summary>
+    /// One device offered when logging in to a device by barcode.
+    /// </summary>
+    class BejelentkezesEszkozreVonalkodOlvasasModel
+    {
+    }
+
+    /// <summary>
     /// Server reply wrapper for device-login barcode reads; it has no MSG field, unlike the pallet
     /// barcode wrapper, so a reply message is not kept here.
     /// </summary>

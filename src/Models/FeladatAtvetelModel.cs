@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeTro.Models
 {
     /// <summary>
@@ -35,5 +37,27 @@ namespace GalbeTro.Models
         public string item_counter_k { get; set; }
         public string item_counter_a { get; set; }
         public string th_mod_enabled { get; set; }
+    }
+
+    /// <summary>
+    /// Reply envelope of a job's items: a type tag and the items in DATA.
+    /// </summary>
+    class FeladatAtvetelWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<FeladatAtvetelModel> _DATA;
+
+        public List<FeladatAtvetelModel> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeTro.Models
 {
 	/// <summary>
@@ -80,6 +82,36 @@ namespace GalbeTro.Models
 		{
 			get { return _cimke_print_button; }
 			set { _cimke_print_button = value; }
+		}
+	}
+
+	/// <summary>
+	/// Reply envelope of a job that needs a new device: a type tag, the job in DATA and the devices in DATA2.
+	/// </summary>
+	class FeladatUjEszkozWrapperModel
+	{
+		private string _TYPE;
+
+		public string TYPE
+		{
+			get { return _TYPE; }
+			set { _TYPE = value; }
+		}
+
+		private List<FeladatUjEszkozModel> _DATA;
+
+		public List<FeladatUjEszkozModel> DATA
+		{
+			get { return _DATA; }
+			set { _DATA = value; }
+		}
+
+		private List<BejelentkezesEszkozreVonalkodOlvasasModel> _DATA2;
+
+		public List<BejelentkezesEszkozreVonalkodOlvasasModel> DATA2
+		{
+			get { return _DATA2; }
+			set { _DATA2 = value; }
 		}
 	}
 }

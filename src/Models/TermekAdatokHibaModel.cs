@@ -39,4 +39,34 @@ namespace GalbeTro.Models
 			set { _vonalkod = value; }
 		}
     }
+
+    /// <summary>
+    /// Reply envelope of the storage place at the end of a job: a type tag, the place in DATA and a message.
+    /// </summary>
+    class TarhelyValasztasWrapperModel4
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private TarhelyValasztasModel4 _DATA;
+
+        public TarhelyValasztasModel4 DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
+
+        private string _MSG;
+
+        public string MSG
+        {
+            get { return _MSG; }
+            set { _MSG = value; }
+        }
+    }
 }

@@ -39,4 +39,26 @@ namespace GalbeTro.SzavIdoKeszlet.models
             set { this._cikkKeszlet = value; }
         }
     }
+
+    /// <summary>
+    /// Reply envelope of the stock by expiry date: a type tag and one item in DATA.
+    /// </summary>
+    class SzavIdoKeszletModelWrappedModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private SzavIdoKeszletModel _DATA;
+
+        public SzavIdoKeszletModel DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
+    }
 }

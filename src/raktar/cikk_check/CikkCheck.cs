@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using GalbeTro.connection;
-using GalbeTro.modell;
-using GalbeTro.logger;
 using Symbol.Barcode2;
-using GalbeTro.belreza_kft.save_support;
 using GalbeTro.raktar.cikk_check.models;
 using GalbeTro.raktar.vakbevet;
 

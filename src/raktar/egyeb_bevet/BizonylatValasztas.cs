@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.raktar.egyeb_bevet.models;
-using GalbeTro.service;
 
 namespace GalbeTro.raktar.egyeb_bevet
 {

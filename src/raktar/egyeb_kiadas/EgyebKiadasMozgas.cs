@@ -7,7 +7,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
     using System.Windows.Forms;
     using Symbol.Barcode2;
     using raktar.egyeb_kiadas.models;
-    using GalbeTro.raktar.kdalnolio;
+    using raktar.egyeb_bevet.models;
 
     /// <summary>
     /// Lists the movement types for one issue document; choosing one by button or Enter opens that

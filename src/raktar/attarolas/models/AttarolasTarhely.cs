@@ -52,4 +52,26 @@ namespace GalbeTro.raktar.attarolas.models
 			set { _datumok = value; }
 		}
 	}
+
+	/// <summary>
+	/// Reply envelope of the storage place lookup while moving or picking: a type tag and the places in DATA.
+	/// </summary>
+	class AttarolasTarhelyWrapperModel
+	{
+		private string _TYPE;
+
+		public string TYPE
+		{
+			get { return _TYPE; }
+			set { _TYPE = value; }
+		}
+
+		private List<AttarolasTarhely> _DATA;
+
+		public List<AttarolasTarhely> DATA
+		{
+			get { return _DATA; }
+			set { _DATA = value; }
+		}
+	}
 }

@@ -1,5 +1,7 @@
 #region
 
+using System.Collections.Generic;
+
 #endregion
 
 namespace GalbeTro.raktar.attarolas.models {
@@ -47,6 +49,25 @@ namespace GalbeTro.raktar.attarolas.models {
         public string tarhelyVonalkod {
             get { return _tarhelyVonalkod; }
             set { _tarhelyVonalkod = value; }
+        }
+    }
+
+    /// <summary>
+    /// Reply envelope of the other storage places of an item: a type tag and the places in DATA.
+    /// </summary>
+    class TarhelyWrapperModel {
+        private string _TYPE;
+
+        public string TYPE {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<TarhelyModel> _DATA;
+
+        public List<TarhelyModel> DATA {
+            get { return _DATA; }
+            set { _DATA = value; }
         }
     }
 }

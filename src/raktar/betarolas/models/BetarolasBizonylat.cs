@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeTro.raktar.betarolas.models
 {
     /// <summary>
@@ -65,6 +67,28 @@ namespace GalbeTro.raktar.betarolas.models
         {
             get { return this.m_szinB; }
             set { this.m_szinB = value; }
+        }
+    }
+
+    /// <summary>
+    /// Reply envelope of the put-away document list: a type tag and the documents in DATA.
+    /// </summary>
+    class BetarolasBizonylatWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<BetarolasBizonylat> _DATA;
+
+        public List<BetarolasBizonylat> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
         }
     }
 }

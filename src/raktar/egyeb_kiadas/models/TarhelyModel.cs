@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeTro.raktar.egyeb_kiadas.models
 {
     /// <summary>
@@ -48,5 +50,27 @@ namespace GalbeTro.raktar.egyeb_kiadas.models
 			get { return _tarhelyVonalkod; }
 			set { _tarhelyVonalkod = value; }
 		}
+    }
+
+    /// <summary>
+    /// Reply envelope of the other-issue storage place list: a type tag and the places in DATA.
+    /// </summary>
+    class TarhelyWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<TarhelyModel> _DATA;
+
+        public List<TarhelyModel> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
     }
 }

@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
 
+using GalbeTro.raktar.egyeb_bevet.models;
+
 namespace GalbeTro.raktar.egyeb_kiadas.models
 {
 	/// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace GalbeTro.raktar.vakbevet.models
@@ -72,4 +73,26 @@ namespace GalbeTro.raktar.vakbevet.models
 			set { _pdakId = value; }
 		}
 	}
+
+    /// <summary>
+    /// Reply envelope of the lines on a blind-receipt pallet: a type tag and the lines in DATA.
+    /// </summary>
+    class VakbevetRaklapTetelWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<VakbevetRaklapTetel> _DATA;
+
+        public List<VakbevetRaklapTetel> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
+    }
 }

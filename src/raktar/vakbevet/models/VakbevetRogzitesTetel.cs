@@ -20,4 +20,26 @@ namespace GalbeTro.raktar.vakbevet.models
         public string marRogzitettMennyiseg { get; set; }
         public string elozoCikkNev { get; set; }
     }
+
+    /// <summary>
+    /// Reply envelope of the blind-receipt product lookup: a type tag and one product in DATA.
+    /// </summary>
+    class VakbevetRogzitesTetelWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private VakbevetRogzitesTetel _DATA;
+
+        public VakbevetRogzitesTetel DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
+    }
 }

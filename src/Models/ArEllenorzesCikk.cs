@@ -1,0 +1,9 @@
+namespace GalbeTro.Models
+{
+    /// <summary>
+    /// Item returned by the price check.
+    /// </summary>
+    class ArEllenorzesCikk
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalbeTro.Models
+{
+    /// <summary>
+    /// Item list of a customer order, for picking or for checking.
+    /// </summary>
+    class VevoiRendelesEllenorzesCikkListaModel
+    {
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+
+namespace GalbeTro.automatikus_raktar.Leltár.Models
+{
+    /// <summary>
+    /// One product found by barcode during stocktaking.
+    /// </summary>
+    class LeltarTermekadatokModel
+    {
+    }
+
+    /// <summary>
+    /// Reply envelope of the stocktaking product check: a type tag, the products in DATA and a message.
+    /// </summary>
+    class LeltarTermekadatokWrapperModel
+    {
+        private string _TYPE;
+
+        public string TYPE
+        {
+            get { return _TYPE; }
+            set { _TYPE = value; }
+        }
+
+        private List<LeltarTermekadatokModel> _DATA;
+
+        public List<LeltarTermekadatokModel> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
+        }
+
+        private string _MSG;
+
+        public string MSG
+        {
+            get { return _MSG; }
+            set { _MSG = value; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalbeTro.raktar.betarolas.models
+{
+    /// <summary>
+    /// One line on a pallet being put away.
+    /// </summary>
+    class BetarolasRaklapTetelek
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalbeTro.raktar.vakbevet.models
+{
+    /// <summary>
+    /// One open blind-receipt document.
+    /// </summary>
+    class VakbevetBizonylat
+    {
+    }
+}

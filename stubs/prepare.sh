@@ -1,0 +1,24 @@
+# Sourced by ./test.sh and ./start.sh: installs what this machine lacks, builds the program, the
+# tests and the stand-ins, and starts the stand-ins on 127.0.0.1 (the warehouse server on 8080, the
+# FTP label printer on 2121); they stop when the calling script ends.
+need=""
+command -v mono >/dev/null || need="$need mono-devel"
+command -v xvfb-run >/dev/null || need="$need xvfb"
+command -v xauth >/dev/null || need="$need xauth"
+command -v gcc >/dev/null || need="$need gcc"
+[ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || need="$need libgdiplus"
+/usr/bin/python3 -c "import pyftpdlib" 2>/dev/null || need="$need python3-pyftpdlib"
+if [ -n "$need" ]; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null || return 1
+fi
+export MONO_IOMAP=all
+dotnet build tests/Raktar.Tests.csproj -nologo -v q || return 1
+dotnet build stubs/backend/Backend.csproj -nologo -v q || return 1
+
+mkdir -p /tmp/raktar-ftp
+mono stubs/backend/bin/Debug/Backend.exe 8080 stubs/backend/data.json &
+backend_pid=$!
+/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u nyomtato -P nyomtato -d /tmp/raktar-ftp >/dev/null 2>&1 &
+ftp_pid=$!
+trap 'kill $backend_pid $ftp_pid 2>/dev/null' EXIT
+sleep 2

@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds everything, starts the server stand-in (and the FTP printer stand-in), runs all tests under
+# xvfb-run and stops the stand-ins. Installs what this machine lacks first. Ends with the line
+# "N passed, N failed"; exits non-zero on any failure.
+set -u
+cd "$(dirname "$0")"
+. ./stubs/prepare.sh || exit 1
+
+log=$(mktemp)
+xvfb-run -a dotnet test tests/Raktar.Tests.csproj -nologo 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+passed=$(sed -n 's/.*Passed: *\([0-9]*\).*/\1/p' "$log" | awk '{s+=$1} END {print s+0}')
+failed=$(sed -n 's/.*Failed: *\([0-9]*\).*/\1/p' "$log" | awk '{s+=$1} END {print s+0}')
+rm -f "$log"
+[ "$passed" -gt 0 ] || rc=1
+echo "$passed passed, $failed failed"
+exit $rc
