@@ -28,7 +28,7 @@ namespace GalbeTro
 
             if (JSONHelper.getTYPE(response).Equals("GET_JOB_ERROR"))
             {
-                this.fejadatMSG = "GET_JOB_ERROR";
+                fejadatMSG = "GET_JOB_ERROR";
                 HibaModel hiba = JsonConvert.DeserializeObject<HibaModel>(response);
                 MessageBox.Show(hiba.MSG);
                 Program.removeLoadWindow();
@@ -37,8 +37,8 @@ namespace GalbeTro
             else if (JSONHelper.getTYPE(response).Equals("GET_JOBITEM_OK"))
             {
                 FeladatAtvetelWrapperModel feladatAtvetelWrapperModel = JsonConvert.DeserializeObject<FeladatAtvetelWrapperModel>(response);
-                this.FeladatAtvetelModel2 = feladatAtvetelWrapperModel.DATA;
-                this.fejadatMSG = "GET_JOBITEM_OK";
+                FeladatAtvetelModel2 = feladatAtvetelWrapperModel.DATA;
+                fejadatMSG = "GET_JOBITEM_OK";
 
                 return feladatAtvetelWrapperModel.DATA;
             }
@@ -49,9 +49,9 @@ namespace GalbeTro
                 if (JSONHelper.getTYPE(response).Equals("GET_JOB_UJESZKOZ"))
                 {
                     FeladatUjEszkozWrapperModel FeladatUjEszkozWrapperModel = JsonConvert.DeserializeObject<FeladatUjEszkozWrapperModel>(response);
-                    this.FeladatUjEszkozModel1 = FeladatUjEszkozWrapperModel.DATA;
-                    this.FeladatUjEszkozModel2 = FeladatUjEszkozWrapperModel.DATA2;
-                    this.fejadatMSG = "GET_JOB_UJESZKOZ";
+                    FeladatUjEszkozModel1 = FeladatUjEszkozWrapperModel.DATA;
+                    FeladatUjEszkozModel2 = FeladatUjEszkozWrapperModel.DATA2;
+                    fejadatMSG = "GET_JOB_UJESZKOZ";
                     Program.removeLoadWindow();
                 }
                 return null;
@@ -108,7 +108,7 @@ namespace GalbeTro
             else if (JSONHelper.getTYPE(response).Equals("GET_JOB_END"))
             {
                 HibaModel2 hibaWrapper = JsonConvert.DeserializeObject<HibaModel2>(response);
-                this.sendFeladatJobIdMSG = "GET_JOB_END";
+                sendFeladatJobIdMSG = "GET_JOB_END";
                 feladatAtvetelMSG = hibaWrapper.MSG;
                 HibaData = hibaWrapper.DATA;
                 if (Program.WMElmevexMode())
@@ -167,7 +167,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("GET_JOBITEM_OK"))
             {
                 FeladatAtvetelWrapperModel feladatAtvetelWrapperModel = JsonConvert.DeserializeObject<FeladatAtvetelWrapperModel>(response);
-                this.FeladatAtvetelModel2 = feladatAtvetelWrapperModel.DATA;
+                FeladatAtvetelModel2 = feladatAtvetelWrapperModel.DATA;
 
                 Program.removeLoadWindow();
             }
@@ -203,8 +203,8 @@ namespace GalbeTro
                 else
                 {
                     HibaModel hiba = JsonConvert.DeserializeObject<HibaModel>(response);
-                    this.FeladatTeteladatRaklapBeteltMSG = hiba.MSG;
-                    this.FeladatTeteladatNemTeljMSG = "raklap betelt";
+                    FeladatTeteladatRaklapBeteltMSG = hiba.MSG;
+                    FeladatTeteladatNemTeljMSG = "raklap betelt";
                     Program.removeLoadWindow();
                 }
             }
@@ -256,7 +256,7 @@ namespace GalbeTro
             string response = createAndSendRequest(request);
 
             AtvetPozKivalasztasWrapperModel atvetPozKivalasztasWrapperModel = JsonConvert.DeserializeObject<AtvetPozKivalasztasWrapperModel>(response);
-            this.AtvetPozKivalasztasModel1 = atvetPozKivalasztasWrapperModel.DATA;
+            AtvetPozKivalasztasModel1 = atvetPozKivalasztasWrapperModel.DATA;
             Program.removeLoadWindow();
         }
 
@@ -323,7 +323,7 @@ namespace GalbeTro
             {
                 HibaModel hiba = JsonConvert.DeserializeObject<HibaModel>(response);
                 MessageBox.Show(hiba.MSG);
-                this.TarhelyValasztas3_end = "WM_GET_JOB_END_TH_NOT_OK";
+                TarhelyValasztas3_end = "WM_GET_JOB_END_TH_NOT_OK";
                 Program.removeLoadWindow();
                 return null;
             }
@@ -331,7 +331,7 @@ namespace GalbeTro
             {
 
                 TarhelyValasztasWrapperModel2 TarhelyValasztasWrapperModel = JsonConvert.DeserializeObject<TarhelyValasztasWrapperModel2>(response);
-                this.TarhelyValasztas3_end = "WM_GET_JOB_END_TH_OK";
+                TarhelyValasztas3_end = "WM_GET_JOB_END_TH_OK";
                 Program.removeLoadWindow();
                 return TarhelyValasztasWrapperModel.DATA;
             }
@@ -353,7 +353,7 @@ namespace GalbeTro
 
             TarhelyValasztasWrapperModel4 TarhelyValasztasWrapperModel = JsonConvert.DeserializeObject<TarhelyValasztasWrapperModel4>(response);
 
-            this.Tarhelyvalasztas4MSG = TarhelyValasztasWrapperModel.MSG;
+            Tarhelyvalasztas4MSG = TarhelyValasztasWrapperModel.MSG;
 
             Program.removeLoadWindow();
             return TarhelyValasztasWrapperModel.DATA;

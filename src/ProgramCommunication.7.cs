@@ -10,27 +10,6 @@ namespace GalbeTro
 {
     internal partial class ProgramCommunication : RemoteCommunication
     {
-        /// <summary>
-        /// Makes a string safe to splice between quotes inside a hand-built JSON packet. Null
-        /// becomes an empty value, so the server gets "" rather than a missing field.
-        /// </summary>
-        private static string escapeJsonValue(string value)
-        {
-            if (value == null)
-            {
-                return "";
-            }
-
-            // JsonConvert.ToString escapes quotes, backslashes and control characters and wraps
-            // the result in double quotes. For example, ab"c becomes "ab\"c" with its outer
-            // quotes.
-            string quoted = JsonConvert.ToString(value);
-
-            // Strips the outer quotes that JsonConvert.ToString added, because every caller writes
-            // its own quotes around the value. For example, "ab\"c" becomes ab\"c.
-            return quoted.Substring(1, quoted.Length - 2);
-        }
-
         /* ATTAROLAS - GETS */
 
         public AttarolasTarhely attarolasGetTermekTarhely(string vonalkod, bool kiveszMod, bool beteszMod)

@@ -876,21 +876,5 @@ namespace GalbeTro
             Program.removeLoadWindow();
             return returnString;
         }
-
-        /// <summary>
-        /// Escapes only the backslash and the double quote, so a value can sit between quotes in
-        /// the hand-built JSON. Null stays null, and C# concatenation turns it into an empty
-        /// string, so the server then receives "".
-        /// </summary>
-        private static String escapeJsonValue(String value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            // Backslashes are doubled first. Replacing quotes first would double the backslash
-            // just added before each quote. Example: 5"A\ becomes 5\"A\\.
-            return value.Replace("\\", "\\\\").Replace("\"", "\\\"");
-        }
     }
 }

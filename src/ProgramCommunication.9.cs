@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using GalbeTro;
 using GalbeTro.Models;
 using GalbeTro.VezetettKomissio.models;
+using TermekModel = GalbeTro.VezetettKomissio.models.TermekModel;
 using GalbeTro.raktar.alternativ_vakbevet.models;
 using GalbeTro.raktar.alternativ_vakbevet;
 using GalbeTro.turarendeles.Models;

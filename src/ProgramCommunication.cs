@@ -69,6 +69,17 @@ namespace GalbeTro
         /// </summary>
         public static string pribezoRakatRakatkesz_id;
 
+        /// <summary>
+        /// A dekomisszios tobblet rakat backendi id-je (a RAKAT valasz MSG-je), a mentesekhez
+        /// </summary>
+        public static string dakomRakatRakatkesz_id;
+
+        /// <summary>
+        /// Az ellenorzes vege: gongyoleg allapot es uzenet, illetve az ElmeVex rakat XML
+        /// </summary>
+        public static automatikus_raktar.EllFeladatValasztas.models.EFVRakatValasztasRakatGongyModel EFVRakatValasztasRakatGongyModel1;
+        public static automatikus_raktar.EllFeladatValasztas.models.EFVRakatValasztasRakatOkElmeVexModel EFVRakatValasztasRakatOkElmeVexModel1;
+
         #endregion 
 
         /// <summary>
@@ -147,76 +158,6 @@ namespace GalbeTro
                         +    "}"
                         + "}";
                     result = createAndSendRequest(requestData);
-
-                    if (JSONHelper.getTYPE(result).Equals(BELEPTETES))
-                    {
-                        BeleptetesModel model = Newtonsoft.Json.JsonConvert.DeserializeObject<BeleptetesModel>(result);
-                        Program.debugMessageBox("CURRENT USER JOGOK: " + model.JOGOK.ToString());
-                        Program.setJOGOK(model.JOGOK);
-
-                        // CURRENTDATE is expected as year-month-day separated by '-', and
-                        // CURRENTTIME as hour:minute:second. Each split must yield at least three
-                        // numeric parts. If it does not, the indexing or Convert.ToInt32 throws.
-                        string CURRENTDATE = model.DATA["CURRENTDATE"];
-                        string[] datas = CURRENTDATE.Split('-');
-                        string CURRENTTIME = model.DATA["CURRENTTIME"];
-                        string[] times = CURRENTTIME.Split(':');
-
-                        int year = Convert.ToInt32(datas[0]);
-                        int month = Convert.ToInt32(datas[1]);
-                        int day = Convert.ToInt32(datas[2]);
-                        int hour = Convert.ToInt32(times[0]);
-                        int minute = Convert.ToInt32(times[1]);
-                        int second = Convert.ToInt32(times[2]);
-
-                        // The DateTime constructor also rejects out-of-range parts, such as month
-                        // 13 or second 60. Because no milliseconds are given, the Milliseconds
-                        // field below is always 0.
-                        DateTime dateTime = new DateTime(year, month, day, hour, minute, second);
-                        SYSTEMTIME systemtime = new SYSTEMTIME();
-                        systemtime.Year = (short)dateTime.Year;
-                        systemtime.Month = (short)dateTime.Month;
-                        // DayOfWeek numbers Sunday as 0, the same numbering SYSTEMTIME uses, so
-                        // the plain cast is enough.
-                        systemtime.DayOfWeek = (short)dateTime.DayOfWeek;
-                        systemtime.Day = (short)dateTime.Day;
-                        systemtime.Hour = (short)dateTime.Hour;
-                        systemtime.Minute = (short)dateTime.Minute;
-                        systemtime.Second = (short)dateTime.Second;
-                        systemtime.Milliseconds = (short)dateTime.Millisecond;
-
-                        // SetSystemTime treats the SYSTEMTIME as UTC. The server's
-                        // CURRENTDATE/CURRENTTIME are written as given, so the device clock
-                        // follows whatever zone the server reports in.
-                        bool ok = SetSystemTime(ref systemtime);
-
-                        // If the clock cannot be set, the login is abandoned before any session
-                        // data is stored.
-                        if (!ok){
-                            MessageBox.Show("Nem tudta a program a pontos időt beállítani kérem probálkozzon újból");
-                            Program.removeLoadWindow();
-                            return false;
-                        }
-
-                        // visszakapott ertek
-                        if (model.DATA["SESSIONID"] == ""){
-                            Program.removeLoadWindow();
-                            MessageBox.Show("Hiba történt! A rendszer nem küldött vissza munkamenet azonosítot! Kérem probáljon újra belépni!");
-                            return false;
-                        }else{
-                            MemoryStore.add("SESSIONID", model.DATA["SESSIONID"]);
-                        }
-                        
-                        MemoryStore.add("USERID", model.DATA["USERID"]);
-                        MemoryStore.add("SEKID", model.DATA["SEKID"]);
-                        MemoryStore.add("USER_TELJES_NEV", model.DATA["USER_TELJES_NEV"]);
-                        MemoryStore.add("USER_ROVID_NEV", model.DATA["USER_ROVID_NEV"]);
-                        MemoryStore.add("CEGID", model.DATA["CEGID"]);
-                        // The company id is kept on this instance as well as in MemoryStore.
-                        this.currentCegId = model.DATA["CEGID"];
-
-                        SoundBeep.getInstance().beepQuestion();
-                    }
                 }
                 else
                 {
@@ -224,9 +165,79 @@ namespace GalbeTro
                 }
             }
 
-            // Any other first response type ends here as success with nothing stored. So does a
-            // second response that is not BELEPTETES. Only the BELEPTETES2 path fills the session
-            // data.
+            // Egy telephely eseten mar az elso, ket telephely eseten a masodik valasz a BELEPTETES.
+            if (JSONHelper.getTYPE(result).Equals(BELEPTETES))
+            {
+                BeleptetesModel model = Newtonsoft.Json.JsonConvert.DeserializeObject<BeleptetesModel>(result);
+                Program.debugMessageBox("CURRENT USER JOGOK: " + model.JOGOK.ToString());
+                Program.setJOGOK(model.JOGOK);
+
+                // CURRENTDATE is expected as year-month-day separated by '-', and
+                // CURRENTTIME as hour:minute:second. Each split must yield at least three
+                // numeric parts. If it does not, the indexing or Convert.ToInt32 throws.
+                string CURRENTDATE = model.DATA["CURRENTDATE"];
+                string[] datas = CURRENTDATE.Split('-');
+                string CURRENTTIME = model.DATA["CURRENTTIME"];
+                string[] times = CURRENTTIME.Split(':');
+
+                int year = Convert.ToInt32(datas[0]);
+                int month = Convert.ToInt32(datas[1]);
+                int day = Convert.ToInt32(datas[2]);
+                int hour = Convert.ToInt32(times[0]);
+                int minute = Convert.ToInt32(times[1]);
+                int second = Convert.ToInt32(times[2]);
+
+                // The DateTime constructor also rejects out-of-range parts, such as month
+                // 13 or second 60. Because no milliseconds are given, the Milliseconds
+                // field below is always 0.
+                DateTime dateTime = new DateTime(year, month, day, hour, minute, second);
+                SYSTEMTIME systemtime = new SYSTEMTIME();
+                systemtime.Year = (short)dateTime.Year;
+                systemtime.Month = (short)dateTime.Month;
+                // DayOfWeek numbers Sunday as 0, the same numbering SYSTEMTIME uses, so
+                // the plain cast is enough.
+                systemtime.DayOfWeek = (short)dateTime.DayOfWeek;
+                systemtime.Day = (short)dateTime.Day;
+                systemtime.Hour = (short)dateTime.Hour;
+                systemtime.Minute = (short)dateTime.Minute;
+                systemtime.Second = (short)dateTime.Second;
+                systemtime.Milliseconds = (short)dateTime.Millisecond;
+
+                // SetSystemTime treats the SYSTEMTIME as UTC. The server's
+                // CURRENTDATE/CURRENTTIME are written as given, so the device clock
+                // follows whatever zone the server reports in.
+                bool ok = SetSystemTime(ref systemtime);
+
+                // If the clock cannot be set, the login is abandoned before any session
+                // data is stored.
+                if (!ok){
+                    MessageBox.Show("Nem tudta a program a pontos időt beállítani kérem probálkozzon újból");
+                    Program.removeLoadWindow();
+                    return false;
+                }
+
+                // visszakapott ertek
+                if (model.DATA["SESSIONID"] == ""){
+                    Program.removeLoadWindow();
+                    MessageBox.Show("Hiba történt! A rendszer nem küldött vissza munkamenet azonosítot! Kérem probáljon újra belépni!");
+                    return false;
+                }else{
+                    MemoryStore.add("SESSIONID", model.DATA["SESSIONID"]);
+                }
+                
+                MemoryStore.add("USERID", model.DATA["USERID"]);
+                MemoryStore.add("SEKID", model.DATA["SEKID"]);
+                MemoryStore.add("USER_TELJES_NEV", model.DATA["USER_TELJES_NEV"]);
+                MemoryStore.add("USER_ROVID_NEV", model.DATA["USER_ROVID_NEV"]);
+                MemoryStore.add("CEGID", model.DATA["CEGID"]);
+                // The company id is kept on this instance as well as in MemoryStore.
+                this.currentCegId = model.DATA["CEGID"];
+
+                SoundBeep.getInstance().beepQuestion();
+            }
+
+            // Any other reply type ends here as success with nothing stored. Only a BELEPTETES
+            // reply fills the session data.
             Program.removeLoadWindow();
             return true;
         }

@@ -140,7 +140,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_HIANY"))
             {
                 EFVRakatValasztasRakatHianyWrapperModel EFVRakatValasztasRakatHianyWrapperModel = JsonConvert.DeserializeObject<EFVRakatValasztasRakatHianyWrapperModel>(response);
-                this.EFVRakatValasztasRakatHianyWrapperModel1 = EFVRakatValasztasRakatHianyWrapperModel;
+                EFVRakatValasztasRakatHianyWrapperModel1 = EFVRakatValasztasRakatHianyWrapperModel;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_HIANY";
                 Program.removeLoadWindow();
 
@@ -149,7 +149,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_GONGY"))
             {
                 EFVRakatValasztasRakatGongyolegWrapperModel EFVRakatValasztasRakatGongyolegWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyolegWrapperModel>(response);
-                this.EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_GONGY";
                 Program.removeLoadWindow();
             }
@@ -157,7 +157,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                this.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }
@@ -178,7 +178,7 @@ namespace GalbeTro
             string response = createAndSendRequest(request);
 
             EFVRakatValasztasRakatHianyWrapperModel hianyList = JsonConvert.DeserializeObject<EFVRakatValasztasRakatHianyWrapperModel>(response);
-            this.EFVRakatValasztasRakatHianyWrapperModel1 = hianyList;
+            EFVRakatValasztasRakatHianyWrapperModel1 = hianyList;
             // DATA must be non-null here; a reply without a DATA array would throw.
             if (hianyList.DATA.Count == 0)
             {
@@ -209,7 +209,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_GONGY"))
             {
                 EFVRakatValasztasRakatGongyolegWrapperModel EFVRakatValasztasRakatGongyolegWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyolegWrapperModel>(response);
-                this.EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_GONGY";
                 Program.removeLoadWindow();
             }
@@ -217,7 +217,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                this.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }
@@ -243,7 +243,7 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                this.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }
@@ -284,7 +284,7 @@ namespace GalbeTro
         /// </summary>
         public EFVRakatValasztasModel sendEFVRakatValasztasVonalkod(string vonalkod, string bf_id, string job_id, bool chk)
         {
-            this.EFVHibaModel1 = null;
+            EFVHibaModel1 = null;
             Program.createLoadWindow();
 
             string request;
@@ -299,16 +299,16 @@ namespace GalbeTro
                 // error null apart from other nulls.
                 if (JSONHelper.getTYPE(response).Equals("GET_WM_INSP_RAKAT_ERROR"))
                 {
-                    this.EFVRakatValasztasElmeVex = "GET_WM_INSP_RAKAT_ERROR";
+                    EFVRakatValasztasElmeVex = "GET_WM_INSP_RAKAT_ERROR";
                     EFVHibaModel hiba = JsonConvert.DeserializeObject<EFVHibaModel>(response);
-                    this.EFVHibaModel1 = hiba;
+                    EFVHibaModel1 = hiba;
                     MessageBox.Show(hiba.MSG);
                     Program.removeLoadWindow();
                     return null;
                 }
                 else if (JSONHelper.getTYPE(response).Equals("GET_WM_INSP_RAKAT_OK"))
                 {
-                    this.EFVRakatValasztasElmeVex = "GET_WM_INSP_RAKAT_OK";
+                    EFVRakatValasztasElmeVex = "GET_WM_INSP_RAKAT_OK";
                     EFVRakatValasztasWrapperModel EFVRakatValasztasWrapperModel = JsonConvert.DeserializeObject<EFVRakatValasztasWrapperModel>(response);
 
                     Program.removeLoadWindow();
@@ -327,7 +327,7 @@ namespace GalbeTro
                     // Even the success reply of the auto-done path returns null; the caller reads
                     // the message from EFVHibaModel1.
                     EFVHibaModel hiba = JsonConvert.DeserializeObject<EFVHibaModel>(response);
-                    this.EFVHibaModel1 = hiba;
+                    EFVHibaModel1 = hiba;
                     MessageBox.Show(hiba.MSG);
                     Program.removeLoadWindow();
                     return null;
@@ -383,9 +383,9 @@ namespace GalbeTro
         /// </summary>
         public List<RakatValasztoModel> EFVsendTermekAdatok(string cikk, string menny, string sarzs)
         {
-            this.RakatCIKK = cikk;
-            this.RakatMENNY = menny;
-            this.RakatSARZS = sarzs;
+            RakatCIKK = cikk;
+            RakatMENNY = menny;
+            RakatSARZS = sarzs;
             Program.createLoadWindow();
 
             string request = "{\"TYPE\":\"SAVE_WM_INSP\",\"DATA\":{\"cikk\":\"" + cikk +
@@ -403,25 +403,25 @@ namespace GalbeTro
 
                 RakatValasztoWrapperModel RakatValasztoWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
 
-                this.RakatWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
-                this.RakatMSG = RakatValasztoWrapperModel.MSG;
-                this.RakatTYPE = "SAVE_WM_INSP_RAKAT";
+                RakatWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
+                RakatMSG = RakatValasztoWrapperModel.MSG;
+                RakatTYPE = "SAVE_WM_INSP_RAKAT";
                 Program.removeLoadWindow();
                 return RakatValasztoWrapperModel.DATA;
             }
             else if (JSONHelper.getTYPE(response).Equals("SAVE_WM_INSP_PRINT"))
             {
                 RakatValasztoWrapperModel RakatValasztoWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
-                this.RakatWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
-                this.RakatMSG = RakatValasztoWrapperModel.MSG;
-                this.RakatTYPE = "SAVE_WM_INSP_PRINT";
+                RakatWrapperModel = JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);
+                RakatMSG = RakatValasztoWrapperModel.MSG;
+                RakatTYPE = "SAVE_WM_INSP_PRINT";
                 Program.removeLoadWindow();
             }
             if (JSONHelper.getTYPE(response).Equals("SAVE_WM_INSP_OK"))
             {
                 RAkatVonalkodokWrapperModel RAkatVonalkodokWrapperModel = JsonConvert.DeserializeObject<RAkatVonalkodokWrapperModel>(response);
-                this.RakatVonalkodokModel1MSG = RAkatVonalkodokWrapperModel.MSG;
-                this.RakatTYPE = "SAVE_WM_INSP_OK";
+                RakatVonalkodokModel1MSG = RAkatVonalkodokWrapperModel.MSG;
+                RakatTYPE = "SAVE_WM_INSP_OK";
                 Program.removeLoadWindow();
             }
 

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GalbeTro.Tests
+{
+    /// <summary>
+    /// Drives the program's screens as a user would. Futtat runs an action that opens modal screens;
+    /// while they are open, a timer does the steps in order, each on the screen on top once it is of
+    /// the step's type, and closes each message box, keeping its text in Uzenetek.
+    /// </summary>
+    static class Kepernyo
+    {
+        public static List<string> Uzenetek = new List<string>();
+
+        public class Lepes
+        {
+            public Type Tipus;
+            public Action<Form> Tenni;
+        }
+
+        /// <summary>A step done on the screen on top once it is a T.</summary>
+        public static Lepes Ha<T>(Action<T> tenni) where T : Form
+        {
+            return new Lepes { Tipus = typeof(T), Tenni = f => tenni((T)f) };
+        }
+
+        public static void Futtat(Action inditas, params Lepes[] lepesek)
+        {
+            Uzenetek.Clear();
+            Queue<Lepes> sor = new Queue<Lepes>(lepesek);
+            DateTime hatarido = DateTime.Now.AddSeconds(30);
+            string hiba = null;
+            bool varakozik = false;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form felul = Felul();
+                if (felul == null)
+                    return;
+                if (felul.GetType().Name == "MessageBoxForm")
+                {
+                    Uzenetek.Add(Uzenet(felul));
+                    felul.Close();
+                }
+                else if (hiba != null || DateTime.Now > hatarido)
+                {
+                    // A failed or stuck run closes every screen, top first.
+                    if (hiba == null)
+                        hiba = "timed out on " + felul.GetType().Name + " with " + sor.Count + " steps left";
+                    felul.Close();
+                }
+                else if (!varakozik && sor.Count > 0 && sor.Peek().Tipus.IsInstanceOfType(felul))
+                {
+                    // The step runs from the message queue, not inside Tick, so a dialog it opens
+                    // still gets ticks.
+                    Lepes lepes = sor.Dequeue();
+                    varakozik = true;
+                    felul.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        varakozik = false;
+                        try
+                        {
+                            lepes.Tenni(felul);
+                        }
+                        catch (Exception e)
+                        {
+                            hiba = e.ToString();
+                            sor.Clear();
+                        }
+                    }));
+                }
+            };
+            timer.Start();
+            try
+            {
+                inditas();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Null(hiba);
+            Assert.Empty(sor);
+        }
+
+        /// <summary>The visible screen opened last (the load window, a bare Form, aside).</summary>
+        private static Form Felul()
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                Form f = Application.OpenForms[i];
+                if (f.Visible && f.GetType() != typeof(Form))
+                    return f;
+            }
+            return null;
+        }
+
+        private static string Uzenet(Form messageBox)
+        {
+            foreach (FieldInfo mezo in messageBox.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (mezo.FieldType == typeof(string) && mezo.Name.Contains("text"))
+                    return (string)mezo.GetValue(messageBox);
+            }
+            return messageBox.Text;
+        }
+
+        /// <summary>The screen's control held in the field of that name.</summary>
+        public static T Mezo<T>(Form f, string nev)
+        {
+            return (T)f.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        }
+
+        /// <summary>A key pressed on the control (or on the screen, for its KeyPreview handler).</summary>
+        public static void Billentyu(Control c, Keys billentyu)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(billentyu) });
+        }
+
+        /// <summary>Text typed into the screen's text box, then Enter.</summary>
+        public static void Gepel(Form f, string mezo, string szoveg)
+        {
+            TextBox box = Mezo<TextBox>(f, mezo);
+            box.Text = szoveg;
+            Billentyu(box, Keys.Enter);
+        }
+
+        public static void Kattint(Form f, string gomb)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Mezo<Button>(f, gomb), new object[] { EventArgs.Empty });
+        }
+    }
+}
