@@ -97,9 +97,10 @@ namespace GalbeTro
             this.Size = new Size(screenWidth - margin, screenHeight - margin);
             this.Location = new Point(margin / 2, margin / 2);
 
-            // The label keeps its designer size of 100x20, so longer text is clipped rather than
-            // wrapped.
+            // The label fills the window's width right of its left inset and wraps longer text
+            // onto up to three lines.
             this.contentLabel.Location = new Point(margin + 4, margin + 4);
+            this.contentLabel.Size = new Size(screenWidth - 2 * margin - 16, 60);
             
             // Half the window width; e.g. width 240 gives 90, and the button starts at 90 + 41 =
             // 131.

@@ -20,16 +20,16 @@ namespace GalbeTro
         private static View.DiszpoLista diszpoLista;
 
         // A beallitasok (Raktar.exe.config), egyszer beolvasva.
-        private static readonly bool wmElmevexMode = beallitas("WMElmevexMode");
-        private static readonly bool alternativVakbevet = beallitas("alternativVakbevet");
-        private static readonly bool turaKommissio = beallitas("turaKommissio");
-        private static readonly bool autoRekeszTobbEseten = beallitas("autoRekeszTobbEseten");
-        private static readonly bool autoRekeszCsakTortUzenet = beallitas("autoRekeszCsakTortUzenet");
-        private static readonly bool szavatossagiNapErrorMessageBox = beallitas("szavatossagiNapErrorMessageBox");
-        private static readonly bool alternativVakbevetCikklistaRMColumnVisible = beallitas("alternativVakbevetCikklistaRMColumnVisible");
-        private static readonly bool wmAtvetRakatVkCheck = beallitas("WMatvetRakatVkCheck");
-        private static readonly bool debug = beallitas("debug");
-        private static readonly string szavnapNelkuliekDefaultNap = ConfigurationManager.AppSettings["szavnapNelkuliekDefaultNap"];
+        private static bool wmElmevexMode = beallitas("WMElmevexMode");
+        private static bool alternativVakbevet = beallitas("alternativVakbevet");
+        private static bool turaKommissio = beallitas("turaKommissio");
+        private static bool autoRekeszTobbEseten = beallitas("autoRekeszTobbEseten");
+        private static bool autoRekeszCsakTortUzenet = beallitas("autoRekeszCsakTortUzenet");
+        private static bool szavatossagiNapErrorMessageBox = beallitas("szavatossagiNapErrorMessageBox");
+        private static bool alternativVakbevetCikklistaRMColumnVisible = beallitas("alternativVakbevetCikklistaRMColumnVisible");
+        private static bool wmAtvetRakatVkCheck = beallitas("WMatvetRakatVkCheck");
+        private static bool debug = beallitas("debug");
+        private static string szavnapNelkuliekDefaultNap = ConfigurationManager.AppSettings["szavnapNelkuliekDefaultNap"];
 
         [STAThread]
         static void Main()

@@ -33,7 +33,7 @@ namespace GalbeTro
         }
 
         //1. Rakat választas nyomtatás
-        public void EFVsendPrintRakat()
+        public List<GalbeTro.automatikus_raktar.models.RakatCimkeNyomtatasModel> EFVsendPrintRakat()
         {
             Program.createLoadWindow();
 
@@ -41,6 +41,10 @@ namespace GalbeTro
             string response = createAndSendRequest(data);
 
             Program.removeLoadWindow();
+            // The PRINT_RAKAT_OK reply carries the labels to send to the printer; any other reply gives null.
+            if (!JSONHelper.getTYPE(response).Equals("PRINT_RAKAT_OK"))
+                return null;
+            return JsonConvert.DeserializeObject<GalbeTro.automatikus_raktar.models.RakatCimkeNyomtatasWrapperModel>(response).DATA;
         }
 
         //1. Rakat választás Not OK
@@ -338,6 +342,8 @@ namespace GalbeTro
 
             string data = "{\"TYPE\":\"SAVE_WM_LELTAR\",\"DATA\":{\"cikk\":\"" + escapeJsonValue(cikk) + "\",\"menny\":\"" + escapeJsonValue(menny) + "\",\"sarzs\":\"" + escapeJsonValue(sarzs) + "\",\"th_id\":\"" + escapeJsonValue(th_id) + "\",\"rakat_id\":\"" + escapeJsonValue(rakat_id) + "\",\"mode\":\"" + escapeJsonValue(mode) + "\",\"spec_raklap\":\"" + escapeJsonValue(spec_raklap) + "\"}}";
             string response = createAndSendRequest(data);
+
+            Program.removeLoadWindow();
         }
 
         /// <summary>

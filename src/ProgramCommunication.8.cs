@@ -77,7 +77,7 @@ namespace GalbeTro
         /// Returning a list of tarhely where the termek is stored
         /// </summary>
         /// <returns>TarhelyModel list</returns>
-        public List<raktar.egyeb_bevet.models.TarhelyModel> getEgyebBevetTarhelyek(String cikkId)
+        public List<raktar.egyeb_kiadas.models.TarhelyModel> getEgyebBevetTarhelyek(String cikkId)
         {
             // Null means no reply or an unexpected TYPE. A reply of the expected TYPE returns DATA
             // as it was deserialized, which may be an empty list.
@@ -95,7 +95,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.TarhelyWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.TarhelyWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -109,7 +109,7 @@ namespace GalbeTro
         public List<raktar.egyeb_bevet.models.Mozgas> egyebBevetelGetMozgasok(String bizonylatId)
         {
             Program.createLoadWindow();
-            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_BEVETEL_GET_MOZGASOK + "\"}," +
+            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_BEVETEL_GET_MOZGASOK + "\"," +
                              "\"DATA\":{\"bizonylatId\":\"" + escapeJsonValue(bizonylatId) + "\"}}";
             String returnString = createAndSendRequest(command);
             if (returnString == null || returnString.Length == 0)
@@ -164,10 +164,10 @@ namespace GalbeTro
         /// <param name="bizonylatId"></param>
         /// <param name="mozgasId"></param>
         /// <returns>BizonylatTetel model</returns>
-        public List<raktar.egyeb_bevet.models.BizonylatTetel> egyebBevetelGetBizonylatTetelek(String bizonylatId, String mozgasId)
+        public List<raktar.egyeb_kiadas.models.BizonylatTetel> egyebBevetelGetBizonylatTetelek(String bizonylatId, String mozgasId)
         {
             Program.createLoadWindow();
-            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_BEVETEL_GET_BIZONYLAT_TETELEK + "\"}," +
+            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_BEVETEL_GET_BIZONYLAT_TETELEK + "\"," +
                              "\"DATA\":{\"bizonylatId\":\"" + escapeJsonValue(bizonylatId) + "\",\"mozgasId\":\"" + escapeJsonValue(mozgasId) + "\"}}";
             String returnString = createAndSendRequest(command);
             if (returnString == null || returnString.Length == 0)
@@ -181,7 +181,7 @@ namespace GalbeTro
             {
                 SoundBeep.getInstance().beepQuestion();
                 Program.removeLoadWindow();
-                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_bevet.models.BizonylatTetelWrapperModel>(returnString);
+                var wrapper = JsonConvert.DeserializeObject<raktar.egyeb_kiadas.models.BizonylatTetelWrapperModel>(returnString);
                 return wrapper.DATA;
             }
             SoundBeep.getInstance().beepWarning();
@@ -367,8 +367,7 @@ namespace GalbeTro
         /// <returns>TarhelyModel list</returns>
         public List<raktar.egyeb_kiadas.models.TarhelyModel> getEgyebKiadasTarhelyek(String cikkId)
         {
-            // Same flow as getEgyebBevetTarhelyek, but with the EGYEB_KIADAS request and the
-            // egyeb_kiadas models; the two TarhelyModel types are distinct.
+            // Same flow and models as getEgyebBevetTarhelyek, but with the EGYEB_KIADAS request.
             Program.createLoadWindow();
             String command = "{\"TYPE\":\"EGYEB_KIADAS_GET_MASIK_TARHELY\",\"DATA\":{\"cikkId\":\"" + escapeJsonValue(cikkId) + "\"}}";
             String returnString = createAndSendRequest(command);
@@ -397,7 +396,7 @@ namespace GalbeTro
         public List<raktar.egyeb_bevet.models.Mozgas> egyebKiadasGetMozgasok(String bizonylatId)
         {
             Program.createLoadWindow();
-            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_MOZGASOK + "\"}," +
+            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_MOZGASOK + "\"," +
                              "\"DATA\":{\"bizonylatId\":\"" + escapeJsonValue(bizonylatId) + "\"}}";
             String returnString = createAndSendRequest(command);
             if (returnString == null || returnString.Length == 0)
@@ -456,7 +455,7 @@ namespace GalbeTro
         public List<raktar.egyeb_kiadas.models.BizonylatTetel> egyebKiadasGetBizonylatTetelek(String bizonylatId, String mozgasId)
         {
             Program.createLoadWindow();
-            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_BIZONYLAT_TETELEK + "\"}," +
+            String command = "{\"TYPE\":\"" + ProgramCommunication.EGYEB_KIADAS_GET_BIZONYLAT_TETELEK + "\"," +
                              "\"DATA\":{\"bizonylatId\":\"" + escapeJsonValue(bizonylatId) + "\",\"mozgasId\":\"" + escapeJsonValue(mozgasId) + "\"}}";
             String returnString = createAndSendRequest(command);
             if (returnString == null || returnString.Length == 0)
@@ -646,7 +645,7 @@ namespace GalbeTro
             // A reply of the expected TYPE returns its DATA list; no reply and any other TYPE give
             // null.
             Program.createLoadWindow();
-            String command = "{\"TYPE\":\"EGYEB_KIADAS_GET_FEJ_MODELS\"}}";
+            String command = "{\"TYPE\":\"EGYEB_KIADAS_GET_FEJ_MODELS\"}";
             String returnString = createAndSendRequest(command);
             if (returnString == null || returnString.Length == 0)
             {

@@ -149,7 +149,8 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_GONGY"))
             {
                 EFVRakatValasztasRakatGongyolegWrapperModel EFVRakatValasztasRakatGongyolegWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyolegWrapperModel>(response);
-                EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                ProgramCommunication.EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                EFVRakatValasztasRakatGongyModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyModel>(response);
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_GONGY";
                 Program.removeLoadWindow();
             }
@@ -157,7 +158,8 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                ProgramCommunication.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOkElmeVexModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOkElmeVexModel>(response);
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }
@@ -209,7 +211,8 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_GONGY"))
             {
                 EFVRakatValasztasRakatGongyolegWrapperModel EFVRakatValasztasRakatGongyolegWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyolegWrapperModel>(response);
-                EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                ProgramCommunication.EFVRakatValasztasRakatGongyolegWrapperModel1 = EFVRakatValasztasRakatGongyolegWrapperModel1;
+                EFVRakatValasztasRakatGongyModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatGongyModel>(response);
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_GONGY";
                 Program.removeLoadWindow();
             }
@@ -217,7 +220,8 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                ProgramCommunication.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOkElmeVexModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOkElmeVexModel>(response);
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }
@@ -243,7 +247,8 @@ namespace GalbeTro
             if (JSONHelper.getTYPE(response).Equals("WM_INSP_DONE_OK"))
             {
                 EFVRakatValasztasRakatOKWrapperModel EFVRakatValasztasRakatOKWrapperModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOKWrapperModel>(response);
-                EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                ProgramCommunication.EFVRakatValasztasRakatOKWrapperModel1 = EFVRakatValasztasRakatOKWrapperModel1;
+                EFVRakatValasztasRakatOkElmeVexModel1 = JsonConvert.DeserializeObject<EFVRakatValasztasRakatOkElmeVexModel>(response);
                 sendEFVRakatValasztasEndType = "WM_INSP_DONE_OK";
                 Program.removeLoadWindow();
             }

@@ -11,6 +11,7 @@ namespace GalbeTro
         private double keszletVezetoMennyisegSzorzo = 0;
         VevoiRendelesEllenorzesCikkTermekElemekModel model = null;
         List<VevoiRendelesEllenorzesCikkModel> updateModel = null;
+        Action<double, double, int, string> mennyisegKuldes = null;
 
         public VevoiRendelesEllenorzoCikkTermekView()
         {
@@ -20,6 +21,15 @@ namespace GalbeTro
         public List<VevoiRendelesEllenorzesCikkModel> getUpdateModel()
         {
             return updateModel;
+        }
+
+        /// <summary>
+        /// The picking and tour checks reuse this view with their own quantity request: when it is
+        /// set, Enter sends that one instead of the customer-order request.
+        /// </summary>
+        public void setMennyisegKuldes(Action<double, double, int, string> kuldes)
+        {
+            mennyisegKuldes = kuldes;
         }
 
         /// <summary>
@@ -268,10 +278,18 @@ namespace GalbeTro
                 else
                 {
                     // The server reply becomes the list that getUpdateModel returns once the form
-                    // closes. It stays null if the form is closed any other way. The typed
-                    // quantity is sent unconverted, together with the multiplier.
-                    updateModel = Program.getPC().sendVevoiRendelesEllenorzesCikkTermekKivalasztottMennyiseg(model.szorzo,
-                        Convert.ToDouble(this.mennyisegBox.Text), model.BTE_id, model.vonalkod);
+                    // closes. It stays null if the form is closed any other way, or when another
+                    // check's request was set (its reply is not read). The typed quantity is sent
+                    // unconverted, together with the multiplier.
+                    if (mennyisegKuldes != null)
+                    {
+                        mennyisegKuldes(model.szorzo, Convert.ToDouble(this.mennyisegBox.Text), model.BTE_id, model.vonalkod);
+                    }
+                    else
+                    {
+                        updateModel = Program.getPC().sendVevoiRendelesEllenorzesCikkTermekKivalasztottMennyiseg(model.szorzo,
+                            Convert.ToDouble(this.mennyisegBox.Text), model.BTE_id, model.vonalkod);
+                    }
                     this.Close();
                 }
             }

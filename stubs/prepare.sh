@@ -15,6 +15,20 @@ export MONO_IOMAP=all
 dotnet build tests/Raktar.Tests.csproj -nologo -v q || return 1
 dotnet build stubs/backend/Backend.csproj -nologo -v q || return 1
 
+# The EAN check's local SQLite database (src/App.config, eanEllenorzesAdatbazis): made from the
+# schema that ships with the program, with a few sample rows, when there is none.
+if [ ! -e src/bin/Debug/eanellenorzes.db ]; then
+    python3 - src/eanellenorzes/eanellenorzes.sql src/bin/Debug/eanellenorzes.db <<'PY' || return 1
+import sqlite3, sys
+db = sqlite3.connect(sys.argv[2])
+db.executescript(open(sys.argv[1], encoding="utf-8").read())
+db.executemany("insert into CIKKTORZS values (?, ?)", [(1001, "Tej 2,8% 1 l"), (2002, "Kakaó 250 ml")])
+db.executemany("insert into NEANCIKK values (?, ?, ?, ?)",
+               [(5990001000011, 1001, 1, "E"), (5990002000028, 2002, 1, "E"), (5990002000035, 2002, 24, "K")])
+db.commit()
+PY
+fi
+
 mkdir -p /tmp/raktar-ftp
 mono stubs/backend/bin/Debug/Backend.exe 8080 stubs/backend/data.json &
 backend_pid=$!

@@ -7,6 +7,37 @@ namespace GalbeTro.Models
     /// </summary>
     class AtvetPozKivalasztasModel
     {
+        private string _th_id;
+
+        public string th_id
+        {
+            get { return _th_id; }
+            set { _th_id = value; }
+        }
+
+        private string _sor;
+
+        public string sor
+        {
+            get { return _sor; }
+            set { _sor = value; }
+        }
+
+        private string _poz;
+
+        public string poz
+        {
+            get { return _poz; }
+            set { _poz = value; }
+        }
+
+        private string _em;
+
+        public string em
+        {
+            get { return _em; }
+            set { _em = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,29 @@ namespace GalbeTro.Models
     /// </summary>
     class BejelentkezesEszkozreVonalkodOlvasasModel
     {
+        private string _eszkoz_id;
+
+        public string eszkoz_id
+        {
+            get { return _eszkoz_id; }
+            set { _eszkoz_id = value; }
+        }
+
+        private string _eszkoz_nev;
+
+        public string eszkoz_nev
+        {
+            get { return _eszkoz_nev; }
+            set { _eszkoz_nev = value; }
+        }
+
+        private string _vonalkod;
+
+        public string vonalkod
+        {
+            get { return _vonalkod; }
+            set { _vonalkod = value; }
+        }
     }
 
     /// <summary>

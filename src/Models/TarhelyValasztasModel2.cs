@@ -5,6 +5,21 @@ namespace GalbeTro.Models
     /// </summary>
     class TarhelyValasztasModel2
     {
+        private string _th_id;
+
+        public string th_id
+        {
+            get { return _th_id; }
+            set { _th_id = value; }
+        }
+
+        private string _th_kod;
+
+        public string th_kod
+        {
+            get { return _th_kod; }
+            set { _th_kod = value; }
+        }
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ partial class EFVRakatValasztasRakatHiany
         listView1.Name = "listView1";
         listView1.Size = new Size(629, 197);
         listView1.TabIndex = 3;
-        listView1.View = View.Details;
+        listView1.View = System.Windows.Forms.View.Details;
 
         button1.BackColor = Color.FromArgb(0, 192, 192);
         button1.Font = new Font("Tahoma", 16f, FontStyle.Bold);

@@ -123,7 +123,7 @@ namespace GalbeTro.automatikus_raktar.Leltár
             }
         }
 
-        public static string RakatPozKivalasztasCBMode;
+        public static string RakatPozKivalasztasCBMode = "def_mode";
 
         private string rakat_vk;
 

@@ -7,6 +7,8 @@ using GalbeTro.raktar.egyeb_bevet.models;
 
 namespace GalbeTro.raktar.egyeb_bevet
 {
+    using Bizonylat = GalbeTro.raktar.egyeb_kiadas.models.Bizonylat;
+
     public partial class BizonylatValasztas : Form
     {
         List<Bizonylat> bizonylatok = null;

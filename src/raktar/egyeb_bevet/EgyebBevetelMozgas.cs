@@ -100,13 +100,10 @@ namespace GalbeTro.raktar.egyeb_bevet
         private Mozgas currentModel;
         private string bizonylatId;
 
-        /// <summary>
-        /// The bizonylatId argument is not stored, so the field stays null. That null is passed to
-        /// both the movement query and the item list.
-        /// </summary>
         public EgyebBevetelMozgas(string bizonylatId)
         {
             InitializeComponent();
+            this.bizonylatId = bizonylatId;
         }
 
         private void kilepesButton_Click_1(object sender, EventArgs e)
@@ -125,7 +122,7 @@ namespace GalbeTro.raktar.egyeb_bevet
                 return;
             }
 
-            new TetelekListaja(bizonylatId, currentModel.id);
+            new TetelekListaja(bizonylatId, currentModel.id).ShowDialog();
         }
 
         private void mozgasComboBox_KeyDown(object sender, KeyEventArgs e)

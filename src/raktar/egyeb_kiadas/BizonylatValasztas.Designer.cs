@@ -116,6 +116,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.BizonylatValasztas_Load_1);
+            this.Load += new System.EventHandler(this.BizonylatValasztas_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BizonylatValasztas_KeyDown);
             this.ResumeLayout(false);
 

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 
 namespace GalbeTro.raktar.egyeb_kiadas
 {
+    using Bizonylat = GalbeTro.raktar.egyeb_kiadas.models.Bizonylat;
+
     public partial class BizonylatValasztas : Form
     {
         private List<Bizonylat> bizonylatok = null;

@@ -124,7 +124,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
             {
                 // Only a null SelectedItem is rejected; currentModel comes from the selection
                 // handler.
-                new TetelekListaja(bizonylatId, currentModel.id);
+                new TetelekListaja(bizonylatId, currentModel.id).ShowDialog();
             }
 
         }

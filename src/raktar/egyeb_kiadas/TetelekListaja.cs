@@ -531,6 +531,9 @@ namespace GalbeTro.raktar.egyeb_kiadas
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.TetelekListaja_Load);
+            this.Load += new System.EventHandler(this.BetarolasTetelekListaja_Load);
+            this.Activated += new System.EventHandler(this.BetarolasTetelekListaja_Activated);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.BetarolasTetelekListaja_Closing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TetelekListaja_KeyDown);
             this.ResumeLayout(false);
         }

@@ -358,7 +358,7 @@ namespace GalbeTro.raktar.letarolas
             this.listView1.Name = "listView1";
             this.listView1.Size = new Size(0x278, 0xc1);
             this.listView1.TabIndex = 2;
-            this.listView1.View = View.Details;
+            this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.ItemActivate += new EventHandler(this.listView1_ItemActivate);
 
             this.kivalasztButton.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Left));

@@ -211,6 +211,7 @@ namespace GalbeTro.raktar.tarhely_check
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.TarhelyCheck_Load);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.TarhelyCheck_Closing);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TarhelyCheck_KeyDown);
             this.ResumeLayout(false);
             #endregion

@@ -1,9 +1,10 @@
 namespace GalbeTro.turarendeles.Models
 {
     /// <summary>
-    /// One product being checked on a tour order.
+    /// One product being checked on a tour order. The server sends the same fields as for a customer order,
+    /// so the product view of the customer-order check shows it too.
     /// </summary>
-    class TuraRendelesEllenorzesCikkTermekElemekModel
+    class TuraRendelesEllenorzesCikkTermekElemekModel : GalbeTro.Models.VevoiRendelesEllenorzesCikkTermekElemekModel
     {
     }
 

@@ -7,6 +7,29 @@ namespace GalbeTro.Bizonylat.Rogzites.models
     /// </summary>
     class BizonylatTetelRogzitesSearchCikk
     {
+        private string _cikkId;
+
+        public string cikkId
+        {
+            get { return _cikkId; }
+            set { _cikkId = value; }
+        }
+
+        private string _nev;
+
+        public string nev
+        {
+            get { return _nev; }
+            set { _nev = value; }
+        }
+
+        private string _vonalkod;
+
+        public string vonalkod
+        {
+            get { return _vonalkod; }
+            set { _vonalkod = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,21 @@ namespace GalbeTro.Bizonylat.Rogzites.models
     /// </summary>
     class GazdasagiEsemenyFejModel
     {
+        private string _id;
+
+        public string id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private string _nev;
+
+        public string nev
+        {
+            get { return _nev; }
+            set { _nev = value; }
+        }
     }
 
     /// <summary>

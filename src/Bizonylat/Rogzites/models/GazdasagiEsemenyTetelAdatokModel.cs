@@ -5,5 +5,28 @@ namespace GalbeTro.Bizonylat.Rogzites.models
     /// </summary>
     class GazdasagiEsemenyTetelAdatokModel
     {
+        private string _bizonylatSzam;
+
+        public string bizonylatSzam
+        {
+            get { return _bizonylatSzam; }
+            set { _bizonylatSzam = value; }
+        }
+
+        private string _partner;
+
+        public string partner
+        {
+            get { return _partner; }
+            set { _partner = value; }
+        }
+
+        private string _tetelekSzama;
+
+        public string tetelekSzama
+        {
+            get { return _tetelekSzama; }
+            set { _tetelekSzama = value; }
+        }
     }
 }

@@ -7,6 +7,37 @@ namespace GalbeTro.Bizonylat.Rogzites.models
     /// </summary>
     class GazdasaiEsemenyBizonylatiListCikkModel
     {
+        private string _cikkId;
+
+        public string cikkId
+        {
+            get { return _cikkId; }
+            set { _cikkId = value; }
+        }
+
+        private string _megnevezes;
+
+        public string megnevezes
+        {
+            get { return _megnevezes; }
+            set { _megnevezes = value; }
+        }
+
+        private string _mennyiseg;
+
+        public string mennyiseg
+        {
+            get { return _mennyiseg; }
+            set { _mennyiseg = value; }
+        }
+
+        private string _mee;
+
+        public string mee
+        {
+            get { return _mee; }
+            set { _mee = value; }
+        }
     }
 
     /// <summary>

@@ -12,5 +12,13 @@ namespace GalbeTro.automatikus_raktar.EllFeladatValasztas.models
             get { return _TYPE; }
             set { _TYPE = value; }
         }
+
+        private string _MSG;
+
+        public string MSG
+        {
+            get { return _MSG; }
+            set { _MSG = value; }
+        }
     }
 }

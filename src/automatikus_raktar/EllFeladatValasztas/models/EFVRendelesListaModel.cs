@@ -7,6 +7,37 @@ namespace GalbeTro.automatikus_raktar.EllFeladatValasztas.models
     /// </summary>
     class EFVRendelesListaModel
     {
+        private string _bf_id;
+
+        public string bf_id
+        {
+            get { return _bf_id; }
+            set { _bf_id = value; }
+        }
+
+        private string _job_id;
+
+        public string job_id
+        {
+            get { return _job_id; }
+            set { _job_id = value; }
+        }
+
+        private string _bsz;
+
+        public string bsz
+        {
+            get { return _bsz; }
+            set { _bsz = value; }
+        }
+
+        private string _partner;
+
+        public string partner
+        {
+            get { return _partner; }
+            set { _partner = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,21 @@ namespace GalbeTro.automatikus_raktar.EllFeladatValasztas.models
     /// </summary>
     class EFVTermekVonalkodModel
     {
+        private string _cikk_id;
+
+        public string cikk_id
+        {
+            get { return _cikk_id; }
+            set { _cikk_id = value; }
+        }
+
+        private string _cikk_nev;
+
+        public string cikk_nev
+        {
+            get { return _cikk_nev; }
+            set { _cikk_nev = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,37 @@ namespace GalbeTro.automatikus_raktar.Leltár.Models
     /// </summary>
     class DekomTobbletRakatModel
     {
+        private string _rakatkesz_id;
+
+        public string rakatkesz_id
+        {
+            get { return _rakatkesz_id; }
+            set { _rakatkesz_id = value; }
+        }
+
+        private string _cikk;
+
+        public string cikk
+        {
+            get { return _cikk; }
+            set { _cikk = value; }
+        }
+
+        private string _cikk_nev;
+
+        public string cikk_nev
+        {
+            get { return _cikk_nev; }
+            set { _cikk_nev = value; }
+        }
+
+        private string _menny;
+
+        public string menny
+        {
+            get { return _menny; }
+            set { _menny = value; }
+        }
     }
 
     /// <summary>
@@ -42,6 +73,22 @@ namespace GalbeTro.automatikus_raktar.Leltár.Models
         {
             get { return _TYPE; }
             set { _TYPE = value; }
+        }
+
+        private string _MSG;
+
+        public string MSG
+        {
+            get { return _MSG; }
+            set { _MSG = value; }
+        }
+
+        private List<DekomTobbletRakatModel> _DATA;
+
+        public List<DekomTobbletRakatModel> DATA
+        {
+            get { return _DATA; }
+            set { _DATA = value; }
         }
     }
 }

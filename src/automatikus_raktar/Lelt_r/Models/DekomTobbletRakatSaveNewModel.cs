@@ -7,6 +7,13 @@ namespace GalbeTro.automatikus_raktar.Leltár.Models
     /// </summary>
     class DekomTobbletRakatSaveNewModel
     {
+        private string _rakat_id;
+
+        public string rakat_id
+        {
+            get { return _rakat_id; }
+            set { _rakat_id = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,37 @@ namespace GalbeTro.automatikus_raktar.Leltár.Models
     /// </summary>
     class LeltarTermekadatokModel
     {
+        private string _cikk;
+
+        public string cikk
+        {
+            get { return _cikk; }
+            set { _cikk = value; }
+        }
+
+        private string _cikk_nev;
+
+        public string cikk_nev
+        {
+            get { return _cikk_nev; }
+            set { _cikk_nev = value; }
+        }
+
+        private string _menny;
+
+        public string menny
+        {
+            get { return _menny; }
+            set { _menny = value; }
+        }
+
+        private string _sarzs;
+
+        public string sarzs
+        {
+            get { return _sarzs; }
+            set { _sarzs = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,45 @@ namespace GalbeTro.raktar.alternativ_vakbevet.models
     /// </summary>
     class AlternativVakbevetCikkListaModel
     {
+        private string _pdakId;
+
+        public string pdakId
+        {
+            get { return _pdakId; }
+            set { _pdakId = value; }
+        }
+
+        private string _cikkszam;
+
+        public string cikkszam
+        {
+            get { return _cikkszam; }
+            set { _cikkszam = value; }
+        }
+
+        private string _nev;
+
+        public string nev
+        {
+            get { return _nev; }
+            set { _nev = value; }
+        }
+
+        private string _rendelt_mennyiseg;
+
+        public string rendelt_mennyiseg
+        {
+            get { return _rendelt_mennyiseg; }
+            set { _rendelt_mennyiseg = value; }
+        }
+
+        private string _eddig_komissiozott_keszlet;
+
+        public string eddig_komissiozott_keszlet
+        {
+            get { return _eddig_komissiozott_keszlet; }
+            set { _eddig_komissiozott_keszlet = value; }
+        }
     }
 
     /// <summary>

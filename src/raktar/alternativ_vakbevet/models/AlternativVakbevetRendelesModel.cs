@@ -7,6 +7,14 @@ namespace GalbeTro.raktar.alternativ_vakbevet.models
     /// </summary>
     public class AlternativVakbevetRendelesModel
     {
+        private string _BF_id;
+
+        public string BF_id
+        {
+            get { return _BF_id; }
+            set { _BF_id = value; }
+        }
+
         private string _szallito_rendeles_szam;
 
         public string szallito_rendeles_szam

@@ -7,6 +7,31 @@ namespace GalbeTro.raktar.attarolas.models
     /// </summary>
     class AttarolasCikk
     {
+        private string m_cikkszam;
+        private string m_nev;
+        private string m_mennyiseg;
+        private string m_pdakId;
+
+        public string cikkszam
+        {
+            get { return this.m_cikkszam; }
+            set { this.m_cikkszam = value; }
+        }
+        public string nev
+        {
+            get { return this.m_nev; }
+            set { this.m_nev = value; }
+        }
+        public string mennyiseg
+        {
+            get { return this.m_mennyiseg; }
+            set { this.m_mennyiseg = value; }
+        }
+        public string pdakId
+        {
+            get { return this.m_pdakId; }
+            set { this.m_pdakId = value; }
+        }
     }
 
     /// <summary>

@@ -5,6 +5,25 @@ namespace GalbeTro.raktar.attarolas.models
     /// </summary>
     class AttarolasTermek
     {
+        private string m_cikkszam;
+        private string m_nev;
+        private string m_mennyiseg;
+
+        public string cikkszam
+        {
+            get { return this.m_cikkszam; }
+            set { this.m_cikkszam = value; }
+        }
+        public string nev
+        {
+            get { return this.m_nev; }
+            set { this.m_nev = value; }
+        }
+        public string mennyiseg
+        {
+            get { return this.m_mennyiseg; }
+            set { this.m_mennyiseg = value; }
+        }
     }
 
     /// <summary>

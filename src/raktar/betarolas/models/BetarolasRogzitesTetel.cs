@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeTro.raktar.betarolas.models
 {
     /// <summary>
@@ -5,6 +7,31 @@ namespace GalbeTro.raktar.betarolas.models
     /// </summary>
     class BetarolasRogzitesTetel
     {
+        private string m_cikkszam;
+        private string m_nev;
+        private string m_mennyiseg;
+        private List<string> m_datumok;
+
+        public string cikkszam
+        {
+            get { return this.m_cikkszam; }
+            set { this.m_cikkszam = value; }
+        }
+        public string nev
+        {
+            get { return this.m_nev; }
+            set { this.m_nev = value; }
+        }
+        public string mennyiseg
+        {
+            get { return this.m_mennyiseg; }
+            set { this.m_mennyiseg = value; }
+        }
+        public List<string> datumok
+        {
+            get { return this.m_datumok; }
+            set { this.m_datumok = value; }
+        }
     }
 
     /// <summary>

@@ -7,6 +7,31 @@ namespace GalbeTro.raktar.betarolas.models
     /// </summary>
     class BetarolasRogzitesTetelRaklap
     {
+        private string m_tarhelyId;
+        private string m_sor;
+        private string m_oszlop;
+        private string m_szint;
+
+        public string tarhelyId
+        {
+            get { return this.m_tarhelyId; }
+            set { this.m_tarhelyId = value; }
+        }
+        public string sor
+        {
+            get { return this.m_sor; }
+            set { this.m_sor = value; }
+        }
+        public string oszlop
+        {
+            get { return this.m_oszlop; }
+            set { this.m_oszlop = value; }
+        }
+        public string szint
+        {
+            get { return this.m_szint; }
+            set { this.m_szint = value; }
+        }
     }
 
     /// <summary>

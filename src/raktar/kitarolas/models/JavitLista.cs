@@ -7,6 +7,37 @@ namespace GalbeTro.raktar.kitarolas.models
     /// </summary>
     class JavitLista
     {
+        private string _tarhelyId;
+
+        public string tarhelyId
+        {
+            get { return _tarhelyId; }
+            set { _tarhelyId = value; }
+        }
+
+        private string _tarhely;
+
+        public string tarhely
+        {
+            get { return _tarhely; }
+            set { _tarhely = value; }
+        }
+
+        private string _szavatossagiNap;
+
+        public string szavatossagiNap
+        {
+            get { return _szavatossagiNap; }
+            set { _szavatossagiNap = value; }
+        }
+
+        private string _mennyiseg;
+
+        public string mennyiseg
+        {
+            get { return _mennyiseg; }
+            set { _mennyiseg = value; }
+        }
     }
 
     /// <summary>

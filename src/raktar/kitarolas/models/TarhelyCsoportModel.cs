@@ -7,6 +7,21 @@ namespace GalbeTro.raktar.kitarolas.models
     /// </summary>
     class TarhelyCsoportModel
     {
+        private int _tarhelyCsoportId;
+
+        public int tarhelyCsoportId
+        {
+            get { return _tarhelyCsoportId; }
+            set { _tarhelyCsoportId = value; }
+        }
+
+        private string _nev;
+
+        public string nev
+        {
+            get { return _nev; }
+            set { _nev = value; }
+        }
     }
 
     /// <summary>

@@ -1,9 +1,10 @@
 namespace GalbeTro.raktar.kitarolas_ellenorzes.Models
 {
     /// <summary>
-    /// One product being checked after picking.
+    /// One product being checked after picking. The server sends the same fields as for a customer order,
+    /// so the product view of the customer-order check shows it too.
     /// </summary>
-    class KitarolasEllenorzesCikkTermekElemekModel
+    class KitarolasEllenorzesCikkTermekElemekModel : GalbeTro.Models.VevoiRendelesEllenorzesCikkTermekElemekModel
     {
     }
 

@@ -1,0 +1,176 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using GalbeTro.SzavIdoKeszlet;
+using GalbeTro.View;
+using GalbeTro.eanellenorzes;
+using Symbol.Barcode2.Design;
+using Xunit;
+using static GalbeTro.Tests.Kepernyo;
+
+namespace GalbeTro.Tests
+{
+    static class Issue10Menu
+    {
+        /// <summary>The main-menu button whose text ends with the given name, clicked.</summary>
+        public static void Menupont(FoMenu f, string nev)
+        {
+            foreach (Control c in f.Controls)
+            {
+                if (c is Button && c.Text.EndsWith(nev))
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+                    return;
+                }
+            }
+            throw new InvalidOperationException("no menu item " + nev);
+        }
+    }
+
+    /// <summary>
+    /// Shelf-life stock of a product, against the server stand-in: its answers say "OK" only to the
+    /// expected fields, any other request gets a message.
+    /// </summary>
+    public class Issue10SzavIdoKeszletTests
+    {
+        public Issue10SzavIdoKeszletTests()
+        {
+            Assert.True(Program.getPC().sendBeleptetes("100001"));
+        }
+
+        [Fact]
+        public void AScannedProductGetsANewRowAChangedAndADeletedOne()
+        {
+            int sorok = 0;
+            string nev = null;
+            Futtat(() => new FoMenu().ShowDialog(),
+                Ha<FoMenu>(f => Issue10Menu.Menupont(f, "Szav. idő készlet")),
+                Ha<SzavIdoKeszletView>(f =>
+                {
+                    Barcode2.SimulateScan("5990001000011");
+                    nev = Mezo<Label>(f, "nevLabel").Text;
+                    sorok = Mezo<ListView>(f, "listView1").Items.Count;
+                    Kattint(f, "ujButton");
+                }),
+                Ha<UjSzavIdo>(f =>
+                {
+                    Mezo<ComboBox>(f, "evComboBox").SelectedIndex = 1;
+                    Mezo<ComboBox>(f, "honapComboBox").SelectedIndex = 2;
+                    Mezo<ComboBox>(f, "napComboBox").SelectedIndex = 14;
+                    Gepel(f, "textBox1", "12");
+                }),
+                Ha<SzavIdoKeszletView>(f =>
+                {
+                    Mezo<ListView>(f, "listView1").Items[0].Selected = true;
+                    Gepel(f, "mennyisegTextBox", "20");
+                }),
+                Ha<SzavIdoKeszletView>(f =>
+                {
+                    ListView lista = Mezo<ListView>(f, "listView1");
+                    lista.Items[1].Selected = true;
+                    Billentyu(lista, Keys.Delete);
+                    Billentyu(f, Keys.Escape);
+                }),
+                Ha<FoMenu>(f => f.Close()));
+
+            Assert.Equal("Tej 2,8% 1 l", nev);
+            Assert.Equal(2, sorok);
+            Assert.Empty(Uzenetek);
+        }
+
+        [Fact]
+        public void AnUnknownBarcodeNoSelectionAndARefusedChangeAreShown()
+        {
+            int sorok = -1;
+            Futtat(() => new SzavIdoKeszletView().ShowDialog(),
+                Ha<SzavIdoKeszletView>(f =>
+                {
+                    Gepel(f, "vonalkodTextBox", "5990009999994");
+                    Kattint(f, "ujButton");
+                    Gepel(f, "vonalkodTextBox", "5990001000011");
+                    ListView lista = Mezo<ListView>(f, "listView1");
+                    lista.SelectedItems.Clear();
+                    Kattint(f, "torlesButton");
+                    lista.Items[1].Selected = true;
+                    Gepel(f, "mennyisegTextBox", "5");
+                    sorok = lista.Items.Count;
+                    f.Close();
+                }));
+
+            Assert.Equal(new[] { "Nincs találat!", "Előbb olvassa be a termék vonalkódját!", "Előbb válasszon egy sort!", "A mennyiség nem módosítható!" }, Uzenetek.ToArray());
+            Assert.Equal(2, sorok);
+        }
+    }
+
+    /// <summary>
+    /// The EAN check on its own SQLite database, made in a temporary folder from the shipped schema.
+    /// </summary>
+    public class Issue10EanEllenorzesTests
+    {
+        private static void UjAdatbazis()
+        {
+            string mappa = Path.Combine(Path.GetTempPath(), "issue10-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mappa);
+            EanEllenorzesSQLiteDatabase.adatbazisFajl = Path.Combine(mappa, "ean.db");
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + EanEllenorzesSQLiteDatabase.adatbazisFajl))
+            {
+                c.Open();
+                string sema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "eanellenorzes", "eanellenorzes.sql"));
+                new SQLiteCommand(sema + "insert into CIKKTORZS values (1001, 'Tej 2,8% 1 l');" +
+                    "insert into NEANCIKK values (5990001000011, 1001, 1, 'E');", c).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AProductCodeIsCheckedThenANewCartonCodeIsSavedAndFound()
+        {
+            UjAdatbazis();
+            string[] elso = null, masodik = null;
+            Func<Form, string[]> adatok = f => new[] { Mezo<Label>(f, "megnevezsLabel").Text, Mezo<Label>(f, "cikkszamLabel").Text, Mezo<TextBox>(f, "szorzoTextBox").Text };
+            Futtat(() => new FoMenu().ShowDialog(),
+                Ha<FoMenu>(f => Issue10Menu.Menupont(f, "EAN ellenőrzés")),
+                Ha<EanEllenorzesView>(f =>
+                {
+                    Gepel(f, "vonalkodTextBox", "5990001000011");
+                    elso = adatok(f);
+                    Gepel(f, "szorzoTextBox", "1");
+                    Gepel(f, "kartonosVonalkodTextBox", "5990001000028");
+                    Gepel(f, "kartonosSzorzoTextBox", "6");
+                    Gepel(f, "vonalkodTextBox", "5990001000028");
+                    masodik = adatok(f);
+                    Billentyu(f, Keys.Escape);
+                }),
+                Ha<FoMenu>(f => f.Close()));
+
+            Assert.Equal(new[] { "Tej 2,8% 1 l", "1001", "1" }, elso);
+            Assert.Equal(new[] { "Tej 2,8% 1 l", "1001", "6" }, masodik);
+            Assert.Equal(new[] { "Rögzítés sikeres volt!", "Nincs találat!", "Rögzítés sikeres!" }, Uzenetek.ToArray());
+        }
+
+        [Fact]
+        public void WithoutADatabaseTheScreenStaysClosedAndAnUnknownCodeIsNotFound()
+        {
+            EanEllenorzesSQLiteDatabase.adatbazisFajl = Path.Combine(Path.GetTempPath(), "issue10-nincs", "ean.db");
+            string megnevezes = null;
+            Futtat(() => new FoMenu().ShowDialog(),
+                Ha<FoMenu>(f =>
+                {
+                    Issue10Menu.Menupont(f, "EAN ellenőrzés");
+                    UjAdatbazis();
+                    Issue10Menu.Menupont(f, "EAN ellenőrzés");
+                }),
+                Ha<EanEllenorzesView>(f =>
+                {
+                    Gepel(f, "vonalkodTextBox", "5990009999994");
+                    megnevezes = Mezo<Label>(f, "megnevezsLabel").Text;
+                    f.Close();
+                }),
+                Ha<FoMenu>(f => f.Close()));
+
+            Assert.Equal(new[] { "Nincs EAN adatbázis!", "Nincs találat!" }, Uzenetek.ToArray());
+            Assert.Equal("Megnevezés", megnevezes);
+        }
+    }
+}
