@@ -12,23 +12,6 @@ using static GalbeTro.Tests.Kepernyo;
 
 namespace GalbeTro.Tests
 {
-    static class Issue10Menu
-    {
-        /// <summary>The main-menu button whose text ends with the given name, clicked.</summary>
-        public static void Menupont(FoMenu f, string nev)
-        {
-            foreach (Control c in f.Controls)
-            {
-                if (c is Button && c.Text.EndsWith(nev))
-                {
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-                    return;
-                }
-            }
-            throw new InvalidOperationException("no menu item " + nev);
-        }
-    }
-
     /// <summary>
     /// Shelf-life stock of a product, against the server stand-in: its answers say "OK" only to the
     /// expected fields, any other request gets a message.
@@ -46,7 +29,7 @@ namespace GalbeTro.Tests
             int sorok = 0;
             string nev = null;
             Futtat(() => new FoMenu().ShowDialog(),
-                Ha<FoMenu>(f => Issue10Menu.Menupont(f, "Szav. idő készlet")),
+                Ha<FoMenu>(f => Menupont(f, "Szav. idő készlet")),
                 Ha<SzavIdoKeszletView>(f =>
                 {
                     Barcode2.SimulateScan("5990001000011");
@@ -130,7 +113,7 @@ namespace GalbeTro.Tests
             string[] elso = null, masodik = null;
             Func<Form, string[]> adatok = f => new[] { Mezo<Label>(f, "megnevezsLabel").Text, Mezo<Label>(f, "cikkszamLabel").Text, Mezo<TextBox>(f, "szorzoTextBox").Text };
             Futtat(() => new FoMenu().ShowDialog(),
-                Ha<FoMenu>(f => Issue10Menu.Menupont(f, "EAN ellenőrzés")),
+                Ha<FoMenu>(f => Menupont(f, "EAN ellenőrzés")),
                 Ha<EanEllenorzesView>(f =>
                 {
                     Gepel(f, "vonalkodTextBox", "5990001000011");
@@ -157,9 +140,9 @@ namespace GalbeTro.Tests
             Futtat(() => new FoMenu().ShowDialog(),
                 Ha<FoMenu>(f =>
                 {
-                    Issue10Menu.Menupont(f, "EAN ellenőrzés");
+                    Menupont(f, "EAN ellenőrzés");
                     UjAdatbazis();
-                    Issue10Menu.Menupont(f, "EAN ellenőrzés");
+                    Menupont(f, "EAN ellenőrzés");
                 }),
                 Ha<EanEllenorzesView>(f =>
                 {

@@ -28,13 +28,6 @@ namespace GalbeTro.Tests
             new BizRogzites(Program.getPC().getBizonylatRogzitesGazdasagiEsemenyek(mode)).ShowDialog();
         }
 
-        private static void menupont(Form f, string szoveg)
-        {
-            foreach (Control c in f.Controls)
-                if (c is Button && c.Text.EndsWith(szoveg))
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
         private static void elsoSor(Form f, string lista)
         {
             Mezo<ListView>(f, lista).Items[0].Selected = true;
@@ -116,7 +109,7 @@ namespace GalbeTro.Tests
             int sorok = 0;
             string tarhelyek = null;
             Futtat(() => new FoMenu().ShowDialog(),
-                Ha<FoMenu>(f => menupont(f, "Egyéb bevétel")),
+                Ha<FoMenu>(f => Menupont(f, "Egyéb bevétel")),
                 Ha<Bevet.BizonylatValasztas>(f => { elsoSor(f, "listView"); Kattint(f, "kivalasztButton"); }),
                 Ha<Bevet.EgyebBevetelMozgas>(f => Billentyu(Mezo<ComboBox>(f, "mozgasComboBox"), Keys.Enter)),
                 Ha<Bevet.TetelekListaja>(f =>
@@ -163,7 +156,7 @@ namespace GalbeTro.Tests
         {
             string termek = null, tarhely = null;
             Futtat(() => new FoMenu().ShowDialog(),
-                Ha<FoMenu>(f => menupont(f, "Egyéb kiadás")),
+                Ha<FoMenu>(f => Menupont(f, "Egyéb kiadás")),
                 Ha<Kiadas.BizonylatValasztas>(f => { elsoSor(f, "listView"); Kattint(f, "kivalasztButton"); }),
                 Ha<Kiadas.EgyebKiadasMozgas>(f => Billentyu(Mezo<ComboBox>(f, "mozgasComboBox"), Keys.Enter)),
                 Ha<Kiadas.TetelekListaja>(f => { elsoSor(f, "listView1"); Kattint(f, "modositButton"); }),

@@ -246,8 +246,7 @@ namespace GalbeTro.Tests
         {
             DateTime lejarat = DateTime.Today.AddDays(75);
             Futtat(() => new FoMenu().ShowDialog(),
-                Ha<FoMenu>(f => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(f.Controls.OfType<Button>().Single(b => b.Text.EndsWith(". Bevételezés szállítótól")), new object[] { EventArgs.Empty })),
+                Ha<FoMenu>(f => Menupont(f, ". Bevételezés szállítótól")),
                 Ha<BevetelezesSzallitoiRendelesValasztas>(f => Billentyu(f, Keys.Enter)),
                 Ha<BevetelezesSzallitoiTermekValasztas>(f => Gepel(f, "vonalkodTextBox", "5990001000011")),
                 Ha<BevetelezesSzallitoiTermekAdatlap>(f =>

@@ -17,12 +17,6 @@ namespace GalbeTro.Tests
     /// </summary>
     public class Issue9Tests
     {
-        private static void Menupont(FoMenu f, string szoveg)
-        {
-            Button gomb = f.Controls.OfType<Button>().Single(b => b.Text.EndsWith(". " + szoveg));
-            gomb.PerformClick();
-        }
-
         /// <summary>The session picked, type "Elsődleges", location scanned: recording opens.</summary>
         private static Lepes LeltarIndit()
         {

@@ -139,6 +139,20 @@ namespace GalbeTro.Tests
             Billentyu(box, Keys.Enter);
         }
 
+        /// <summary>The menu button whose text ends with the entry's name, clicked.</summary>
+        public static void Menupont(Form f, string nev)
+        {
+            foreach (Control c in f.Controls)
+            {
+                if (c is Button && c.Text.EndsWith(nev))
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+                    return;
+                }
+            }
+            throw new InvalidOperationException("no menu item " + nev);
+        }
+
         public static void Kattint(Form f, string gomb)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Mezo<Button>(f, gomb), new object[] { EventArgs.Empty });
