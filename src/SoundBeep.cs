@@ -1,12 +1,19 @@
-using System.Media;
+using System.Runtime.InteropServices;
 
 namespace GalbeTro
 {
     /// <summary>
-    /// A keszulek hangjelzesei: figyelmeztetes, kerdes, rendben.
+    /// A keszulek hangjelzesei: figyelmeztetes, kerdes, rendben (a coredll MessageBeep hivasaval).
     /// </summary>
     class SoundBeep
     {
+        private const uint MB_ICONASTERISK = 0x40;
+        private const uint MB_ICONEXCLAMATION = 0x30;
+        private const uint MB_ICONQUESTION = 0x20;
+
+        [DllImport("coredll.dll")]
+        private static extern bool MessageBeep(uint uType);
+
         private static SoundBeep instance;
 
         public static SoundBeep getInstance()
@@ -18,17 +25,17 @@ namespace GalbeTro
 
         public void beepWarning()
         {
-            SystemSounds.Exclamation.Play();
+            MessageBeep(MB_ICONEXCLAMATION);
         }
 
         public void beepQuestion()
         {
-            SystemSounds.Question.Play();
+            MessageBeep(MB_ICONQUESTION);
         }
 
         public void beepOK()
         {
-            SystemSounds.Asterisk.Play();
+            MessageBeep(MB_ICONASTERISK);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace GalbeTro.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Lista(f, nev, sor), new object[] { EventArgs.Empty });
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void ABlindReceiptIsRecordedOnANewPalletAndClosed()
         {
             Futtat(() => new BizonylatValasztas().ShowDialog(),
@@ -48,7 +48,7 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "A raklap kész.", "A bizonylat kész." }, Uzenetek.ToArray());
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void AnUnknownProductBarcodeIsGivenToAnItemFoundByName()
         {
             VakbevetRaklap raklap = new VakbevetRaklap { raklapId = "201", sorszam = "1", vonalkod = "R-0201" };

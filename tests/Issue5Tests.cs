@@ -99,7 +99,7 @@ namespace GalbeTro.Tests
             }, Uzenetek.ToArray());
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void Issue5AProductIsTakenFromOneLocationAndPutIntoAnother()
         {
             string kivett = null, beteendo = null;
@@ -174,7 +174,7 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "Liszt 1 kg", "40", "2025.04.15", "10001" }, new[] { sorok[0].Text, sorok[0].SubItems[1].Text, sorok[0].SubItems[2].Text, sorok[0].SubItems[3].Text });
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void Issue5AProductIsCheckedByScanAndByNameSearch()
         {
             string elso = null, masodik = null;

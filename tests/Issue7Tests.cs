@@ -33,7 +33,7 @@ namespace GalbeTro.Tests
             Mezo<ListView>(f, lista).Items[0].Selected = true;
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void ABizonylatItemIsRecordedAndTheDocumentClosed()
         {
             string fej = null, termek = null, attekintes = null;
@@ -103,7 +103,7 @@ namespace GalbeTro.Tests
                 "A bizonylaton nincs rögzített tétel!", "Nincs rögzíthető bizonylat!" }, Uzenetek.ToArray());
         }
 
-        [Fact(Skip = "Times out in a screen step since the screens met in one build; open on the issue")]
+        [Fact]
         public void AnEgyebBevetelItemIsSavedFromTheMainMenu()
         {
             int sorok = 0;

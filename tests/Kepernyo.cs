@@ -15,15 +15,6 @@ namespace GalbeTro.Tests
     {
         public static List<string> Uzenetek = new List<string>();
 
-        /// <summary>
-        /// The test host keeps its pool threads busy while a test waits in a screen, and Mono's
-        /// HttpWebRequest needs pool threads: without spare ones each request waits seconds.
-        /// </summary>
-        static Kepernyo()
-        {
-            System.Threading.ThreadPool.SetMinThreads(32, 32);
-        }
-
         public class Lepes
         {
             public Type Tipus;

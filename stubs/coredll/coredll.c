@@ -2,7 +2,8 @@
  * Stand-in for coredll.dll, the Windows CE system library of the handheld. The build compiles it
  * with gcc into libcoredll.so next to Raktar.exe, where Mono finds it for "coredll.dll". It changes
  * nothing on this machine: SetSystemTime keeps the time it is given and answers success, FindWindow
- * finds no window, and the input-method calls have no input method to act on.
+ * finds no window, MessageBeep has no speaker to sound, and the input-method calls have no input
+ * method to act on.
  */
 #include <stddef.h>
 
@@ -39,6 +40,8 @@ int EnableWindow(void *hwnd, int enable)
     (void)enable;
     return 0;
 }
+
+int MessageBeep(unsigned int type) { (void)type; return 1; }
 
 void *ImmGetContext(void *hwnd) { (void)hwnd; return NULL; }
 int ImmReleaseContext(void *hwnd) { (void)hwnd; return 1; }
