@@ -30,7 +30,8 @@ PY
 fi
 
 mkdir -p /tmp/raktar-ftp
-mono stubs/backend/bin/Debug/Backend.exe 8080 stubs/backend/data.json &
+# The requests the server stand-in prints also go to stubs/backend/keresek.log, which the tests read.
+mono stubs/backend/bin/Debug/Backend.exe 8080 stubs/backend/data.json > >(tee stubs/backend/keresek.log) &
 backend_pid=$!
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u nyomtato -P nyomtato -d /tmp/raktar-ftp >/dev/null 2>&1 &
 ftp_pid=$!

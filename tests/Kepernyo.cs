@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace GalbeTro.Tests
@@ -142,6 +144,22 @@ namespace GalbeTro.Tests
                 }
             }
             throw new InvalidOperationException("no menu item " + nev);
+        }
+
+        /// <summary>
+        /// The DATA of the last request of that TYPE that the server stand-in got, from the log that
+        /// stubs/prepare.sh writes (stubs/backend/keresek.log).
+        /// </summary>
+        public static JObject Keres(string tipus)
+        {
+            string naplo = Path.Combine(Path.GetDirectoryName(typeof(Kepernyo).Assembly.Location), "../../../../stubs/backend/keresek.log");
+            string utolso = null;
+            using (StreamReader r = new StreamReader(new FileStream(naplo, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                for (string sor = r.ReadLine(); sor != null; sor = r.ReadLine())
+                    if (sor.StartsWith(tipus + " "))
+                        utolso = sor;
+            Assert.NotNull(utolso);
+            return JObject.Parse(utolso.Substring(tipus.Length + 1));
         }
 
         public static void Kattint(Form f, string gomb)
