@@ -24,7 +24,7 @@ namespace GalbeTro.Tests
                 Ha<DiszpoLista>(f => Billentyu(f, Keys.Enter)),
                 Ha<TermekView>(f => { elso = Mezo<Label>(f, "nevLabel").Text; Gepel(f, "mennyisegTextBox", "10"); }),
                 Ha<TermekView>(f => { masodik = Mezo<Label>(f, "nevLabel").Text; Gepel(f, "mennyisegTextBox", "két"); }),
-                // 2 cartons of 6: the server's answer for RECORD expects ertek 12.
+                // 2 cartons of 6: RECORD is sent with ertek 12.
                 Ha<TermekView>(f => Gepel(f, "mennyisegTextBox", "2")),
                 Ha<FoMenu>(f => f.Close()));
 
@@ -32,6 +32,7 @@ namespace GalbeTro.Tests
             Assert.Equal("Kakaó 250 ml", masodik);
             Assert.Equal(new[] { "Hibás mennyiség!", "A diszpó kész." }, Uzenetek.ToArray());
             Assert.Null(Program.getTermekView());
+            Assert.Equal("12", (string)Keres("RECORD")["ertek"]);
         }
 
         [Fact]

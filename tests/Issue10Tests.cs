@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GalbeTro.SzavIdoKeszlet;
 using GalbeTro.View;
 using GalbeTro.eanellenorzes;
+using Newtonsoft.Json.Linq;
 using Symbol.Barcode2.Design;
 using Xunit;
 using static GalbeTro.Tests.Kepernyo;
@@ -13,8 +14,8 @@ using static GalbeTro.Tests.Kepernyo;
 namespace GalbeTro.Tests
 {
     /// <summary>
-    /// Shelf-life stock of a product, against the server stand-in: its answers say "OK" only to the
-    /// expected fields, any other request gets a message.
+    /// Shelf-life stock of a product, against the server stand-in: its row 13 is locked, the others
+    /// take any change; the values sent are read back from the stand-in's request log.
     /// </summary>
     public class Issue10SzavIdoKeszletTests
     {
@@ -59,8 +60,12 @@ namespace GalbeTro.Tests
                 Ha<FoMenu>(f => f.Close()));
 
             Assert.Equal("Tej 2,8% 1 l", nev);
-            Assert.Equal(2, sorok);
+            Assert.Equal(3, sorok);
             Assert.Empty(Uzenetek);
+            JObject uj = Keres("SZAVIDOKESZLET_UJ_ELEM_MENTES"), modositas = Keres("SZAVIDOKESZLET_ELEM_MENNYISEG_MODOSITAS");
+            Assert.Equal(new[] { "1001", (DateTime.Now.Year + 1) + "-03-15", "12" }, new[] { (string)uj["cikkId"], (string)uj["szavIdo"], (string)uj["mennyiseg"] });
+            Assert.Equal(new[] { "11", "20" }, new[] { (string)modositas["keszletId"], (string)modositas["ujMennyiseg"] });
+            Assert.Equal("12", (string)Keres("SZAVIDOKESZLET_ELEM_TORLES")["keszletId"]);
         }
 
         [Fact]
@@ -76,14 +81,14 @@ namespace GalbeTro.Tests
                     ListView lista = Mezo<ListView>(f, "listView1");
                     lista.SelectedItems.Clear();
                     Kattint(f, "torlesButton");
-                    lista.Items[1].Selected = true;
+                    lista.Items[2].Selected = true;
                     Gepel(f, "mennyisegTextBox", "5");
                     sorok = lista.Items.Count;
                     f.Close();
                 }));
 
             Assert.Equal(new[] { "Nincs találat!", "Előbb olvassa be a termék vonalkódját!", "Előbb válasszon egy sort!", "A mennyiség nem módosítható!" }, Uzenetek.ToArray());
-            Assert.Equal(2, sorok);
+            Assert.Equal(3, sorok);
         }
     }
 

@@ -113,6 +113,7 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "GET_VEVOI_RENDELES_ELLENORZES_LISTA", "SELECT_VEVOI_RENDELES_ELLENORZES", "GET_VEVOI_RENDELES_ELLENORZES_CIKK_LISTA",
                 "SELECT_VEVOI_RENDELES_ELLENORZES_TERMEK", "VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD",
                 "KILEPES_VEVOI_RENDELES_ELLENORZES_CIKK", "GET_VEVOI_RENDELES_ELLENORZES_LISTA" }, Tipusok(keresek));
+            Assert.Contains("{\"BTE_id\":\"91001\",\"ertek\":12,", keresek[4]);
         }
 
         [Fact]

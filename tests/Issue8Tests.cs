@@ -196,6 +196,13 @@ namespace GalbeTro.Tests
                 {
                     Valasz(f, DialogResult.Yes);
                     Gepel(f, "mennyisegTextBox", "0");
+                }),
+                // A product not ordered in 802: found by its barcode, but the server refuses it.
+                Ha<AlternativVakbevetTermekValasztas>(f => Symbol.Barcode2.Design.Barcode2.SimulateScan("5990003000033")),
+                Ha<AlternativVakbevetTermekAdatlap>(f =>
+                {
+                    Valasz(f, DialogResult.Yes);
+                    Gepel(f, "mennyisegTextBox", "2");
                     f.Close();
                 }),
                 Ha<AlternativVakbevetTermekValasztas>(f => Billentyu(f, Keys.Escape)),
@@ -207,10 +214,12 @@ namespace GalbeTro.Tests
                 "Ismeretlen tárhely!",
                 "Nincs ilyen termék a rendelésben!",
                 "A kiszedett mennyiség 0 eltér a rendelt mennyiségtől 12\nHelyes a mennyiség?",
-                "Nulla mennyiség nem rögzíthető!",
+                "A kiszedett mennyiség 2 eltér a rendelt mennyiségtől 0\nHelyes a mennyiség?",
+                "A termék nincs a rendelésen, nem rögzíthető!",
             }, Uzenetek.ToArray());
             Assert.Equal("{\"TYPE\":\"SELECT_ALTERNATIV_VAKBEVET_TERMEK\",\"DATA\":{\"BF_id\":\"802\",\"vonalkod\":\"K-2002\",\"pdakId\":\"9011\"}}",
-                Keresek("SELECT_ALTERNATIV_VAKBEVET_TERMEK").Last());
+                Keresek("SELECT_ALTERNATIV_VAKBEVET_TERMEK")[1]);
+            Assert.Equal(new[] { Rekord("8021", "0", "", "False"), Rekord("8023", "2", "", "False") }, Keresek("SELECT_ALTERNATIV_VAKBEVET_TERMEK_RECORD"));
             Assert.Single(Keresek("ALTERNATIV_VAKBEVET_FELBENHAGY"));
         }
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GalbeTro.Leltar.Leltar;
 using GalbeTro.View;
 using GalbeTro.VezetettKomissio;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static GalbeTro.Tests.Kepernyo;
 
@@ -18,13 +19,13 @@ namespace GalbeTro.Tests
     public class Issue9Tests
     {
         /// <summary>The session picked, type "Elsődleges", location scanned: recording opens.</summary>
-        private static Lepes LeltarIndit()
+        private static Lepes LeltarIndit(string tarhely = "A-01-02")
         {
             return Ha<GalbeTro.Leltar.Leltar.Leltar>(f =>
             {
                 Mezo<ComboBox>(f, "leltarAzonositokComboBox").SelectedIndex = 0;
                 Mezo<ComboBox>(f, "leltarTipusComboBox").SelectedIndex = 0;
-                Symbol.Barcode2.Design.Barcode2.SimulateScan("A-01-02");
+                Symbol.Barcode2.Design.Barcode2.SimulateScan(tarhely);
             });
         }
 
@@ -63,6 +64,9 @@ namespace GalbeTro.Tests
             Assert.Equal("Rögzités sikeres volt/Green", lbUzenet);
             Assert.Equal(2, attekintes);
             Assert.Empty(Uzenetek);
+            JObject mentes = Keres("SAVE_LELTAR_ROGZITES");
+            Assert.Equal(new[] { "L-2026-01", "A-01-02", "T-1001", "12", "False" }, new[] { (string)mentes["leltarAzonosito"],
+                (string)mentes["leltarTarhely"], (string)mentes["leltarCikkSzam"], (string)mentes["leltarMennyiseg"], (string)mentes["kellGongyoleg"] });
         }
 
         [Fact]
@@ -70,6 +74,7 @@ namespace GalbeTro.Tests
         {
             int talalat = 0;
             string hiba = null;
+            JObject mentes = null;
             Futtat(() => new GalbeTro.Leltar.Leltar.Leltar().ShowDialog(),
                 LeltarIndit(),
                 Ha<LeltarRogzites>(f =>
@@ -87,13 +92,19 @@ namespace GalbeTro.Tests
                     Gepel(f, "mennyisegTextBox", "7,5");
                 }),
                 LBMessageBoxBezar(),
-                // Packaging asked (the box closes unanswered: no packaging); the server refuses it.
-                Ha<LeltarRogzites>(f => { hiba = lbUzenet; Gepel(f, "keresesTextBox", "K-2002"); Gepel(f, "mennyisegTextBox", "30"); }),
+                // Packaging asked (the box closes unanswered: no packaging).
+                Ha<LeltarRogzites>(f => { mentes = Keres("SAVE_LELTAR_ROGZITES"); Gepel(f, "keresesTextBox", "K-2002"); Gepel(f, "mennyisegTextBox", "30"); }),
+                LBMessageBoxBezar(),
+                Ha<LeltarRogzites>(f => { hiba = lbUzenet; f.Close(); }),
+                // A location the server does not know: it refuses the save.
+                LeltarIndit("Z-99-99"),
+                Ha<LeltarRogzites>(f => { Gepel(f, "keresesTextBox", "5990001000011"); Gepel(f, "mennyisegTextBox", "1"); }),
                 LBMessageBoxBezar(),
                 Ha<LeltarRogzites>(f => f.Close()),
                 Ha<GalbeTro.Leltar.Leltar.Leltar>(f => f.Close()));
 
             Assert.Equal(2, talalat);
+            Assert.Equal(new[] { "T-1002", "7.5" }, new[] { (string)mentes["leltarCikkSzam"], (string)mentes["leltarMennyiseg"] });
             Assert.Equal("Rögzités sikeres volt/Green", hiba);
             Assert.Equal("Rögzités közben hiba lépett fel/Red", lbUzenet);
             Assert.Equal(new[] { "Ismeretlen vonalkód vagy cikkszám!", "Nincs találat", "Előbb keressen egy terméket!", "Hibás mennyiség!",

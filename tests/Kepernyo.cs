@@ -32,6 +32,7 @@ namespace GalbeTro.Tests
         public static void Futtat(Action inditas, params Lepes[] lepesek)
         {
             Uzenetek.Clear();
+            naploEleje = File.Exists(naplo) ? new FileInfo(naplo).Length : 0;
             Queue<Lepes> sor = new Queue<Lepes>(lepesek);
             DateTime hatarido = DateTime.Now.AddSeconds(30);
             string hiba = null;
@@ -146,18 +147,23 @@ namespace GalbeTro.Tests
             throw new InvalidOperationException("no menu item " + nev);
         }
 
+        private static readonly string naplo = Path.Combine(Path.GetDirectoryName(typeof(Kepernyo).Assembly.Location), "../../../../stubs/backend/keresek.log");
+        private static long naploEleje;
+
         /// <summary>
-        /// The DATA of the last request of that TYPE that the server stand-in got, from the log that
-        /// stubs/prepare.sh writes (stubs/backend/keresek.log).
+        /// The DATA of the last request of that TYPE that the server stand-in got since Futtat began,
+        /// from the log that stubs/prepare.sh writes (stubs/backend/keresek.log).
         /// </summary>
         public static JObject Keres(string tipus)
         {
-            string naplo = Path.Combine(Path.GetDirectoryName(typeof(Kepernyo).Assembly.Location), "../../../../stubs/backend/keresek.log");
             string utolso = null;
             using (StreamReader r = new StreamReader(new FileStream(naplo, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                r.BaseStream.Position = naploEleje;
                 for (string sor = r.ReadLine(); sor != null; sor = r.ReadLine())
                     if (sor.StartsWith(tipus + " "))
                         utolso = sor;
+            }
             Assert.NotNull(utolso);
             return JObject.Parse(utolso.Substring(tipus.Length + 1));
         }
