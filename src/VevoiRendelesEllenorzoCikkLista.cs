@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using GalbeTro.Models;
 
@@ -13,234 +10,44 @@ namespace GalbeTro
 	/// frissitett tetellistat kuldi vissza. Bezaraskor a szerver megkapja a kilepest
 	/// (KILEPES_VEVOI_RENDELES_ELLENORZES_CIKK).
 	/// </summary>
-	class VevoiRendelesEllenorzoCikkLista : Form
+	class VevoiRendelesEllenorzoCikkLista : EllenorzoCikkLista<VevoiRendelesEllenorzesCikkModel, VevoiRendelesEllenorzesCikkTermekElemekModel>
 	{
-		private Label vonalkodLabel;
-		private TextBox vonalkodTextBox;
-		private ListView listView1;
-		private ColumnHeader termekColumn;
-		private ColumnHeader rendeltColumn;
-		private ColumnHeader kiszedettColumn;
-		private ColumnHeader kulonbsegColumn;
-		private Button kivalasztButton;
-		private Button kilepesButton;
-		private Symbol.Barcode2.Design.Barcode2 barcode21;
-		private List<VevoiRendelesEllenorzesCikkModel> cikkek;
-
 		public VevoiRendelesEllenorzoCikkLista(VevoiRendelesEllenorzesCikkListaModel cikkLista)
+			: base("VevoiRendelesEllenorzoCikkLista", "Rend.", "Kisz.")
 		{
-			this.InitializeComponent();
-			this.Text = Program.formTitlePlusUser("Ell.: " + Program.getCurrentVevoiRendelesSzam());
 			this.feltolt(cikkLista.DATA);
 		}
 
-		private void feltolt(List<VevoiRendelesEllenorzesCikkModel> lista)
+		protected override ListViewItem sor(VevoiRendelesEllenorzesCikkModel cikk)
 		{
-			this.cikkek = lista;
-			this.listView1.Items.Clear();
-			foreach (VevoiRendelesEllenorzesCikkModel cikk in this.cikkek)
-			{
-				ListViewItem item = new ListViewItem(cikk.termek_nev);
-				item.SubItems.Add(cikk.rendelt_mennyiseg);
-				item.SubItems.Add(cikk.kiszedett_mennyiseg);
-				item.SubItems.Add(cikk.kulonbseg);
-				item.BackColor = Color.FromArgb(cikk.szinR, cikk.szinG, cikk.szinB);
-				this.listView1.Items.Add(item);
-			}
-			if (this.listView1.Items.Count > 0)
-			{
-				this.listView1.Items[0].Selected = true;
-				this.listView1.Items[0].Focused = true;
-			}
+			return ujSor(cikk.termek_nev, cikk.rendelt_mennyiseg, cikk.kiszedett_mennyiseg, cikk.kulonbseg, cikk.szinR, cikk.szinG, cikk.szinB);
 		}
 
-		private void megnyit(VevoiRendelesEllenorzesCikkTermekElemekModel termek)
+		protected override VevoiRendelesEllenorzesCikkTermekElemekModel termekLekerdezes(VevoiRendelesEllenorzesCikkModel cikk)
 		{
-			if (termek == null)
-			{
-				return;
-			}
-			VevoiRendelesEllenorzoCikkTermekView termekView = new VevoiRendelesEllenorzoCikkTermekView();
-			termekView.setModel(termek, termek.vonalkod);
-			this.barcode21.EnableScanner = false;
-			termekView.ShowDialog();
-			this.barcode21.EnableScanner = true;
+			return Program.getPC().getVevoiRendelesEllenorzesTermek(cikk.BTE_id);
+		}
+
+		protected override VevoiRendelesEllenorzesCikkTermekElemekModel termekVonalkodra(string vonalkod)
+		{
+			return Program.getPC().getVevoiRendelesEllenorzesTermekByVonalkod(vonalkod);
+		}
+
+		/// <summary>
+		/// A szerver valasza a mennyisegre a frissitett tetellista; ha nincs, a lista marad.
+		/// </summary>
+		protected override bool frissites(VevoiRendelesEllenorzoCikkTermekView termekView)
+		{
 			if (termekView.getUpdateModel() != null)
 			{
 				this.feltolt(termekView.getUpdateModel());
 			}
-			this.vonalkodTextBox.Focus();
+			return true;
 		}
 
-		private void kivalaszt()
+		protected override void kilepes()
 		{
-			if (this.listView1.SelectedIndices.Count == 0)
-			{
-				MessageBox.Show("Előbb válasszon egy tételt!");
-				return;
-			}
-			this.megnyit(Program.getPC().getVevoiRendelesEllenorzesTermek(this.cikkek[this.listView1.SelectedIndices[0]].BTE_id));
-		}
-
-		private void vonalkodKeres()
-		{
-			string vonalkod = this.vonalkodTextBox.Text;
-			this.vonalkodTextBox.Text = "";
-			if (vonalkod.Length == 0)
-			{
-				this.kivalaszt();
-				return;
-			}
-			this.megnyit(Program.getPC().getVevoiRendelesEllenorzesTermekByVonalkod(vonalkod));
-		}
-
-		private void barcode21_OnScan(Symbol.Barcode2.ScanDataCollection scanDataCollection)
-		{
-			Symbol.Barcode2.ScanData scanData = scanDataCollection.GetFirst;
-			if (scanData.Result == Symbol.Barcode2.Results.SUCCESS)
-			{
-				this.vonalkodTextBox.Text = scanData.Text;
-				this.vonalkodKeres();
-			}
-		}
-
-		private void vonalkodTextBox_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				this.vonalkodKeres();
-			}
-		}
-
-		private void listView1_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				this.kivalaszt();
-			}
-		}
-
-		private void kivalasztButton_Click(object sender, EventArgs e)
-		{
-			this.kivalaszt();
-		}
-
-		private void kilepesButton_Click(object sender, EventArgs e)
-		{
-			this.Close();
-		}
-
-		private void VevoiRendelesEllenorzoCikkLista_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Escape)
-			{
-				this.Close();
-			}
-		}
-
-		private void VevoiRendelesEllenorzoCikkLista_Closing(object sender, System.ComponentModel.CancelEventArgs e)
-		{
-			this.barcode21.EnableScanner = false;
 			Program.getPC().sendKilepesVevoiRendelesEllenorzesCikk();
-		}
-
-		private void InitializeComponent()
-		{
-			this.vonalkodLabel = new System.Windows.Forms.Label();
-			this.vonalkodTextBox = new System.Windows.Forms.TextBox();
-			this.listView1 = new System.Windows.Forms.ListView();
-			this.termekColumn = new System.Windows.Forms.ColumnHeader();
-			this.rendeltColumn = new System.Windows.Forms.ColumnHeader();
-			this.kiszedettColumn = new System.Windows.Forms.ColumnHeader();
-			this.kulonbsegColumn = new System.Windows.Forms.ColumnHeader();
-			this.kivalasztButton = new System.Windows.Forms.Button();
-			this.kilepesButton = new System.Windows.Forms.Button();
-			this.barcode21 = new Symbol.Barcode2.Design.Barcode2();
-			this.SuspendLayout();
-			// 
-			// vonalkodLabel
-			// 
-			this.vonalkodLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-			this.vonalkodLabel.Location = new System.Drawing.Point(4, 4);
-			this.vonalkodLabel.Size = new System.Drawing.Size(472, 24);
-			this.vonalkodLabel.Text = "Termék vonalkódja (enter):";
-			// 
-			// vonalkodTextBox
-			// 
-			this.vonalkodTextBox.Font = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
-			this.vonalkodTextBox.Location = new System.Drawing.Point(4, 30);
-			this.vonalkodTextBox.Name = "vonalkodTextBox";
-			this.vonalkodTextBox.Size = new System.Drawing.Size(472, 35);
-			this.vonalkodTextBox.TabIndex = 0;
-			this.vonalkodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.vonalkodTextBox_KeyDown);
-			// 
-			// listView1
-			// 
-			this.listView1.Columns.Add(this.termekColumn);
-			this.listView1.Columns.Add(this.rendeltColumn);
-			this.listView1.Columns.Add(this.kiszedettColumn);
-			this.listView1.Columns.Add(this.kulonbsegColumn);
-			this.listView1.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-			this.listView1.FullRowSelect = true;
-			this.listView1.HideSelection = false;
-			this.listView1.MultiSelect = false;
-			this.listView1.Location = new System.Drawing.Point(4, 72);
-			this.listView1.Name = "listView1";
-			this.listView1.Size = new System.Drawing.Size(472, 298);
-			this.listView1.TabIndex = 1;
-			this.listView1.View = System.Windows.Forms.View.Details;
-			this.listView1.DoubleClick += new System.EventHandler(this.kivalasztButton_Click);
-			this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
-			this.termekColumn.Text = "Termék";
-			this.termekColumn.Width = 226;
-			this.rendeltColumn.Text = "Rend.";
-			this.rendeltColumn.Width = 80;
-			this.kiszedettColumn.Text = "Kisz.";
-			this.kiszedettColumn.Width = 80;
-			this.kulonbsegColumn.Text = "Elt.";
-			this.kulonbsegColumn.Width = 80;
-			// 
-			// kivalasztButton
-			// 
-			this.kivalasztButton.BackColor = System.Drawing.Color.FromArgb(128, 255, 128);
-			this.kivalasztButton.Font = Program.getCurrentButtonFont();
-			this.kivalasztButton.Location = new System.Drawing.Point(4, 376);
-			this.kivalasztButton.Name = "kivalasztButton";
-			this.kivalasztButton.Size = new System.Drawing.Size(472, 38);
-			this.kivalasztButton.TabIndex = 2;
-			this.kivalasztButton.Text = "Kiválaszt (enter)";
-			this.kivalasztButton.Click += new System.EventHandler(this.kivalasztButton_Click);
-			// 
-			// kilepesButton
-			// 
-			this.kilepesButton.BackColor = System.Drawing.Color.Red;
-			this.kilepesButton.Font = Program.getCurrentButtonFont();
-			this.kilepesButton.Location = new System.Drawing.Point(4, 417);
-			this.kilepesButton.Name = "kilepesButton";
-			this.kilepesButton.Size = new System.Drawing.Size(472, 38);
-			this.kilepesButton.TabIndex = 3;
-			this.kilepesButton.Text = "Kilépés (esc)";
-			this.kilepesButton.Click += new System.EventHandler(this.kilepesButton_Click);
-			// 
-			// barcode21
-			// 
-			this.barcode21.EnableScanner = true;
-			this.barcode21.OnScan += new Symbol.Barcode2.Design.Barcode2.OnScanEventHandler(this.barcode21_OnScan);
-			// 
-			// VevoiRendelesEllenorzoCikkLista
-			// 
-			this.ClientSize = new System.Drawing.Size(480, 460);
-			this.Controls.Add(this.vonalkodLabel);
-			this.Controls.Add(this.vonalkodTextBox);
-			this.Controls.Add(this.listView1);
-			this.Controls.Add(this.kivalasztButton);
-			this.Controls.Add(this.kilepesButton);
-			this.KeyPreview = true;
-			this.Name = "VevoiRendelesEllenorzoCikkLista";
-			this.Text = "Ellenőrzés";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.VevoiRendelesEllenorzoCikkLista_KeyDown);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.VevoiRendelesEllenorzoCikkLista_Closing);
-			this.ResumeLayout(false);
 		}
 	}
 }
