@@ -21,15 +21,29 @@ namespace GalbeTro.automatikus_raktar.Leltár
         private string mode;
 
         public RakatCimkeNyomtatas(string uzenet, string mode)
+            : this(uzenet)
+        {
+            this.mode = mode;
+        }
+
+        protected RakatCimkeNyomtatas(string uzenet)
         {
             this.InitializeComponent();
             this.uzenetLabel.Text = uzenet;
-            this.mode = mode;
+        }
+
+        /// <summary>
+        /// A nyomtatando cimkek a szervertol; null, ha nincs valasz. Az EFVRakatCimkeNyomtatas az
+        /// ellenorzott rakat cimkeit keri.
+        /// </summary>
+        private protected virtual List<RakatCimkeNyomtatasModel> cimkeLekeres()
+        {
+            return Program.getPC().sendPrintRakat(this.mode);
         }
 
         private void nyomtatas()
         {
-            List<RakatCimkeNyomtatasModel> cimkek = Program.getPC().sendPrintRakat(this.mode);
+            List<RakatCimkeNyomtatasModel> cimkek = this.cimkeLekeres();
             if (cimkek == null)
             {
                 MessageBox.Show("Hálózati hiba, e-erp nem érhető el!");
