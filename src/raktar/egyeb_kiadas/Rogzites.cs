@@ -13,7 +13,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
     /// datum. A "Bizonylat kész" a kivalasztott fejjel lezarja a bizonylatot; ekkor a hivo
     /// tetellista is bezarul (getEroszakosBezaras).
     /// </summary>
-    public class Rogzites : Form
+    public class Rogzites : EgyebTetelRogzito
     {
         /// <summary>
         /// Igaz, amig egy Rogzites nyitva van; ilyenkor a TetelekListaja valasztas utan bezarul.
@@ -25,25 +25,12 @@ namespace GalbeTro.raktar.egyeb_kiadas
         private string pdakId;
         private string cikkszam = "";
         private bool eroszakosBezaras = false;
-        private Termek termek;
         private List<FejModel> fejek;
 
-        private Label termekLabel;
-        private Label vonalkodLabel;
-        private TextBox vonalkodTextBox;
-        private Label tarhelyLabel;
-        private TextBox tarhelyTextBox;
-        private Label tarhelyErtekLabel;
-        private Label tarhelyekLabel;
-        private Label mennyisegLabel;
-        private TextBox mennyisegTextBox;
         private Label fejLabel;
         private ComboBox fejComboBox;
         private Button tetelekButton;
         private Button keszButton;
-        private Button mentesButton;
-        private Button visszaButton;
-        private Symbol.Barcode2.Design.Barcode2 barcode21;
 
         public Rogzites(string bizonylatId, string mozgasId, string pdakId)
         {
@@ -94,61 +81,25 @@ namespace GalbeTro.raktar.egyeb_kiadas
             }
         }
 
-        private void termekBetolt(Termek termek)
+        private protected override Termek termekLekeres(string vonalkod)
         {
-            this.termek = termek;
-            this.termekLabel.Text = "";
-            this.tarhelyekLabel.Text = "";
-            this.mennyisegTextBox.Text = "";
-            if (termek == null)
-            {
-                return;
-            }
-            this.termekLabel.Text = termek.cikkszam + " " + termek.nev + "\nMár rögzített: " + termek.marRogzitettMennyiseg + " " + termek.mennyisegi_egyseg;
-            List<TarhelyModel> tarhelyek = Program.getPC().getEgyebKiadasTarhelyek(termek.cikkszam);
-            if (tarhelyek != null)
-            {
-                List<string> szovegek = new List<string>();
-                foreach (TarhelyModel tarhely in tarhelyek)
-                {
-                    szovegek.Add(tarhely.sor + "/" + tarhely.oszlop + "/" + tarhely.szint + " (" + tarhely.mennyiseg + ")");
-                }
-                this.tarhelyekLabel.Text = "Tárhelyek: " + string.Join("; ", szovegek.ToArray());
-            }
-            this.mennyisegTextBox.Focus();
+            return Program.getPC().egyebKiadasGetTermek(vonalkod);
         }
 
-        private void termekKeres(string vonalkod)
+        private protected override List<TarhelyModel> tarhelyekLekeres(string cikkszam)
         {
-            if (vonalkod.Length == 0)
-            {
-                MessageBox.Show("A vonalkód kitöltése kötelező!");
-                return;
-            }
-            this.termekBetolt(Program.getPC().egyebKiadasGetTermek(vonalkod));
+            return Program.getPC().getEgyebKiadasTarhelyek(cikkszam);
         }
 
-        private void tarhelyKeres(string vonalkod)
+        private protected override TermekTarhely tarhelyLekeres(string vonalkod)
         {
-            TermekTarhely tarhely = Program.getPC().egyebKiadasGetTermekTarhely(vonalkod);
-            this.tarhelyErtekLabel.Text = tarhely == null ? "" : tarhely.sor + "/" + tarhely.oszlop + "/" + tarhely.szint;
-            if (tarhely != null)
-            {
-                this.mennyisegTextBox.Focus();
-            }
+            return Program.getPC().egyebKiadasGetTermekTarhely(vonalkod);
         }
 
-        private void mentes()
+        protected override void mentes()
         {
-            if (this.termek == null)
+            if (!this.termekEsMennyisegRendben())
             {
-                MessageBox.Show("Előbb olvasson be egy terméket!");
-                return;
-            }
-            double mennyiseg;
-            if (!double.TryParse(this.mennyisegTextBox.Text, out mennyiseg) || mennyiseg <= 0)
-            {
-                MessageBox.Show("Hibás mennyiség!");
                 return;
             }
 
@@ -169,22 +120,10 @@ namespace GalbeTro.raktar.egyeb_kiadas
                 }
             }
 
-            string eredmeny = Program.getPC().egyebKiadasSaveTermek(this.mennyisegTextBox.Text, datum, this.termek.cikkszam, this.bizonylatId);
-            if (eredmeny == null)
+            if (SzerverValasz.rendben(Program.getPC().egyebKiadasSaveTermek(this.mennyisegTextBox.Text, datum, this.termek.cikkszam, this.bizonylatId)))
             {
-                MessageBox.Show("Hiba! Kérem ellenőrizze az internet kapcsolatot!");
-                return;
+                this.mentesUtan();
             }
-            if (eredmeny.Length > 0)
-            {
-                MessageBox.Show(eredmeny);
-                return;
-            }
-            this.termekBetolt(null);
-            this.vonalkodTextBox.Text = "";
-            this.tarhelyTextBox.Text = "";
-            this.tarhelyErtekLabel.Text = "";
-            this.vonalkodTextBox.Focus();
         }
 
         private void tetelek()
@@ -208,62 +147,11 @@ namespace GalbeTro.raktar.egyeb_kiadas
                     return;
                 }
             }
-            string eredmeny = Program.getPC().egyebKiadasBizonylatKesz(this.bizonylatId);
-            if (eredmeny == null)
+            if (SzerverValasz.rendben(Program.getPC().egyebKiadasBizonylatKesz(this.bizonylatId)))
             {
-                MessageBox.Show("Hiba! Kérem ellenőrizze az internet kapcsolatot!");
-                return;
-            }
-            if (eredmeny.Length > 0)
-            {
-                MessageBox.Show(eredmeny);
-                return;
-            }
-            MessageBox.Show("Bizonylat kész");
-            this.eroszakosBezaras = true;
-            this.Close();
-        }
-
-        private void barcode21_OnScan(Symbol.Barcode2.ScanDataCollection scanDataCollection)
-        {
-            Symbol.Barcode2.ScanData scanData = scanDataCollection.GetFirst;
-            if (scanData.Result != Symbol.Barcode2.Results.SUCCESS)
-            {
-                return;
-            }
-            if (this.tarhelyTextBox.Focused)
-            {
-                this.tarhelyTextBox.Text = scanData.Text;
-                this.tarhelyKeres(scanData.Text);
-            }
-            else
-            {
-                this.vonalkodTextBox.Text = scanData.Text;
-                this.termekKeres(scanData.Text);
-            }
-        }
-
-        private void vonalkodTextBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                this.termekKeres(this.vonalkodTextBox.Text);
-            }
-        }
-
-        private void tarhelyTextBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                this.tarhelyKeres(this.tarhelyTextBox.Text);
-            }
-        }
-
-        private void mennyisegTextBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-            {
-                this.mentes();
+                MessageBox.Show("Bizonylat kész");
+                this.eroszakosBezaras = true;
+                this.Close();
             }
         }
 
@@ -277,112 +165,20 @@ namespace GalbeTro.raktar.egyeb_kiadas
             this.kesz();
         }
 
-        private void mentesButton_Click(object sender, EventArgs e)
-        {
-            this.mentes();
-        }
-
-        private void visszaButton_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void Rogzites_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape)
-            {
-                this.Close();
-            }
-        }
-
         private void Rogzites_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             isOpened = false;
-            this.barcode21.EnableScanner = false;
-        }
-
-        private static Label cimke(string szoveg, int y)
-        {
-            Label label = new Label();
-            label.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            label.Location = new System.Drawing.Point(4, y + 4);
-            label.Size = new System.Drawing.Size(120, 24);
-            label.Text = szoveg;
-            return label;
-        }
-
-        private static TextBox mezo(string nev, int y, int szelesseg)
-        {
-            TextBox textBox = new TextBox();
-            textBox.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-            textBox.Location = new System.Drawing.Point(128, y);
-            textBox.Name = nev;
-            textBox.Size = new System.Drawing.Size(szelesseg, 29);
-            return textBox;
-        }
-
-        private static Button gomb(string nev, string szoveg, System.Drawing.Color szin, int y)
-        {
-            Button button = new Button();
-            button.BackColor = szin;
-            button.Font = Program.getCurrentButtonFont();
-            button.Location = new System.Drawing.Point(4, y);
-            button.Name = nev;
-            button.Size = new System.Drawing.Size(472, 38);
-            button.Text = szoveg;
-            return button;
         }
 
         private void InitializeComponent()
         {
-            this.termekLabel = new System.Windows.Forms.Label();
-            this.vonalkodLabel = cimke("Vonalkód:", 56);
-            this.vonalkodTextBox = mezo("vonalkodTextBox", 56, 348);
-            this.tarhelyLabel = cimke("Tárhely:", 90);
-            this.tarhelyTextBox = mezo("tarhelyTextBox", 90, 170);
-            this.tarhelyErtekLabel = new System.Windows.Forms.Label();
-            this.tarhelyekLabel = new System.Windows.Forms.Label();
-            this.mennyisegLabel = cimke("Mennyiség:", 176);
-            this.mennyisegTextBox = mezo("mennyisegTextBox", 176, 348);
             this.fejLabel = cimke("Fej:", 210);
             this.fejComboBox = new System.Windows.Forms.ComboBox();
             this.tetelekButton = gomb("tetelekButton", "Tételek", System.Drawing.Color.FromArgb(128, 255, 255), 294);
             this.keszButton = gomb("keszButton", "Bizonylat kész", System.Drawing.Color.Yellow, 335);
-            this.mentesButton = gomb("mentesButton", "Mentés (enter)", System.Drawing.Color.FromArgb(128, 255, 128), 376);
-            this.visszaButton = gomb("visszaButton", "Vissza (esc)", System.Drawing.Color.Red, 417);
-            this.barcode21 = new Symbol.Barcode2.Design.Barcode2();
             this.SuspendLayout();
-            // 
-            // termekLabel
-            // 
-            this.termekLabel.BackColor = System.Drawing.Color.White;
-            this.termekLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.termekLabel.Location = new System.Drawing.Point(4, 4);
-            this.termekLabel.Name = "termekLabel";
-            this.termekLabel.Size = new System.Drawing.Size(472, 48);
-            // 
-            // text boxes
-            // 
-            this.vonalkodTextBox.TabIndex = 0;
-            this.vonalkodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.vonalkodTextBox_KeyDown);
-            this.tarhelyTextBox.TabIndex = 1;
-            this.tarhelyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tarhelyTextBox_KeyDown);
-            this.mennyisegTextBox.TabIndex = 2;
-            this.mennyisegTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mennyisegTextBox_KeyDown);
-            // 
-            // tarhelyErtekLabel
-            // 
-            this.tarhelyErtekLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
-            this.tarhelyErtekLabel.Location = new System.Drawing.Point(306, 94);
-            this.tarhelyErtekLabel.Name = "tarhelyErtekLabel";
-            this.tarhelyErtekLabel.Size = new System.Drawing.Size(170, 24);
-            // 
-            // tarhelyekLabel
-            // 
-            this.tarhelyekLabel.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular);
-            this.tarhelyekLabel.Location = new System.Drawing.Point(4, 124);
-            this.tarhelyekLabel.Name = "tarhelyekLabel";
-            this.tarhelyekLabel.Size = new System.Drawing.Size(472, 48);
+            this.sorok(4, 48, 56, 90, 176);
+            this.tarhelyekSor(124, 48);
             // 
             // fejComboBox
             // 
@@ -400,38 +196,17 @@ namespace GalbeTro.raktar.egyeb_kiadas
             this.keszButton.TabIndex = 5;
             this.keszButton.Click += new System.EventHandler(this.keszButton_Click);
             this.mentesButton.TabIndex = 6;
-            this.mentesButton.Click += new System.EventHandler(this.mentesButton_Click);
             this.visszaButton.TabIndex = 7;
-            this.visszaButton.Click += new System.EventHandler(this.visszaButton_Click);
-            // 
-            // barcode21
-            // 
-            this.barcode21.EnableScanner = true;
-            this.barcode21.OnScan += new Symbol.Barcode2.Design.Barcode2.OnScanEventHandler(this.barcode21_OnScan);
             // 
             // Rogzites
             // 
-            this.ClientSize = new System.Drawing.Size(480, 460);
-            this.Controls.Add(this.termekLabel);
-            this.Controls.Add(this.vonalkodLabel);
-            this.Controls.Add(this.vonalkodTextBox);
-            this.Controls.Add(this.tarhelyLabel);
-            this.Controls.Add(this.tarhelyTextBox);
-            this.Controls.Add(this.tarhelyErtekLabel);
-            this.Controls.Add(this.tarhelyekLabel);
-            this.Controls.Add(this.mennyisegLabel);
-            this.Controls.Add(this.mennyisegTextBox);
             this.Controls.Add(this.fejLabel);
             this.Controls.Add(this.fejComboBox);
             this.Controls.Add(this.tetelekButton);
             this.Controls.Add(this.keszButton);
-            this.Controls.Add(this.mentesButton);
-            this.Controls.Add(this.visszaButton);
-            this.KeyPreview = true;
             this.Name = "Rogzites";
             this.Text = "Egyéb kiadás rögzítés";
             this.Load += new System.EventHandler(this.Rogzites_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Rogzites_KeyDown);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.Rogzites_Closing);
             this.ResumeLayout(false);
         }
