@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GalbeTro.raktar.kitarolas.models;
-using GalbeTro.raktar.kitarolas.vonalkodtipus;
 using GalbeTro.raktar.kitarolas.vonalkodtipus.models;
-using Symbol.Barcode2;
 
 namespace GalbeTro.raktar.kitarolas
 {
@@ -17,7 +14,7 @@ namespace GalbeTro.raktar.kitarolas
 	/// nyitja. Ismeretlen vonalkod a kivalasztott sor cikkehez rendelheto (Új vonalkód); a Kész
 	/// lezarja a kitarolast (KITAROLAS_KESZ).
 	/// </summary>
-	public class KitarolasTuraTetetelekListaja : Form
+	public class KitarolasTuraTetetelekListaja : VonalkodosTetelLista
 	{
 		private string turaSzam;
 		private string kitarMode;
@@ -27,12 +24,7 @@ namespace GalbeTro.raktar.kitarolas
 		private ComboBox csoportComboBox;
 		private CheckBox keszletCheckBox;
 		private CheckBox kiszedettekCheckBox;
-		private TextBox vonalkodTextBox;
-		private ListView listView1;
 		private Button keszButton;
-		private Button ujVonalkodButton;
-		private Button kilepesButton;
-		private Symbol.Barcode2.Design.Barcode2 barcode21;
 
 		public KitarolasTuraTetetelekListaja(string turaSzam, string kitarMode, string raklapId, string nev)
 		{
@@ -40,6 +32,7 @@ namespace GalbeTro.raktar.kitarolas
 			this.kitarMode = kitarMode;
 			this.raklapId = raklapId;
 			this.InitializeComponent();
+			this.setSzamgombok(this.keszButton_Click, this.ujVonalkodButton_Click);
 			this.Text = turaSzam + " " + nev;
 		}
 
@@ -63,7 +56,7 @@ namespace GalbeTro.raktar.kitarolas
 			this.vonalkodTextBox.Focus();
 		}
 
-		private void loadList()
+		protected override void loadList()
 		{
 			int csoportId = this.csoportComboBox.SelectedIndex < 0 ? 0 : this.csoportok[this.csoportComboBox.SelectedIndex].tarhelyCsoportId;
 			KitarolasTuraTetelWrapperModel model = Program.getPC().getKitarolasTuraTetelek(this.turaSzam, csoportId,
@@ -91,13 +84,8 @@ namespace GalbeTro.raktar.kitarolas
 			this.loadList();
 		}
 
-		private void termekVonalkod(string vonalkod)
+		protected override void termekKeres(string vonalkod)
 		{
-			if (vonalkod.Length == 0)
-			{
-				MessageBox.Show("Adja meg a termék vonalkódját!");
-				return;
-			}
 			// Ismeretlen vonalkodnal (cikkszam "-1") a szoveg a mezoben marad az Új vonalkód gombhoz.
 			KitarolasTermekVonalkod termek = Program.getPC().kitarolasGetTermek(vonalkod, this.kitarMode);
 			if (termek == null || termek.cikkszam == "-1")
@@ -118,17 +106,23 @@ namespace GalbeTro.raktar.kitarolas
 
 		private void rogzites(KitarolasTuraTetel tetel, string vonalkod)
 		{
-			new KitarolasRogzites(this.turaSzam, this.kitarMode, this.raklapId, tetel, vonalkod).ShowDialog();
-			this.loadList();
-			this.vonalkodTextBox.Focus();
+			this.rogzites(new KitarolasRogzites(this.turaSzam, this.kitarMode, this.raklapId, tetel, vonalkod));
 		}
 
-		private void listView1_DoubleClick(object sender, EventArgs e)
+		protected override void sorValasztas(int index)
 		{
-			if (this.listView1.SelectedIndices.Count == 0)
-				return;
-			KitarolasTuraTetel t = this.tetelek[this.listView1.SelectedIndices[0]];
+			KitarolasTuraTetel t = this.tetelek[index];
 			this.rogzites(t, t.cikkszam);
+		}
+
+		protected override List<VonalkodTipus> vonalkodTipusok()
+		{
+			return Program.getPC().getKitarolasVonalkodTipus();
+		}
+
+		protected override string ujVonalkodKuldes(string vonalkod, string cikkszam, string vonalkodTipus)
+		{
+			return Program.getPC().kitarolasSetUjVonalkod(vonalkod, cikkszam, vonalkodTipus);
 		}
 
 		private void ujVonalkodButton_Click(object sender, EventArgs e)
@@ -139,90 +133,16 @@ namespace GalbeTro.raktar.kitarolas
 				MessageBox.Show("Előbb válassza ki a tételt és olvassa be az új vonalkódot!");
 				return;
 			}
-			KitarolasTuraTetel t = this.tetelek[this.listView1.SelectedIndices[0]];
-			List<VonalkodTipus> tipusok = Program.getPC().getKitarolasVonalkodTipus();
-			if (tipusok == null)
-				return;
-			VonalkodTipusValasztas valasztas = new VonalkodTipusValasztas(tipusok, vonalkod);
-			valasztas.ShowDialog();
-			if (valasztas.getTipus() == null)
-				return;
-			string valasz = Program.getPC().kitarolasSetUjVonalkod(vonalkod, t.cikkszam, valasztas.getTipus().id);
-			if (valasz == null)
-				MessageBox.Show("Hiba! Kérem ellenőrizze az internet kapcsolatot!");
-			else if (valasz.Length > 0)
-				MessageBox.Show(valasz);
-			else
-			{
-				MessageBox.Show("Az új vonalkód rögzítve.");
-				this.vonalkodTextBox.Text = "";
-			}
+			this.ujVonalkodRogzitese(vonalkod, this.tetelek[this.listView1.SelectedIndices[0]].cikkszam);
 		}
 
 		private void keszButton_Click(object sender, EventArgs e)
 		{
-			string valasz = Program.getPC().kitarolasKesz(this.turaSzam, this.kitarMode, this.raklapId);
-			if (valasz == null)
+			if (SzerverValasz.rendben(Program.getPC().kitarolasKesz(this.turaSzam, this.kitarMode, this.raklapId)))
 			{
-				MessageBox.Show("Hiba! Kérem ellenőrizze az internet kapcsolatot!");
-				return;
-			}
-			if (valasz.Length > 0)
-			{
-				MessageBox.Show(valasz);
-				return;
-			}
-			MessageBox.Show("A kitárolás kész.");
-			this.Close();
-		}
-
-		private void kilepesButton_Click(object sender, EventArgs e)
-		{
-			this.Close();
-		}
-
-		private void vonalkodTextBox_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				e.Handled = true;
-				this.termekVonalkod(this.vonalkodTextBox.Text.Trim());
-			}
-		}
-
-		private void barcode21_OnScan(ScanDataCollection scanDataCollection)
-		{
-			ScanData scanData = scanDataCollection.GetFirst;
-			if (scanData.Result == Results.SUCCESS)
-			{
-				this.vonalkodTextBox.Text = scanData.Text;
-				this.termekVonalkod(scanData.Text.Trim());
-			}
-		}
-
-		/// <summary>
-		/// A szamgombok csak akkor gyorsgombok, ha nem a vonalkod mezoben gepelnek.
-		/// </summary>
-		private void KitarolasTuraTetetelekListaja_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Escape)
-			{
+				MessageBox.Show("A kitárolás kész.");
 				this.Close();
-				return;
 			}
-			if (this.ActiveControl is TextBox)
-				return;
-			if (e.KeyCode == Keys.Enter && this.ActiveControl == this.listView1)
-				this.listView1_DoubleClick(null, null);
-			else if (e.KeyCode == Keys.D1 || e.KeyCode == Keys.NumPad1)
-				this.keszButton_Click(null, null);
-			else if (e.KeyCode == Keys.D2 || e.KeyCode == Keys.NumPad2)
-				this.ujVonalkodButton_Click(null, null);
-		}
-
-		private void KitarolasTuraTetetelekListaja_Closing(object sender, CancelEventArgs e)
-		{
-			this.barcode21.EnableScanner = false;
 		}
 
 		private void InitializeComponent()
@@ -230,12 +150,7 @@ namespace GalbeTro.raktar.kitarolas
 			this.csoportComboBox = new System.Windows.Forms.ComboBox();
 			this.keszletCheckBox = new System.Windows.Forms.CheckBox();
 			this.kiszedettekCheckBox = new System.Windows.Forms.CheckBox();
-			this.vonalkodTextBox = new System.Windows.Forms.TextBox();
-			this.listView1 = new System.Windows.Forms.ListView();
 			this.keszButton = new System.Windows.Forms.Button();
-			this.ujVonalkodButton = new System.Windows.Forms.Button();
-			this.kilepesButton = new System.Windows.Forms.Button();
-			this.barcode21 = new Symbol.Barcode2.Design.Barcode2();
 			this.SuspendLayout();
 			// 
 			// csoportComboBox
@@ -267,28 +182,12 @@ namespace GalbeTro.raktar.kitarolas
 			this.kiszedettekCheckBox.Text = "Kiszedettek is";
 			this.kiszedettekCheckBox.CheckedChanged += new System.EventHandler(this.szuro_Changed);
 			// 
-			// vonalkodTextBox
+			// vonalkodTextBox, listView1
 			// 
-			this.vonalkodTextBox.BackColor = System.Drawing.Color.Yellow;
-			this.vonalkodTextBox.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
 			this.vonalkodTextBox.Location = new System.Drawing.Point(4, 36);
-			this.vonalkodTextBox.Name = "vonalkodTextBox";
-			this.vonalkodTextBox.Size = new System.Drawing.Size(472, 29);
-			this.vonalkodTextBox.TabIndex = 0;
-			this.vonalkodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.vonalkodTextBox_KeyDown);
-			// 
-			// listView1
-			// 
-			this.listView1.FullRowSelect = true;
-			this.listView1.HideSelection = false;
-			this.listView1.MultiSelect = false;
-			this.listView1.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
 			this.listView1.Location = new System.Drawing.Point(4, 72);
-			this.listView1.Name = "listView1";
 			this.listView1.Size = new System.Drawing.Size(472, 295);
 			this.listView1.TabIndex = 4;
-			this.listView1.View = System.Windows.Forms.View.Details;
-			this.listView1.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
 			// 
 			// keszButton
 			// 
@@ -301,51 +200,22 @@ namespace GalbeTro.raktar.kitarolas
 			this.keszButton.Text = "1. Kész";
 			this.keszButton.Click += new System.EventHandler(this.keszButton_Click);
 			// 
-			// ujVonalkodButton
+			// ujVonalkodButton, kilepesButton
 			// 
-			this.ujVonalkodButton.BackColor = System.Drawing.Color.FromArgb(128, 192, 255);
-			this.ujVonalkodButton.Font = Program.getCurrentSmallButtonFont();
 			this.ujVonalkodButton.Location = new System.Drawing.Point(244, 375);
-			this.ujVonalkodButton.Name = "ujVonalkodButton";
-			this.ujVonalkodButton.Size = new System.Drawing.Size(232, 35);
 			this.ujVonalkodButton.TabIndex = 6;
-			this.ujVonalkodButton.Text = "2. Új vonalkód";
 			this.ujVonalkodButton.Click += new System.EventHandler(this.ujVonalkodButton_Click);
-			// 
-			// kilepesButton
-			// 
-			this.kilepesButton.BackColor = System.Drawing.Color.Red;
-			this.kilepesButton.Font = Program.getCurrentButtonFont();
-			this.kilepesButton.Location = new System.Drawing.Point(4, 417);
-			this.kilepesButton.Name = "kilepesButton";
-			this.kilepesButton.Size = new System.Drawing.Size(472, 35);
 			this.kilepesButton.TabIndex = 7;
-			this.kilepesButton.Text = "Kilépés (esc)";
-			this.kilepesButton.Click += new System.EventHandler(this.kilepesButton_Click);
-			// 
-			// barcode21
-			// 
-			this.barcode21.DeviceType = ((Symbol.Barcode2.DEVICETYPES)(255));
-			this.barcode21.EnableScanner = true;
-			this.barcode21.OnScan += new Symbol.Barcode2.Design.Barcode2.OnScanEventHandler(this.barcode21_OnScan);
 			// 
 			// KitarolasTuraTetetelekListaja
 			// 
-			this.ClientSize = new System.Drawing.Size(480, 460);
 			this.Controls.Add(this.csoportComboBox);
 			this.Controls.Add(this.keszletCheckBox);
 			this.Controls.Add(this.kiszedettekCheckBox);
-			this.Controls.Add(this.vonalkodTextBox);
-			this.Controls.Add(this.listView1);
 			this.Controls.Add(this.keszButton);
-			this.Controls.Add(this.ujVonalkodButton);
-			this.Controls.Add(this.kilepesButton);
-			this.KeyPreview = true;
 			this.Name = "KitarolasTuraTetetelekListaja";
 			this.Text = "Kitárolás tételei";
 			this.Load += new System.EventHandler(this.KitarolasTuraTetetelekListaja_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.KitarolasTuraTetetelekListaja_Closing);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KitarolasTuraTetetelekListaja_KeyDown);
 			this.ResumeLayout(false);
 		}
 	}
