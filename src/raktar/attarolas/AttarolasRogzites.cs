@@ -13,23 +13,14 @@ namespace GalbeTro.raktar.attarolas
 	/// tárhelyé, amíg az nincs meg, utána a terméké. A termék más tárhelyei
 	/// (ATTAROLAS_GET_MASIK_TARHELY) a listában látszanak. Sikeres mentés után bezárul.
 	/// </summary>
-	internal class AttarolasRogzites : Form
+	internal class AttarolasRogzites : TarhelyRogzito
 	{
 		private bool kiveszMod;
 		private AttarolasTarhely tarhely;
 		private AttarolasTermek termek;
-		private Label tarhelyLabel;
-		private TextBox tarhelyTextBox;
-		private Label tarhelyAdatLabel;
 		private Label termekLabel;
 		private TextBox termekTextBox;
 		private Label nevLabel;
-		private Label mennyisegLabel;
-		private TextBox mennyisegTextBox;
-		private ListView masikTarhelyekListView;
-		private Button mentesButton;
-		private Button visszaButton;
-		private Symbol.Barcode2.Design.Barcode2 barcode21;
 
 		public AttarolasRogzites(bool kiveszMod, AttarolasTermek termek)
 		{
@@ -52,37 +43,23 @@ namespace GalbeTro.raktar.attarolas
 			{
 				foreach (TarhelyModel t in (List<TarhelyModel>)lista)
 				{
-					ListViewItem item = new ListViewItem(t.sor + "-" + t.oszlop + "-" + t.szint);
-					item.SubItems.Add(t.mennyiseg);
-					this.masikTarhelyekListView.Items.Add(item);
+					this.masikTarhely(t.sor, t.oszlop, t.szint, t.mennyiseg);
 				}
 			}
 		}
 
-		private void tarhelyKeres()
+		protected override string tarhelyBetoltes(string vonalkod)
 		{
-			if (this.tarhelyTextBox.Text.Length == 0)
-			{
-				MessageBox.Show("A vonalkód kitöltése kötelező!");
-				return;
-			}
-			this.tarhely = Program.getPC().attarolasGetTermekTarhely(this.tarhelyTextBox.Text, this.kiveszMod, !this.kiveszMod);
-			if (this.tarhely == null)
-			{
-				this.tarhelyAdatLabel.Text = "";
-				this.tarhelyTextBox.Text = "";
-				this.tarhelyTextBox.Focus();
-				return;
-			}
-			this.tarhelyAdatLabel.Text = "Tárhely: " + this.tarhely.sor + "-" + this.tarhely.oszlop + "-" + this.tarhely.szint;
-			if (this.termek == null)
-			{
-				this.termekTextBox.Focus();
-			}
-			else
-			{
-				this.mennyisegTextBox.Focus();
-			}
+			this.tarhely = Program.getPC().attarolasGetTermekTarhely(vonalkod, this.kiveszMod, !this.kiveszMod);
+			return this.tarhely == null ? null : this.tarhely.sor + "-" + this.tarhely.oszlop + "-" + this.tarhely.szint;
+		}
+
+		/// <summary>
+		/// A tarhely utan a termek jon, ha meg nincs meg.
+		/// </summary>
+		protected override Control tarhelyUtan()
+		{
+			return this.termek == null ? this.termekTextBox : this.mennyisegTextBox;
 		}
 
 		private void termekKeres()
@@ -107,104 +84,49 @@ namespace GalbeTro.raktar.attarolas
 		}
 
 		/// <summary>
-		/// A tárhely szavatossági dátumai közül: egy dátumnál az, többnél a DatumValaszto-ban
-		/// választott; null, ha a választást elhagyták.
+		/// A tárhely szavatossági dátumai.
 		/// </summary>
-		private string szavatossagiDatum()
+		protected override List<string> datumok()
 		{
-			List<string> datumok = this.tarhely.datumok;
-			if (datumok == null || datumok.Count == 0)
-			{
-				return "";
-			}
-			if (datumok.Count == 1)
-			{
-				return datumok[0];
-			}
-			DatumValaszto valaszto = new DatumValaszto(datumok);
-			valaszto.ShowDialog();
-			string datum = valaszto.getKivalasztottDatum();
-			return datum.Length == 0 ? null : datum;
+			return this.tarhely.datumok;
 		}
 
-		private void mentes()
+		protected override bool mentheto()
 		{
-			if (this.tarhely == null)
-			{
-				MessageBox.Show("Előbb olvassa be a tárhelyet!");
-				this.tarhelyTextBox.Focus();
-				return;
-			}
 			if (this.termek == null)
 			{
 				MessageBox.Show("Előbb olvassa be a terméket!");
 				this.termekTextBox.Focus();
-				return;
+				return false;
 			}
-			double mennyiseg;
-			if (!double.TryParse(this.mennyisegTextBox.Text, out mennyiseg) || mennyiseg <= 0)
-			{
-				MessageBox.Show("Hibás mennyiség!");
-				this.mennyisegTextBox.Focus();
-				return;
-			}
-			string datum = this.szavatossagiDatum();
-			if (datum == null)
-			{
-				return;
-			}
-			string gongyoleg = this.kiveszMod
+			return true;
+		}
+
+		protected override string vanGongyoleg()
+		{
+			return this.kiveszMod
 				? Program.getPC().attarolasKiveszVanGongyoleg(this.termek.cikkszam, this.mennyisegTextBox.Text)
 				: Program.getPC().attarolasBeteszVanGongyoleg(this.termek.cikkszam, this.mennyisegTextBox.Text);
-			if (gongyoleg == null)
-			{
-				return;
-			}
-			// "IGEN:darab": a termékhez göngyöleg tartozik, a felhasználó dönti el, rögzíti-e.
-			bool kellGongyoleg = false;
-			if (gongyoleg.StartsWith("IGEN:"))
-			{
-				kellGongyoleg = MessageBox.Show("A termékhez tartozik göngyöleg, kivánja rögzíteni? (" + gongyoleg.Split(':')[1] + ")", "Göngyöleg kezelés", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes;
-			}
-			string valasz = Program.getPC().attarolasSaveTermek(this.mennyisegTextBox.Text, datum, this.termek.cikkszam, this.tarhely.tarhelyId, this.kiveszMod, !this.kiveszMod, kellGongyoleg);
-			if (valasz == null)
-			{
-				return;
-			}
-			if (valasz.Length == 0)
-			{
-				this.Close();
-			}
-			else
-			{
-				MessageBox.Show(valasz);
-			}
 		}
 
-		private void barcode21_OnScan(Symbol.Barcode2.ScanDataCollection scanDataCollection)
+		protected override string mentesKuldes(string datum, bool kellGongyoleg)
 		{
-			Symbol.Barcode2.ScanData scanData = scanDataCollection.GetFirst;
-			if (scanData.Result != Symbol.Barcode2.Results.SUCCESS)
-			{
-				return;
-			}
+			return Program.getPC().attarolasSaveTermek(this.mennyisegTextBox.Text, datum, this.termek.cikkszam, this.tarhely.tarhelyId, this.kiveszMod, !this.kiveszMod, kellGongyoleg);
+		}
+
+		/// <summary>
+		/// A beolvasás a tárhelyé, amíg az nincs meg, utána a terméké.
+		/// </summary>
+		protected override void beolvasas(string vonalkod)
+		{
 			if (this.tarhely == null)
 			{
-				this.tarhelyTextBox.Text = scanData.Text;
-				this.tarhelyKeres();
+				base.beolvasas(vonalkod);
 			}
 			else
 			{
-				this.termekTextBox.Text = scanData.Text;
+				this.termekTextBox.Text = vonalkod;
 				this.termekKeres();
-			}
-		}
-
-		private void tarhelyTextBox_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				this.tarhelyKeres();
 			}
 		}
 
@@ -216,96 +138,21 @@ namespace GalbeTro.raktar.attarolas
 			}
 		}
 
-		private void mennyisegTextBox_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				this.mentes();
-			}
-		}
-
-		private void mentesButton_Click(object sender, EventArgs e)
-		{
-			this.mentes();
-		}
-
-		private void visszaButton_Click(object sender, EventArgs e)
-		{
-			this.Close();
-		}
-
-		private void AttarolasRogzites_KeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Escape)
-			{
-				this.Close();
-			}
-		}
-
 		private void AttarolasRogzites_Load(object sender, EventArgs e)
 		{
 			this.tarhelyTextBox.Focus();
 		}
 
-		private void AttarolasRogzites_Closing(object sender, System.ComponentModel.CancelEventArgs e)
-		{
-			this.barcode21.EnableScanner = false;
-		}
-
 		private void InitializeComponent()
 		{
-			this.tarhelyLabel = new System.Windows.Forms.Label();
-			this.tarhelyTextBox = new System.Windows.Forms.TextBox();
-			this.tarhelyAdatLabel = new System.Windows.Forms.Label();
-			this.termekLabel = new System.Windows.Forms.Label();
-			this.termekTextBox = new System.Windows.Forms.TextBox();
+			this.termekLabel = cimke("Termék vonalkód:", 70);
+			this.termekTextBox = mezo("termekTextBox", 70, true);
 			this.nevLabel = new System.Windows.Forms.Label();
-			this.mennyisegLabel = new System.Windows.Forms.Label();
-			this.mennyisegTextBox = new System.Windows.Forms.TextBox();
-			this.masikTarhelyekListView = new System.Windows.Forms.ListView();
-			this.mentesButton = new System.Windows.Forms.Button();
-			this.visszaButton = new System.Windows.Forms.Button();
-			this.barcode21 = new Symbol.Barcode2.Design.Barcode2();
 			this.SuspendLayout();
-			// 
-			// tarhelyLabel
-			// 
-			this.tarhelyLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-			this.tarhelyLabel.Location = new System.Drawing.Point(4, 8);
-			this.tarhelyLabel.Size = new System.Drawing.Size(150, 24);
-			this.tarhelyLabel.Text = "Tárhely vonalkód:";
-			// 
-			// tarhelyTextBox
-			// 
-			this.tarhelyTextBox.BackColor = System.Drawing.Color.Yellow;
-			this.tarhelyTextBox.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-			this.tarhelyTextBox.Location = new System.Drawing.Point(158, 4);
-			this.tarhelyTextBox.Name = "tarhelyTextBox";
-			this.tarhelyTextBox.Size = new System.Drawing.Size(318, 29);
-			this.tarhelyTextBox.TabIndex = 0;
-			this.tarhelyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tarhelyTextBox_KeyDown);
-			// 
-			// tarhelyAdatLabel
-			// 
-			this.tarhelyAdatLabel.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
-			this.tarhelyAdatLabel.Location = new System.Drawing.Point(4, 38);
-			this.tarhelyAdatLabel.Name = "tarhelyAdatLabel";
-			this.tarhelyAdatLabel.Size = new System.Drawing.Size(472, 26);
-			// 
-			// termekLabel
-			// 
-			this.termekLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-			this.termekLabel.Location = new System.Drawing.Point(4, 74);
-			this.termekLabel.Size = new System.Drawing.Size(150, 24);
-			this.termekLabel.Text = "Termék vonalkód:";
+			this.sorok(4, 158);
 			// 
 			// termekTextBox
 			// 
-			this.termekTextBox.BackColor = System.Drawing.Color.Yellow;
-			this.termekTextBox.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-			this.termekTextBox.Location = new System.Drawing.Point(158, 70);
-			this.termekTextBox.Name = "termekTextBox";
-			this.termekTextBox.Size = new System.Drawing.Size(318, 29);
 			this.termekTextBox.TabIndex = 1;
 			this.termekTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.termekTextBox_KeyDown);
 			// 
@@ -316,81 +163,19 @@ namespace GalbeTro.raktar.attarolas
 			this.nevLabel.Name = "nevLabel";
 			this.nevLabel.Size = new System.Drawing.Size(472, 48);
 			// 
-			// mennyisegLabel
+			// tab order
 			// 
-			this.mennyisegLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-			this.mennyisegLabel.Location = new System.Drawing.Point(4, 162);
-			this.mennyisegLabel.Size = new System.Drawing.Size(150, 24);
-			this.mennyisegLabel.Text = "Mennyiség:";
-			// 
-			// mennyisegTextBox
-			// 
-			this.mennyisegTextBox.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular);
-			this.mennyisegTextBox.Location = new System.Drawing.Point(158, 158);
-			this.mennyisegTextBox.Name = "mennyisegTextBox";
-			this.mennyisegTextBox.Size = new System.Drawing.Size(318, 29);
 			this.mennyisegTextBox.TabIndex = 2;
-			this.mennyisegTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mennyisegTextBox_KeyDown);
-			// 
-			// masikTarhelyekListView
-			// 
-			this.masikTarhelyekListView.Columns.Add("Más tárhely", 240, HorizontalAlignment.Left);
-			this.masikTarhelyekListView.Columns.Add("Mennyiség", 200, HorizontalAlignment.Left);
-			this.masikTarhelyekListView.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular);
-			this.masikTarhelyekListView.FullRowSelect = true;
-			this.masikTarhelyekListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-			this.masikTarhelyekListView.Location = new System.Drawing.Point(4, 196);
-			this.masikTarhelyekListView.Name = "masikTarhelyekListView";
-			this.masikTarhelyekListView.Size = new System.Drawing.Size(472, 174);
-			this.masikTarhelyekListView.TabStop = false;
-			this.masikTarhelyekListView.View = System.Windows.Forms.View.Details;
-			// 
-			// mentesButton
-			// 
-			this.mentesButton.BackColor = System.Drawing.Color.FromArgb(128, 255, 128);
-			this.mentesButton.Font = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
-			this.mentesButton.Location = new System.Drawing.Point(4, 376);
-			this.mentesButton.Name = "mentesButton";
-			this.mentesButton.Size = new System.Drawing.Size(472, 38);
 			this.mentesButton.TabIndex = 3;
-			this.mentesButton.Text = "Mentés (enter)";
-			this.mentesButton.Click += new System.EventHandler(this.mentesButton_Click);
-			// 
-			// visszaButton
-			// 
-			this.visszaButton.BackColor = System.Drawing.Color.Red;
-			this.visszaButton.Font = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
-			this.visszaButton.Location = new System.Drawing.Point(4, 417);
-			this.visszaButton.Name = "visszaButton";
-			this.visszaButton.Size = new System.Drawing.Size(472, 38);
 			this.visszaButton.TabIndex = 4;
-			this.visszaButton.Text = "Vissza (esc)";
-			this.visszaButton.Click += new System.EventHandler(this.visszaButton_Click);
-			// 
-			// barcode21
-			// 
-			this.barcode21.EnableScanner = true;
-			this.barcode21.OnScan += new Symbol.Barcode2.Design.Barcode2.OnScanEventHandler(this.barcode21_OnScan);
 			// 
 			// AttarolasRogzites
 			// 
-			this.ClientSize = new System.Drawing.Size(480, 460);
-			this.Controls.Add(this.tarhelyLabel);
-			this.Controls.Add(this.tarhelyTextBox);
-			this.Controls.Add(this.tarhelyAdatLabel);
 			this.Controls.Add(this.termekLabel);
 			this.Controls.Add(this.termekTextBox);
 			this.Controls.Add(this.nevLabel);
-			this.Controls.Add(this.mennyisegLabel);
-			this.Controls.Add(this.mennyisegTextBox);
-			this.Controls.Add(this.masikTarhelyekListView);
-			this.Controls.Add(this.mentesButton);
-			this.Controls.Add(this.visszaButton);
-			this.KeyPreview = true;
 			this.Name = "AttarolasRogzites";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AttarolasRogzites_KeyDown);
 			this.Load += new System.EventHandler(this.AttarolasRogzites_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.AttarolasRogzites_Closing);
 			this.ResumeLayout(false);
 		}
 	}
