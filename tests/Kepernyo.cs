@@ -37,11 +37,16 @@ namespace GalbeTro.Tests
             DateTime hatarido = DateTime.Now.AddSeconds(30);
             string hiba = null;
             bool varakozik = false;
+            Form elozo = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 Form felul = Felul();
+                // A step waits until the same screen is on top for a second tick, so that what
+                // follows a closed dialog in its caller (e.g. reloading a list) runs first.
+                bool uj = felul != elozo;
+                elozo = felul;
                 if (felul == null)
                     return;
                 if (felul.GetType().Name == "MessageBoxForm")
@@ -56,7 +61,7 @@ namespace GalbeTro.Tests
                         hiba = "timed out on " + felul.GetType().Name + " with " + sor.Count + " steps left";
                     felul.Close();
                 }
-                else if (!varakozik && sor.Count > 0 && sor.Peek().Tipus.IsInstanceOfType(felul))
+                else if (!uj && !varakozik && sor.Count > 0 && sor.Peek().Tipus.IsInstanceOfType(felul))
                 {
                     // The step runs from the message queue, not inside Tick, so a dialog it opens
                     // still gets ticks.
