@@ -8,6 +8,7 @@ using GalbeTro.raktar.kitarolas.vonalkodtipus;
 using GalbeTro.raktar.letarolas;
 using GalbeTro.raktar.vakbevet;
 using GalbeTro.raktar.vakbevet.models;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static GalbeTro.Tests.Kepernyo;
 using Scanner = Symbol.Barcode2.Design.Barcode2;
@@ -26,6 +27,13 @@ namespace GalbeTro.Tests
             return lista;
         }
 
+        /// <summary>The named DATA fields of the last request of that TYPE the server stand-in got.</summary>
+        private static string[] Adatok(string tipus, params string[] mezok)
+        {
+            JObject keres = Keres(tipus);
+            return Array.ConvertAll(mezok, m => (string)keres[m]);
+        }
+
         private static void Duplaklikk(Form f, string nev, int sor)
         {
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Lista(f, nev, sor), new object[] { EventArgs.Empty });
@@ -36,16 +44,19 @@ namespace GalbeTro.Tests
         {
             Futtat(() => new BizonylatValasztas().ShowDialog(),
                 Ha<BizonylatValasztas>(f => Billentyu(f, Keys.D1)),
-                // An unknown pallet barcode makes pallet 3 (the stand-in answers "OK:77").
+                // An unknown pallet barcode makes pallet 3 (the stand-in answers "OK:77"), empty.
                 Ha<VakbevetRaklapok>(f => Gepel(f, "vonalkodTextBox", "R-0301")),
                 Ha<VakbevetRaklapTetelek>(f => Scanner.SimulateScan("5990001000011")),
-                // 3 cartons of 6: the stand-in saves only ertek 18 with the expiry date on pallet 77.
+                // 3 cartons of 6 go to the server as 18 pieces, with the expiry date, on pallet 77.
                 Ha<VakbevetRogzites>(f => { Gepel(f, "mennyisegTextBox", "3"); Gepel(f, "datumTextBox", "2027-03-01"); }),
                 Ha<VakbevetRaklapTetelek>(f => Kattint(f, "raklapKeszButton")),
                 Ha<VakbevetRaklapok>(f => Billentyu(f, Keys.Escape)),
                 Ha<BizonylatValasztas>(f => { Billentyu(f, Keys.D2); f.Close(); }));
 
             Assert.Equal(new[] { "A raklap kész.", "A bizonylat kész." }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "901", "R-0301", "3" }, Adatok("VAKBEVET_UJ_RAKLAP", "bizonylatId", "vonalkod", "sorszam"));
+            Assert.Equal(new[] { "18", "2027-03-01", "C-1001", "901", "77", "False" },
+                Adatok("VAKBEVET_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId", "raklapId", "kellGongyoleg"));
         }
 
         [Fact]
@@ -66,6 +77,8 @@ namespace GalbeTro.Tests
 
             Assert.Equal(new[] { "Adja meg a termék vonalkódját!", "Nem található a termék", "Az új vonalkód rögzítve.",
                 "Hibás mennyiség!", "A termékhez tartozik göngyöleg, kivánja rögzíteni? (1)" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "5990009999999", "C-1002", "1" }, Adatok("VAKBEVET_SET_UJ_VONALKOD", "vonalkod", "cikkszam", "vonalkodTipus"));
+            Assert.Equal(new[] { "2", "", "C-1002", "901", "201" }, Adatok("VAKBEVET_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId", "raklapId"));
         }
 
         [Fact]
@@ -74,12 +87,14 @@ namespace GalbeTro.Tests
             Futtat(() => new KitarolasTuralista().ShowDialog(),
                 Ha<KitarolasTuralista>(f => { Lista(f, "listView1", 0); Kattint(f, "kivalasztButton"); }),
                 Ha<KitarolasTuraTetetelekListaja>(f => Scanner.SimulateScan("5990002000011")),
-                // Location TH-A011 offers its dates; the stand-in saves only 4 pieces from there.
+                // Location TH-A011 offers its dates; the first is saved with the 4 pieces.
                 Ha<KitarolasRogzites>(f => { Scanner.SimulateScan("TH-A011"); Gepel(f, "mennyisegTextBox", "4"); }),
                 Ha<KitarolasTuraTetetelekListaja>(f => Kattint(f, "keszButton")),
                 Ha<KitarolasTuralista>(f => f.Close()));
 
             Assert.Equal(new[] { "A kitárolás kész." }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "4", "2027-01-31", "C-2001", "101", "T-100" },
+                Adatok("KITAROLAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId", "turaSzam"));
         }
 
         [Fact]
@@ -109,6 +124,8 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "Adja meg a termék vonalkódját!", "A vonalkódhoz nem található termék!", "A termék nem szerepel a listán!",
                 "Előbb olvassa be a tárhelyet!", "Nincs ilyen tárhely" }, Uzenetek.ToArray());
             Assert.Equal("3", javitott);
+            Assert.Equal(new[] { "3", "2027-02-28", "C-2001", "102", "T-100" },
+                Adatok("KITAROLAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId", "turaSzam"));
         }
 
         [Fact]

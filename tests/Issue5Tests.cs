@@ -1,9 +1,11 @@
+using System;
 using System.Windows.Forms;
 using GalbeTro.raktar.attarolas;
 using GalbeTro.raktar.betarolas;
 using GalbeTro.raktar.cikk_check;
 using GalbeTro.raktar.tarhely_check;
 using GalbeTro.raktar.vakbevet;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static GalbeTro.Tests.Kepernyo;
 using Barcode2 = Symbol.Barcode2.Design.Barcode2;
@@ -12,13 +14,20 @@ namespace GalbeTro.Tests
 {
     /// <summary>
     /// Raktár: betárolás, áttárolás, tárhely és cikk ellenőrzés, against the server stand-in (whose
-    /// save answers succeed only for the values these tests expect).
+    /// saves accept any value; the tests read what was sent from its request log).
     /// </summary>
     public class Issue5Tests
     {
         public Issue5Tests()
         {
             Assert.True(Program.getPC().sendBeleptetes("100001"));
+        }
+
+        /// <summary>The named DATA fields of the last request of that TYPE the server stand-in got.</summary>
+        private static string[] Adatok(string tipus, params string[] mezok)
+        {
+            JObject keres = Keres(tipus);
+            return Array.ConvertAll(mezok, m => (string)keres[m]);
         }
 
         private static Lepes DatumValasztas(int index)
@@ -57,6 +66,8 @@ namespace GalbeTro.Tests
             Assert.Equal(2, masikTarhelyek);
             Assert.Equal("Tárhely: A-01-1", tarhely);
             Assert.Empty(Uzenetek);
+            Assert.Equal(new[] { "40", "2025.04.15", "10001", "501", "7001", "301", "False" },
+                Adatok("BETAROLAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId", "raklapId", "tarhelyId", "kellGongyoleg"));
         }
 
         [Fact]
@@ -82,7 +93,8 @@ namespace GalbeTro.Tests
                 {
                     Gepel(f, "mennyisegTextBox", "20");
                     Gepel(f, "tarhelyTextBox", "T-X");
-                    Gepel(f, "tarhelyTextBox", "T-B021");
+                    // T-D011 is a location the server refuses to put goods into.
+                    Gepel(f, "tarhelyTextBox", "T-D011");
                     Gepel(f, "mennyisegTextBox", "nulla");
                     Gepel(f, "mennyisegTextBox", "20");
                     f.Close();
@@ -97,12 +109,14 @@ namespace GalbeTro.Tests
                 "Előbb olvassa be a tárhelyet!", "Nincs ilyen tárhely", "Hibás mennyiség!",
                 "A termékhez tartozik göngyöleg, kivánja rögzíteni? (2)", "Hibás betárolás!",
             }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "20", "2025.06.30", "10002", "399" }, Adatok("BETAROLAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId"));
         }
 
         [Fact]
         public void Issue5AProductIsTakenFromOneLocationAndPutIntoAnother()
         {
             string kivett = null, beteendo = null;
+            string[] kivet = null, betet = null;
             Futtat(() => new AttarolasCikklista().ShowDialog(),
                 Ha<AttarolasCikklista>(f => Billentyu(f, Keys.D1)),
                 Ha<AttarolasRogzites>(f =>
@@ -113,18 +127,34 @@ namespace GalbeTro.Tests
                     Gepel(f, "mennyisegTextBox", "10");
                 }),
                 DatumValasztas(1),
-                Ha<AttarolasCikklista>(f => { Mezo<ListView>(f, "listView1").Items[0].Selected = true; Kattint(f, "beteszButton"); }),
+                Ha<AttarolasCikklista>(f =>
+                {
+                    kivet = Adatok("ATTAROLAS_SAVE_KIVESZ_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId");
+                    Mezo<ListView>(f, "listView1").Items[0].Selected = true;
+                    Kattint(f, "beteszButton");
+                }),
                 Ha<AttarolasRogzites>(f =>
                 {
                     beteendo = Mezo<Label>(f, "nevLabel").Text;
                     Barcode2.SimulateScan("T-B021");
                     Gepel(f, "mennyisegTextBox", "10");
                 }),
+                // The second row, Só, goes to another location.
+                Ha<AttarolasCikklista>(f =>
+                {
+                    betet = Adatok("ATTAROLAS_SAVE_BETESZ_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId");
+                    Mezo<ListView>(f, "listView1").Items[1].Selected = true;
+                    Kattint(f, "beteszButton");
+                }),
+                Ha<AttarolasRogzites>(f => { Barcode2.SimulateScan("T-C061"); Gepel(f, "mennyisegTextBox", "5"); }),
                 Ha<AttarolasCikklista>(f => Kattint(f, "keszButton")));
 
             Assert.Equal("Liszt 1 kg (10001)   Menny.: 40", kivett);
             Assert.Equal("Liszt 1 kg (10001)   Menny.: 10", beteendo);
             Assert.Empty(Uzenetek);
+            Assert.Equal(new[] { "10", "2025.04.15", "10001", "301" }, kivet);
+            Assert.Equal(new[] { "10", "2025.04.15", "10001", "302" }, betet);
+            Assert.Equal(new[] { "5", "2025.05.20", "10003", "306" }, Adatok("ATTAROLAS_SAVE_BETESZ_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "tarhelyId"));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using GalbeTro.Bizonylat.Rogzites;
 using GalbeTro.View;
+using Newtonsoft.Json.Linq;
 using Symbol.Barcode2.Design;
 using Xunit;
 using static GalbeTro.Tests.Kepernyo;
@@ -13,7 +14,8 @@ namespace GalbeTro.Tests
 {
     /// <summary>
     /// Bizonylat rogzites (Raktar menu 6/7) and the older egyeb bevetel / kiadas screens of the main
-    /// menu, against the server stand-in: its answers accept only the values entered here.
+    /// menu, against the server stand-in: its saves accept any value, so the tests read what was
+    /// sent from its request log.
     /// </summary>
     public class Issue7Tests
     {
@@ -28,6 +30,13 @@ namespace GalbeTro.Tests
             new BizRogzites(Program.getPC().getBizonylatRogzitesGazdasagiEsemenyek(mode)).ShowDialog();
         }
 
+        /// <summary>The named DATA fields of the last request of that TYPE the server stand-in got.</summary>
+        private static string[] adatok(string tipus, params string[] mezok)
+        {
+            JObject keres = Keres(tipus);
+            return Array.ConvertAll(mezok, m => (string)keres[m]);
+        }
+
         private static void elsoSor(Form f, string lista)
         {
             Mezo<ListView>(f, lista).Items[0].Selected = true;
@@ -37,6 +46,7 @@ namespace GalbeTro.Tests
         public void ABizonylatItemIsRecordedAndTheDocumentClosed()
         {
             string fej = null, termek = null, attekintes = null;
+            string[] elso = null;
             Futtat(() => raktarMenu("egyeb_bevet"),
                 Ha<BizRogzites>(f => Billentyu(f, Keys.Enter)),
                 Ha<BizonylatLista>(f => Billentyu(f, Keys.Enter)),
@@ -54,6 +64,13 @@ namespace GalbeTro.Tests
                     termek = Mezo<Label>(f, "termekLabel").Text;
                     Mezo<DateTimePicker>(f, "szavatossagDateTimePicker").Value = new DateTime(2026, 12, 31);
                     Gepel(f, "mennyisegTextBox", "4");
+                    elso = adatok("SAVE_BIZONYLAT_TETEL_ROGZITES", "bizonylatId", "cikkId", "mennyiseg", "szavatossagiIdo", "raklapAzonosito", "kiszedesiSorrend", "tarhelyId");
+                    // The second item: the second hit of the name search.
+                    Gepel(f, "nevTextBox", "Kakaó");
+                    ListView talalatok = Mezo<ListView>(f, "talalatokListView");
+                    talalatok.Items[1].Selected = true;
+                    Billentyu(talalatok, Keys.Enter);
+                    Gepel(f, "mennyisegTextBox", "3");
                     Billentyu(f, Keys.Escape);
                 }),
                 Ha<BizonylatTetelFejRogzites>(f => Billentyu(f, Keys.D3)),
@@ -64,11 +81,14 @@ namespace GalbeTro.Tests
             Assert.Equal("EB-2026/0001 - Központi raktár\nÁru, tételek: 3", fej);
             Assert.StartsWith("Tej 2,8% 1 l (db)", termek);
             Assert.Equal(new[] { "Bizonylat kész" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "5001", "1001", "4", "2026-12-31", "7", "2", "301" }, elso);
+            Assert.Equal(new[] { "5001", "1003", "3", "301" }, adatok("SAVE_BIZONYLAT_TETEL_ROGZITES", "bizonylatId", "cikkId", "mennyiseg", "tarhelyId"));
         }
 
         [Fact]
         public void ItemRecordingRejectsWrongInputAndSavesPackaging()
         {
+            string[] elutasitott = null;
             Futtat(() => raktarMenu("egyeb_kivet"),
                 Ha<BizRogzites>(f => Billentyu(f, Keys.Enter)),
                 Ha<BizonylatLista>(f => Billentyu(f, Keys.Enter)),
@@ -77,13 +97,16 @@ namespace GalbeTro.Tests
                 {
                     Kattint(f, "mentesButton");
                     Gepel(f, "vonalkodTextBox", "123");
-                    Gepel(f, "vonalkodTextBox", "5998200000035");
+                    Gepel(f, "vonalkodTextBox", "5998200000042");
                     Gepel(f, "tarhelyTextBox", "T-9");
+                    // T-D011 is a location the server refuses the item on.
+                    Gepel(f, "tarhelyTextBox", "T-D011");
                     Gepel(f, "nevTextBox", "Kakaó");
                     Billentyu(Mezo<ListView>(f, "talalatokListView"), Keys.Enter);
                     Assert.StartsWith("Kakaó 250 ml", Mezo<Label>(f, "termekLabel").Text);
                     Gepel(f, "mennyisegTextBox", "x");
                     Gepel(f, "mennyisegTextBox", "2");
+                    elutasitott = adatok("SAVE_BIZONYLAT_TETEL_ROGZITES", "cikkId", "mennyiseg", "tarhelyId");
                     Mezo<CheckBox>(f, "gongyolegCheckBox").Checked = true;
                     Gepel(f, "vonalkodTextBox", "5998200000011");
                     Gepel(f, "vonalkodTextBox", "5990000000017");
@@ -101,6 +124,9 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "Előbb olvasson be egy terméket!", "Nem található a termék", "A termék nincs a másik egységhez rendelve!",
                 "Nincs ilyen tárhely", "Hibás mennyiség!", "A tétel mentése nem sikerült!", "Nem göngyöleg a termék",
                 "A bizonylaton nincs rögzített tétel!", "Nincs rögzíthető bizonylat!" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "1002", "2", "399" }, elutasitott);
+            Assert.Equal(new[] { "5001", "9001", "1", "5", "7", "0" },
+                adatok("SAVE_BIZONYLAT_TETEL_ROGZITES", "bizonylatId", "cikkId", "gongyolege", "mennyiseg", "raklapAzonosito", "wmMode"));
         }
 
         [Fact]
@@ -108,6 +134,7 @@ namespace GalbeTro.Tests
         {
             int sorok = 0;
             string tarhelyek = null;
+            string[] elso = null;
             Futtat(() => new FoMenu().ShowDialog(),
                 Ha<FoMenu>(f => Menupont(f, "Egyéb bevétel")),
                 Ha<Bevet.BizonylatValasztas>(f => { elsoSor(f, "listView"); Kattint(f, "kivalasztButton"); }),
@@ -119,6 +146,11 @@ namespace GalbeTro.Tests
                     tarhelyek = Mezo<Label>(f, "tarhelyekLabel").Text;
                     Gepel(f, "tarhelyTextBox", "T-1-2-3");
                     Gepel(f, "mennyisegTextBox", "6");
+                    elso = adatok("EGYEB_BEVETEL_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId");
+                    ListView lista = Mezo<ListView>(f, "listView1");
+                    lista.Items[1].Selected = true;
+                    Billentyu(lista, Keys.Enter);
+                    Gepel(f, "mennyisegTextBox", "2");
                     Kattint(f, "keszButton");
                 }),
                 Ha<Bevet.EgyebBevetelMozgas>(f => f.Close()),
@@ -128,6 +160,8 @@ namespace GalbeTro.Tests
             Assert.Equal(2, sorok);
             Assert.Equal("Tárhelyek: 1/2/3 (10); 4/1/2 (24)", tarhelyek);
             Assert.Equal(new[] { "Bizonylat kész" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "6", "2026-12-31", "1001", "601" }, elso);
+            Assert.Equal(new[] { "2", "", "1002", "601" }, adatok("EGYEB_BEVETEL_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId"));
         }
 
         [Fact]
@@ -176,12 +210,14 @@ namespace GalbeTro.Tests
             Assert.Equal("1001 Tej 2,8% 1 l\nMár rögzített: 0 db", termek);
             Assert.Equal("1/2/3", tarhely);
             Assert.Equal(new[] { "Bizonylat kész" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "3", "2027-02-20", "1001", "701" }, adatok("EGYEB_KIADAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId"));
             Assert.False(Kiadas.Rogzites.isOpened);
         }
 
         [Fact]
         public void EgyebKiadasPicksFromTheItemListAndRejectsWrongInput()
         {
+            string[] kakao = null;
             Futtat(() => new Kiadas.Rogzites("702", "4", "82").ShowDialog(),
                 Ha<Kiadas.Rogzites>(f =>
                 {
@@ -197,12 +233,18 @@ namespace GalbeTro.Tests
                 {
                     Assert.StartsWith("1002 Kakaó 250 ml", Mezo<Label>(f, "termekLabel").Text);
                     Gepel(f, "mennyisegTextBox", "1");
+                    kakao = adatok("EGYEB_KIADAS_SAVE_TERMEK", "ertek", "szavatossagiNap", "cikkszam", "bizonylatId");
+                    // Kakaó 1 l is not on the document: the server refuses it.
+                    Gepel(f, "vonalkodTextBox", "5998200000035");
+                    Gepel(f, "mennyisegTextBox", "1");
                     Mezo<ComboBox>(f, "fejComboBox").SelectedIndex = 1;
                     Kattint(f, "keszButton");
                     f.Close();
                 }));
 
             Assert.Equal(new[] { "Nem található a termék", "A mentés nem sikerült!", "Ismeretlen fej!" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "1", "2027-03-01", "1002", "702" }, kakao);
+            Assert.Equal("1003", (string)Keres("EGYEB_KIADAS_SAVE_TERMEK")["cikkszam"]);
         }
     }
 }
