@@ -8,11 +8,14 @@
 // The data file maps each TYPE to a list of answers, tried in order:
 //   {"GET_X": [{"when": {"vonalkod": "599001"}, "reply": {...}}, {"reply": "OK"}]}
 // The first answer whose "when" fields all equal (as strings) the request's DATA fields is sent;
-// an answer without "when" matches any request. An object/array reply goes out as JSON, a string
-// reply as plain text. No matching answer: {"TYPE":"ERROR","MSG":"Ismeretlen kérés: X"}.
+// an answer without "when" matches any request. A "when" field named "TYPE.field" compares with that
+// field of the last request of that TYPE, as a server knows what was done before (the item saved
+// last, the job taken last). An object/array reply goes out as JSON, a string reply as plain text.
+// No matching answer: {"TYPE":"ERROR","MSG":"Ismeretlen kérés: X"}.
 // The data file is read again for every request, so it can be edited while this runs.
 // Each request's TYPE and DATA are printed on standard output, one line each.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -24,6 +27,8 @@ namespace Backend
     internal static class Program
     {
         private static readonly Encoding utf8 = new UTF8Encoding(false);
+        // The DATA of the last request of each TYPE.
+        private static readonly Dictionary<string, JObject> last = new Dictionary<string, JObject>();
 
         private static int Main(string[] args)
         {
@@ -80,6 +85,7 @@ namespace Backend
 
             JToken reply = findReply(JObject.Parse(File.ReadAllText(dataFile, utf8)), type, data)
                 ?? new JObject { ["TYPE"] = "ERROR", ["MSG"] = "Ismeretlen kérés: " + type };
+            last[type] = data;
 
             if (reply.Type == JTokenType.String)
                 send(context.Response, 200, "text/plain", (string)reply);
@@ -98,7 +104,9 @@ namespace Backend
                 if (answer["when"] is JObject when)
                     foreach (JProperty field in when.Properties())
                     {
-                        JToken value = data[field.Name];
+                        int dot = field.Name.IndexOf('.');
+                        JToken value = dot < 0 ? data[field.Name]
+                            : last.TryGetValue(field.Name.Substring(0, dot), out JObject before) ? before[field.Name.Substring(dot + 1)] : null;
                         if (value == null || value.ToString() != field.Value.ToString())
                             matches = false;
                     }
