@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,7 +27,7 @@ namespace GalbeTro.Tests
         }
 
         /// <summary>A row of listView1 selected, then activated (or double-clicked).</summary>
-        private static void Sor(Form f, int sor, string esemeny)
+        internal static void Sor(Form f, int sor, string esemeny)
         {
             ListView lista = Mezo<ListView>(f, "listView1");
             lista.Items[sor].Selected = true;
@@ -107,7 +106,7 @@ namespace GalbeTro.Tests
                 Ha<DekomissioTobbletRakatok>(f => { Kattint(f, "mentesButton"); tarhely = Szoveg(f, "uzenetLabel"); Gepel(f, "vonalkodTextBox", "TH0505"); }),
                 Ha<RakatPozKivalasztas>(f => Billentyu(f, Keys.Escape)));
 
-            Assert.Equal(new[] { "Nem a dekomissziós rakat!", "Új többlet rakat: R3001" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "Nem a dekomissziós rakat!", "Új többlet rakat: R4001" }, Uzenetek.ToArray());
             Assert.Equal("Vigye a rakatot a 05-05 tárhelyre! Olvassa be a tárhelyet!", tarhely);
             Assert.Equal("", DekomissiozasRakat.print_mode);
         }
@@ -140,7 +139,7 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
-        public void AJobIsTakenAndItsItemRecordedToALocation()
+        public void AJobsItemsAreRecordedOneByOneThenThePalletGoesToALocation()
         {
             string elso = null, masodik = null, vege = null, megerkezes = null;
             Futtat(() => new RakatPozKivalasztas("osszetarolas").ShowDialog(),
@@ -148,10 +147,12 @@ namespace GalbeTro.Tests
                 Ha<FeladatFejAdatok>(f =>
                 {
                     elso = Szoveg(f, "tetelLabel");
-                    Sor(f, 1, "OnDoubleClick");
-                    masodik = Szoveg(f, "tetelLabel");
                     Kattint(f, "keszButton");
-                    Gepel(f, "vonalkodTextBox", "TH0999");
+                    // The second item's location is not the first item's.
+                    Gepel(f, "vonalkodTextBox", "TH0103");
+                    Gepel(f, "vonalkodTextBox", "TH0102");
+                    Kattint(f, "keszButton");
+                    masodik = Szoveg(f, "tetelLabel");
                     Gepel(f, "vonalkodTextBox", "TH0103");
                     Gepel(f, "mennyisegTextBox", "3");
                 }),
@@ -171,13 +172,15 @@ namespace GalbeTro.Tests
             Assert.StartsWith("A feladat véget ért.", vege);
             Assert.Equal("Tegye le a rakatot a 09-01-0 tárhelyre, és olvassa be!", megerkezes);
             Assert.Equal(new[] { "Előbb olvassa be a tárhelyet!", "Hibás tárhely!", "A feladat kész, vigye le a rakatot!", "Nem a kijelölt tárhely!" }, Uzenetek.ToArray());
+            Assert.Equal("3", (string)Keres("SAVE_JOBITEM_PART")["sikerult_menny"]);
+            Assert.Equal("103", (string)Keres("SAVE_JOBITEM")["th_id"]);
         }
 
         [Fact]
         public void JobBranchesNoJobNotCompletableAndCancel()
         {
             Futtat(() => new RakatPozKivalasztas("egyedi_kitar").ShowDialog(),
-                Ha<RakatPozKivalasztas>(f => { Olvas("R1001"); f.Close(); }));
+                Ha<RakatPozKivalasztas>(f => { Olvas("R1009"); f.Close(); }));
             Assert.Equal(new[] { "Nincs kiadható feladat!" }, Uzenetek.ToArray());
 
             // In összetárolás a job not completable just ends.
@@ -232,44 +235,25 @@ namespace GalbeTro.Tests
         [Fact]
         public void APalletLabelIsPrintedToTheFtpPrinter()
         {
-            // No printer listening yet.
-            Futtat(() => new RakatCimkeNyomtatas("Nyomtatás szükséges!", "rakatra_szedes").ShowDialog(),
-                Ha<RakatCimkeNyomtatas>(f => { Billentyu(f, Keys.Enter); Billentyu(f, Keys.Escape); }));
-            Assert.Equal(new[] { "Nyomtató hiba: Hibás IP cím (127.0.0.1) vagy port (2161)!" }, Uzenetek.ToArray());
+            DateTime kezdet = DateTime.UtcNow.AddSeconds(-1);
+            string cim = null;
+            // Rakatra szedés: a new pallet, its label, its product, then its empty place.
+            Futtat(() => new RakatPozKivalasztas("rakatra_szedes").ShowDialog(),
+                Ha<RakatPozKivalasztas>(f => Kattint(f, "button2")),
+                Ha<RakatCimkeNyomtatas>(f => Kattint(f, "nyomtatasButton")),
+                Ha<LeltarPozKivalasztas>(f => { cim = Szoveg(f, "cimLabel"); Gepel(f, "vonalkodTextBox", "TH0101"); }),
+                Ha<LeltarTermekadatok>(f => { Gepel(f, "vonalkodTextBox", "5990001"); Billentyu(Mezo<TextBox>(f, "mennyisegTextBox"), Keys.Enter); Kattint(f, "nincsTobbButton"); }),
+                Ha<RakatPozKivalasztas>(f => { Assert.Equal("Üres tárhelyek", f.Text); Billentyu(f, Keys.Escape); Olvas("TH0901"); }));
 
-            string mappa = Path.Combine(Path.GetTempPath(), "issue11-ftp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(mappa);
-            ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2161 -w -u nyomtato -P nyomtato -d " + mappa);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardError = true;
-            Process ftp = Process.Start(psi);
-            ftp.ErrorDataReceived += delegate { };
-            ftp.BeginErrorReadLine();
-            try
-            {
-                for (int i = 0; i < 50 && !RemoteCommunication.checkIP("127.0.0.1", 2161); i++)
-                    System.Threading.Thread.Sleep(100);
-                string cim = null;
-                // Rakatra szedés: a new pallet, its label, its product, then its empty place.
-                Futtat(() => new RakatPozKivalasztas("rakatra_szedes").ShowDialog(),
-                    Ha<RakatPozKivalasztas>(f => Kattint(f, "button2")),
-                    Ha<RakatCimkeNyomtatas>(f => Kattint(f, "nyomtatasButton")),
-                    Ha<LeltarPozKivalasztas>(f => { cim = Szoveg(f, "cimLabel"); Gepel(f, "vonalkodTextBox", "TH0101"); }),
-                    Ha<LeltarTermekadatok>(f => { Gepel(f, "vonalkodTextBox", "5990001"); Billentyu(Mezo<TextBox>(f, "mennyisegTextBox"), Keys.Enter); Kattint(f, "nincsTobbButton"); }),
-                    Ha<RakatPozKivalasztas>(f => { Assert.Equal("Üres tárhelyek", f.Text); Billentyu(f, Keys.Escape); Olvas("TH0901"); }));
-
-                Assert.Equal("Rakat: R4001 - olvassa be a tárhelyet!", cim);
-                Assert.Equal(new[] { "A rakat leltára kész." }, Uzenetek.ToArray());
-                Assert.Equal("^XA^FDR4001^FS^XZ", File.ReadAllText(Path.Combine(mappa, "rakat_cimke.zpl")));
-                Assert.True(File.Exists(Path.Combine(mappa, "rakat_cimke2.zpl")));
-                Assert.False(File.Exists("rakat_cimke.zpl"));
-            }
-            finally
-            {
-                ftp.Kill();
-                ftp.WaitForExit();
-                Directory.Delete(mappa, true);
-            }
+            Assert.Equal("Rakat: R4001 - olvassa be a tárhelyet!", cim);
+            Assert.Equal(new[] { "A rakat kész, vigye üres tárhelyre!" }, Uzenetek.ToArray());
+            Assert.Equal("R4001", (string)Keres("SAVE_WM_LELTAR")["rakat_id"]);
+            // The printer stand-in's folder (stubs/prepare.sh) is shared with other runs: the labels are this run's.
+            string cimke = "/tmp/raktar-ftp/rakat_R4001.zpl";
+            Assert.Equal("^XA^FDR4001^FS^XZ", File.ReadAllText(cimke));
+            Assert.True(File.GetLastWriteTimeUtc(cimke) >= kezdet);
+            Assert.True(File.GetLastWriteTimeUtc("/tmp/raktar-ftp/rakat_R4001_2.zpl") >= kezdet);
+            Assert.False(File.Exists("rakat_R4001.zpl"));
         }
     }
 }

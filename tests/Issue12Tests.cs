@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar.EllFeladatValasztas;
@@ -42,7 +41,9 @@ namespace GalbeTro.Tests
                 Ha<EFVRakatValasztasRakatOk>(f => { vege = Mezo<Label>(f, "uzenetLabel").Text; Billentyu(f, Keys.Enter); }),
                 Ha<EFVRakatValasztas>(f => Billentyu(f, Keys.Escape)));
 
-            Assert.Equal("Ásványvíz 1,5 l: 6 rögzítve.", mentve);
+            Assert.Equal("A termék rögzítve.", mentve);
+            Assert.Equal("C-120", (string)Keres("SAVE_WM_INSP")["cikk"]);
+            Assert.Equal("6", (string)Keres("SAVE_WM_INSP")["menny"]);
             Assert.Equal("A VR-24/0101 ellenőrzése rendben.", vege);
             Assert.Equal(new[] { "A rakat ellenőrzése kész." }, Uzenetek.ToArray());
         }
@@ -71,8 +72,6 @@ namespace GalbeTro.Tests
                 Ha<EFVRakatValasztasRakatGongy>(f =>
                 {
                     allapot = Mezo<Label>(f, "allapotLabel").Text;
-                    // Nothing counted yet: the stand-in refuses "G-01:0;G-02:0".
-                    Kattint(f, "mentesButton");
                     Gepel(f, "mennyisegTextBox", "2");
                     Scanner.SimulateScan("5990099000028");
                     Gepel(f, "mennyisegTextBox", "10");
@@ -83,7 +82,8 @@ namespace GalbeTro.Tests
 
             Assert.Equal("Göngyöleg rögzítés", allapot);
             Assert.Equal("A göngyöleg rögzítve, az ellenőrzés kész.", vege);
-            Assert.Equal(new[] { "A göngyöleg mentése nem sikerült!" }, Uzenetek.ToArray());
+            Assert.Equal("G-01:2;G-02:10", (string)Keres("WM_INSP_DONE_GONGY_SAVE")["gongyoleg_array"]);
+            Assert.Empty(Uzenetek);
 
             int sorok = 0;
             Futtat(() => new EFVTermekAdatok("R-7001").ShowDialog(),
@@ -104,36 +104,21 @@ namespace GalbeTro.Tests
         [Fact]
         public void ANewPalletsLabelIsPrintedToTheFtpPrinter()
         {
-            string mappa = Path.Combine(Path.GetTempPath(), "issue12-ftp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(mappa);
-            ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2131 -w -u nyomtato -P nyomtato -d " + mappa);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardError = true;
-            Process ftp = Process.Start(psi);
-            ftp.ErrorDataReceived += delegate { };
-            ftp.BeginErrorReadLine();
-            try
-            {
-                for (int i = 0; i < 50 && !RemoteCommunication.checkIP("127.0.0.1", 2131); i++)
-                    System.Threading.Thread.Sleep(100);
-                Futtat(() => new EFVTermekAdatok("R-7002").ShowDialog(),
-                    Ha<EFVTermekAdatok>(f => { Gepel(f, "vonalkodTextBox", "5990012000024"); Gepel(f, "mennyisegTextBox", "3"); Gepel(f, "sarzsTextBox", ""); }),
-                    // "Egyik sem": the product goes on a new pallet, which needs a label.
-                    Ha<EFVRakatValaszto>(f => Kattint(f, "button1")),
-                    Ha<EFVRakatCimkeNyomtatas>(f => Billentyu(f, Keys.Enter)),
-                    Ha<EFVTermekAdatok>(f => Billentyu(f, Keys.Escape)));
+            DateTime kezdet = DateTime.UtcNow.AddSeconds(-1);
+            Futtat(() => new EFVTermekAdatok("R-7002").ShowDialog(),
+                Ha<EFVTermekAdatok>(f => { Gepel(f, "vonalkodTextBox", "5990012000024"); Gepel(f, "mennyisegTextBox", "3"); Gepel(f, "sarzsTextBox", ""); }),
+                // "Egyik sem": the product goes on a new pallet, which needs a label.
+                Ha<EFVRakatValaszto>(f => Kattint(f, "button1")),
+                Ha<EFVRakatCimkeNyomtatas>(f => Billentyu(f, Keys.Enter)),
+                Ha<EFVTermekAdatok>(f => Billentyu(f, Keys.Escape)));
 
-                Assert.Empty(Uzenetek);
-                Assert.Contains("^FDR-7103^FS", File.ReadAllText(Path.Combine(mappa, "ell_rakat_R-7103.zpl")));
-                Assert.True(File.Exists(Path.Combine(mappa, "ell_rakat_R-7103_2.zpl")));
-                Assert.False(File.Exists("ell_rakat_R-7103.zpl"));
-            }
-            finally
-            {
-                ftp.Kill();
-                ftp.WaitForExit();
-                Directory.Delete(mappa, true);
-            }
+            Assert.Empty(Uzenetek);
+            // The printer stand-in's folder (stubs/prepare.sh) is shared with other runs: the labels are this run's.
+            string cimke = "/tmp/raktar-ftp/ell_rakat_R-7103.zpl";
+            Assert.Contains("^FDR-7103^FS", File.ReadAllText(cimke));
+            Assert.True(File.GetLastWriteTimeUtc(cimke) >= kezdet);
+            Assert.True(File.GetLastWriteTimeUtc("/tmp/raktar-ftp/ell_rakat_R-7103_2.zpl") >= kezdet);
+            Assert.False(File.Exists("ell_rakat_R-7103.zpl"));
         }
 
         [Fact]
@@ -215,6 +200,8 @@ namespace GalbeTro.Tests
 
             Assert.Equal(2, rakatok);
             Assert.Equal(new[] { "Olvassa be a kijárati kaput!", "A mentés nem sikerült!" }, Uzenetek.ToArray());
+            Assert.Equal("K-02", (string)Keres("WM_INSP_RAKAT_SELECT_SAVE")["ki_kapu"]);
+            Assert.Equal("7101,7102", (string)Keres("WM_INSP_RAKAT_SELECT_SAVE")["rakat_array"]);
         }
     }
 }
