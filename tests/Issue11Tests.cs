@@ -11,8 +11,8 @@ using Scanner = Symbol.Barcode2.Design.Barcode2;
 namespace GalbeTro.Tests
 {
     /// <summary>
-    /// Automata raktár: the pallet/position list in its modes, leltár, többlet, jobs, device login
-    /// and the pallet label, against the server stand-in.
+    /// Automata raktár: the pallet/position list in its modes, leltár, többlet, jobs, device login,
+    /// egyedi kitárolás and the pallet label, against the server stand-in.
     /// </summary>
     public class Issue11Tests
     {
@@ -27,7 +27,7 @@ namespace GalbeTro.Tests
         }
 
         /// <summary>A row of listView1 selected, then activated (or double-clicked).</summary>
-        internal static void Sor(Form f, int sor, string esemeny)
+        private static void Sor(Form f, int sor, string esemeny)
         {
             ListView lista = Mezo<ListView>(f, "listView1");
             lista.Items[sor].Selected = true;
@@ -254,6 +254,41 @@ namespace GalbeTro.Tests
             Assert.True(File.GetLastWriteTimeUtc(cimke) >= kezdet);
             Assert.True(File.GetLastWriteTimeUtc("/tmp/raktar-ftp/rakat_R4001_2.zpl") >= kezdet);
             Assert.False(File.Exists("rakat_R4001.zpl"));
+        }
+
+        [Fact]
+        public void ASingleRetrievalRunsFromTheDeviceToTheDropLocation()
+        {
+            string fej = null, tetel = null, megerkezes = null;
+            Futtat(() => new AutomataRaktarMenu().ShowDialog(),
+                Ha<AutomataRaktarMenu>(f => Billentyu(f, Keys.D7)),
+                Ha<RakatPozKivalasztas>(f => Scanner.SimulateScan("R1001")),
+                Ha<BejelentkezesEszkozreVonalkodOlvasas>(f => Scanner.SimulateScan("ESZ08")),
+                Ha<FeladatFejAdatok>(f =>
+                {
+                    fej = Mezo<Label>(f, "fejLabel").Text;
+                    // The job's second item from its list; the full pallet ends the job.
+                    Sor(f, 1, "OnDoubleClick");
+                    tetel = Mezo<Label>(f, "tetelLabel").Text;
+                    Scanner.SimulateScan("TH0103");
+                    Kattint(f, "teliButton");
+                }),
+                Ha<FeladatFejAdatok>(f =>
+                {
+                    Sor(f, 1, "OnDoubleClick");
+                    Kattint(f, "megerkeztemButton");
+                    megerkezes = Mezo<Label>(f, "tetelLabel").Text;
+                    Scanner.SimulateScan("TH0902");
+                }),
+                Ha<RakatPozKivalasztas>(f => Billentyu(f, Keys.Escape)),
+                Ha<AutomataRaktarMenu>(f => Billentyu(f, Keys.Escape)));
+
+            Assert.StartsWith("Egyedi kitárolás - Minta Kft.", fej);
+            Assert.StartsWith("Tárhely: 01-03-1 (01/03/1)\nC002 Kakaó 250 ml", tetel);
+            Assert.Equal("Tegye le a rakatot a 09-02-0 tárhelyre, és olvassa be!", megerkezes);
+            Assert.Equal(new[] { "A feladat kész, vigye le a rakatot!" }, Uzenetek.ToArray());
+            Assert.Equal("8", (string)Keres("SAVE_RUNNING_JOB")["eszkoz"]);
+            Assert.Equal("702", (string)Keres("SAVE_JOBITEM")["jobitem_id"]);
         }
     }
 }
