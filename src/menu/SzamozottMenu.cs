@@ -48,11 +48,11 @@ namespace GalbeTro.menu
 		}
 
 		/// <summary>
-		/// A gombok a kepernyo szelessegeben, 4 pont margoval.
+		/// A gombok a kepernyo szelessegeben: balra 4 pont margo, jobbra 8, mint a RaktarMenu gombjainal.
 		/// </summary>
 		private void SzamozottMenu_Load(object sender, EventArgs e)
 		{
-			int szelesseg = Screen.PrimaryScreen.WorkingArea.Width - 8;
+			int szelesseg = Screen.PrimaryScreen.WorkingArea.Width - 12;
 			foreach (Button gomb in this.gombok)
 			{
 				gomb.Width = szelesseg;
