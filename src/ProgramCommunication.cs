@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -236,10 +237,10 @@ namespace GalbeTro
                 SoundBeep.getInstance().beepQuestion();
             }
 
-            // Any other reply type ends here as success with nothing stored. Only a BELEPTETES
-            // reply fills the session data.
+            // Only a BELEPTETES reply fills the session data and logs in; any other reply type,
+            // first or second, fails the login.
             Program.removeLoadWindow();
-            return true;
+            return JSONHelper.getTYPE(result).Equals(BELEPTETES);
         }
         /// <summary>
         /// Visszadja a komissiobol kivalasztott diszpokat listaba
@@ -302,6 +303,7 @@ namespace GalbeTro
                 + "}";
 
             string result = createAndSendRequest(requestData);
+            Program.removeLoadWindow();
             // Success is only the literal reply body "OK". Every other reply returns false.
             if (result == "OK")
             {
@@ -372,7 +374,7 @@ namespace GalbeTro
                 + "\"TYPE\":\"RECORD\","
                 + "\"DATA\":{"
                     + "\"BTE_id\":\"" + BTE_id + "\","
-                     + "\"ertek\":" + (szorzo * menny) + ""
+                     + "\"ertek\":" + (szorzo * menny).ToString(CultureInfo.InvariantCulture) + ""
                 + "},"
                 + "\"SESSIONSID\":\"" + MemoryStore.get("SESSIONID") + "\""
                 + "";
@@ -607,10 +609,9 @@ namespace GalbeTro
 
 
             string result = createAndSendRequest(requestData);
-            // The return contract is null when there is no reply, "" for an "OK" reply, and
-            // otherwise the raw reply text as the error. An empty reply is also returned as "", so
-            // it looks the same as "OK".
-            if (result == null) // nem jott mukodesre a program
+            // The return contract is null when there is no reply (an empty one included), "" for
+            // an "OK" reply, and otherwise the raw reply text as the error.
+            if (result == null || result.Length == 0) // nem jott mukodesre a program
             {
                 Logger.komissioLog("saveKomissioGongyolegRogzites() end");
                 Program.removeLoadWindow();
@@ -776,7 +777,7 @@ namespace GalbeTro
         /// <param name="szorzo"></param>
         /// <param name="menny"></param>
         /// <param name="BTE_id"></param>
-        public void sendVevoiRendelesTermekKivalasztottMennyiseg(string BF_id, double szorzo, double menny, int BTE_id, int kiszedesiSorrend, int raklapAzonosito, string vonalkod, string szavDatum)
+        public bool sendVevoiRendelesTermekKivalasztottMennyiseg(string BF_id, double szorzo, double menny, int BTE_id, int kiszedesiSorrend, int raklapAzonosito, string vonalkod, string szavDatum)
         {
             Logger.komissioLog("sendVevoiRendelesTermekKivalasztottMennyiseg() start");
             RemoteCommunication.logFilePath = Logger.komissioLogFilePath;
@@ -788,7 +789,7 @@ namespace GalbeTro
                 + "\"DATA\":{"
                     + "\"BF_id\":\"" + BF_id + "\","
                     + "\"BTE_id\":\"" + BTE_id + "\","
-                    + "\"ertek\":" + (szorzo * menny) + ","
+                    + "\"ertek\":" + (szorzo * menny).ToString(CultureInfo.InvariantCulture) + ","
                     + "\"kiszedesiSorrend\":\"" + kiszedesiSorrend + "\","
                     + "\"raklapAzonosito\":\"" + raklapAzonosito + "\","
                     + "\"vonalkod\":\"" + vonalkod + "\","
@@ -796,11 +797,18 @@ namespace GalbeTro
                 + "}"
             + "}";
 
-            // The reply is ignored. The confirmation beep plays whatever the server answered.
+            // The confirmation beep plays only when a reply arrived; no reply beeps a warning and
+            // returns false.
             string result = createAndSendRequest(requestData);
             Logger.komissioLog("sendVevoiRendelesTermekKivalasztottMennyiseg() end");
-            SoundBeep.getInstance().beepQuestion();
             Program.removeLoadWindow();
+            if (result == null || result.Length == 0 || result == RemoteCommunication.NOT_FOUND_INTERNET_CONNECTION)
+            {
+                SoundBeep.getInstance().beepWarning();
+                return false;
+            }
+            SoundBeep.getInstance().beepQuestion();
+            return true;
         }
 
         // Tesztelesre

@@ -42,6 +42,13 @@ namespace GalbeTro.Tests
             foMenuCim = null;
             int telephelyek = 0;
             Futtat(() => new Beleptetes().ShowDialog(),
+                // The first site refuses the badge (BELEPTETES_ERROR to the second request): no login.
+                Ha<Beleptetes>(f => Symbol.Barcode2.Design.Barcode2.SimulateScan("100002")),
+                Ha<Beleptetes2>(f =>
+                {
+                    Mezo<System.Windows.Forms.ListView>(f, "listView1").Items[0].Selected = true;
+                    Billentyu(f, System.Windows.Forms.Keys.Enter);
+                }),
                 Ha<Beleptetes>(f => Symbol.Barcode2.Design.Barcode2.SimulateScan("100002")),
                 Ha<Beleptetes2>(f =>
                 {
