@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GalbeTro.Models;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -66,13 +67,12 @@ namespace GalbeTro
 
         /// <summary>
         /// Only menny is sent as the quantity; szorzo is not used. The quantity is written unquoted
-        /// as a JSON number, so its text form depends on the current culture: a decimal comma (e.g.
-        /// 2,5) would make the request invalid JSON.
+        /// as a JSON number, with a decimal point whatever the current culture.
         /// </summary>
         public List<VevoiRendelesEllenorzesCikkModel> sendVevoiRendelesEllenorzesCikkTermekKivalasztottMennyiseg(double szorzo, double menny, int BTE_id, String vonalkod)
         {
             Program.createLoadWindow();
-            String request = "{\"TYPE\":\"VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BTE_id\":\"" + BTE_id + "\",\"ertek\":" + menny + ",\"vonalkod\":\"" + vonalkod + "\"}}";
+            String request = "{\"TYPE\":\"VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BTE_id\":\"" + BTE_id + "\",\"ertek\":" + menny.ToString(CultureInfo.InvariantCulture) + ",\"vonalkod\":\"" + vonalkod + "\"}}";
             String response = createAndSendRequest(request);
             Program.removeLoadWindow();
             if (response == null)
@@ -263,7 +263,7 @@ namespace GalbeTro
         public List<LeltarCikk> getLeltarCikkKeresesNevSzerint(string keresesString)
         {
             Program.createLoadWindow();
-            String request = "{\"TYPE\":\"" + GET_LELTAR_CIKK_KERESES_NEV_SZERINT + "\",\"DATA\":{\"keresesString\":\"" + keresesString + "\"}}";
+            String request = "{\"TYPE\":\"" + GET_LELTAR_CIKK_KERESES_NEV_SZERINT + "\",\"DATA\":{\"keresesString\":\"" + escapeJsonValue(keresesString) + "\"}}";
             String response = createAndSendRequest(request);
             if (response == null || response.Length == 0)
             {
@@ -322,8 +322,8 @@ namespace GalbeTro
                 Program.removeLoadWindow();
                 return resp.DATA;
             }
-            // For any other reply type the loading window stays open and the shared fields keep
-            // their previous values.
+            // For any other reply type the shared fields keep their previous values.
+            Program.removeLoadWindow();
             return null;
         }
 
@@ -349,13 +349,19 @@ namespace GalbeTro
         }
 
         /// <summary>
-        /// Results are published only through fields. The reply is deserialized without a type or
-        /// null check, so a missing reply leaves the fields with default or null values, or throws.
+        /// Results are published only through fields. A missing reply or one of another type
+        /// clears the list.
         /// </summary>
         public void  getAtvetPozKivalasztas() {
             Program.createLoadWindow();
             string request = "{\"TYPE\":\"" + GET_WM_ATVET_TH_LIST + "\"}";
             string response = createAndSendRequest(request);
+            if (response == null || response.Length == 0 || !JSONHelper.getTYPE(response).Equals(GET_WM_ATVET_TH_LIST))
+            {
+                AtvetPozKivalasztasModel1 = null;
+                Program.removeLoadWindow();
+                return;
+            }
             AtvetPozKivalasztasWrapperModel resp = (AtvetPozKivalasztasWrapperModel)JsonConvert.DeserializeObject<AtvetPozKivalasztasWrapperModel>(response);
             AtvetPozKivalasztasMSG = resp.MSG;
             AtvetPozKivalasztasModel1 = resp.DATA;
@@ -417,7 +423,7 @@ namespace GalbeTro
             response = response.Replace("]]", "]");
             // Three outcomes are possible: pallet choice returns the list; print and OK set shared
             // fields and return null. Callers must read RakatTYPE to tell them apart. With any
-            // other type the fields are left unchanged and the loading window stays open.
+            // other type the fields are left unchanged.
             if (JSONHelper.getTYPE(response).Equals("SAVE_WM_ATVET_RAKAT")) 
             {
                 RakatValasztoWrapperModel resp = (RakatValasztoWrapperModel)JsonConvert.DeserializeObject<RakatValasztoWrapperModel>(response);           
@@ -448,6 +454,7 @@ namespace GalbeTro
                     RakatTYPE = "SAVE_WM_ATVET_OK";
                     Program.removeLoadWindow();
                 }
+                Program.removeLoadWindow();
                 return null;
             }
             
@@ -556,6 +563,7 @@ namespace GalbeTro
                 RakaValasztoMSG = "SAVE_WM_ATVET_PRINT";
                 Program.removeLoadWindow();
             }
+            Program.removeLoadWindow();
         }
 
         public void getRakatValasztoSaveOk(string rakat_id, string cikk, string menny, string sarzs)

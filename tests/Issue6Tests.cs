@@ -1,8 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.raktar.kitarolas_ellenorzes;
 using GalbeTro.turarendeles;
@@ -114,6 +116,27 @@ namespace GalbeTro.Tests
                 "SELECT_VEVOI_RENDELES_ELLENORZES_TERMEK", "VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD",
                 "KILEPES_VEVOI_RENDELES_ELLENORZES_CIKK", "GET_VEVOI_RENDELES_ELLENORZES_LISTA" }, Tipusok(keresek));
             Assert.Contains("{\"BTE_id\":\"91001\",\"ertek\":12,", keresek[4]);
+        }
+
+        [Fact]
+        public void FractionalQuantitiesAreSentWithADecimalPointUnderACommaCulture()
+        {
+            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            try
+            {
+                Futtat(() =>
+                {
+                    Assert.NotNull(Program.getPC().sendVevoiRendelesEllenorzesCikkTermekKivalasztottMennyiseg(1, 2.5, 91001, Tej));
+                    Program.getPC().sendVevoiRendelesTermekKivalasztottMennyiseg("9001", 1, 2.5, 91001, 1, 1, Tej, "");
+                });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = regi;
+            }
+            Assert.Equal("2.5", (string)Keres("VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
+            Assert.Equal("2.5", (string)Keres("VEVOI_RENDELES_TERMEK_MENNYISEG_RECORD")["ertek"]);
         }
 
         [Fact]
