@@ -54,6 +54,7 @@ namespace GalbeTro
                     fejadatMSG = "GET_JOB_UJESZKOZ";
                     Program.removeLoadWindow();
                 }
+                Program.removeLoadWindow();
                 return null;
             }
 
@@ -244,8 +245,8 @@ namespace GalbeTro
 
         #region TarhelySelect
         /// <summary>
-        /// The request TYPE comes from the GET_WM_ATVET_TH_LIST member. The reply is deserialized
-        /// without a type check, so an error reply yields whatever DATA it holds.
+        /// The request TYPE comes from the GET_WM_ATVET_TH_LIST member. A missing reply or one of
+        /// another type clears the list.
         /// </summary>
         public void getTarhelyValasztas()
         {
@@ -254,6 +255,12 @@ namespace GalbeTro
             string request = "{\"TYPE\":\"" + GET_WM_ATVET_TH_LIST + "\"}";
 
             string response = createAndSendRequest(request);
+            if (response == null || response.Length == 0 || !JSONHelper.getTYPE(response).Equals(GET_WM_ATVET_TH_LIST))
+            {
+                AtvetPozKivalasztasModel1 = null;
+                Program.removeLoadWindow();
+                return;
+            }
 
             AtvetPozKivalasztasWrapperModel atvetPozKivalasztasWrapperModel = JsonConvert.DeserializeObject<AtvetPozKivalasztasWrapperModel>(response);
             AtvetPozKivalasztasModel1 = atvetPozKivalasztasWrapperModel.DATA;
@@ -299,8 +306,8 @@ namespace GalbeTro
                 Program.removeLoadWindow();
                 return TarhelyValasztasWrapperModel.DATA;
             }
-            else
-                return null;
+            Program.removeLoadWindow();
+            return null;
         }
 
 
