@@ -51,6 +51,7 @@ namespace GalbeTro
         public void EFVgetRakatValasztoSaveNotOk(string cikk, string menny, string sarzs)
         {
             string failed = "1";
+            RakaValasztoMSG = "";
 
             Program.createLoadWindow();
 
@@ -60,10 +61,14 @@ namespace GalbeTro
             string data = "{\"TYPE\":\"SAVE_WM_INSP_RAKAT_NOT_OK\",\"DATA\":{\"failed\":\"" + escapeJsonValue(failed) + "\",\"cikk\":\"" + escapeJsonValue(cikk) + "\",\"menny\":\"" + escapeJsonValue(menny) + "\",\"sarzs\":\"" + escapeJsonValue(sarzs) + "\"}}";
 
             string response = createAndSendRequest(data);
+            if (string.IsNullOrEmpty(response))
+            {
+                Program.removeLoadWindow();
+                return;
+            }
 
             // RakaValasztoMSG is set only for these two reply types. For any other reply,
-            // including an empty one, it keeps its value from the previous call, so callers should
-            // clear it first if they need a fresh result.
+            // including an empty one, it stays empty, as cleared above.
             if (JSONHelper.getTYPE(response).Equals("SAVE_WM_INSP_OK"))
             {
                 RakaValasztoMSG = "SAVE_WM_INSP_OK";
@@ -75,11 +80,13 @@ namespace GalbeTro
                 RakaValasztoMSG = "SAVE_WM_INSP_PRINT";
                 Program.removeLoadWindow();
             }
+            Program.removeLoadWindow();
         }
 
         //1. Rakat választás OK van mit nyomtatni
         public void EFVgetRakatValasztoSaveOk(string rakat_id, string cikk, string menny, string sarzs)
         {
+            RakaValasztoMSG = "";
             Program.createLoadWindow();
 
             // The stack id is sent under the key "succed". The server reads that key name, so it
@@ -87,6 +94,11 @@ namespace GalbeTro
             string data = "{\"TYPE\":\"SAVE_WM_INSP_RAKAT_OK\",\"DATA\":{\"succed\":\"" + escapeJsonValue(rakat_id) + "\",\"cikk\":\"" + escapeJsonValue(cikk) + "\",\"menny\":\"" + escapeJsonValue(menny) + "\",\"sarzs\":\"" + escapeJsonValue(sarzs) + "\"}}";
 
             string response = createAndSendRequest(data);
+            if (string.IsNullOrEmpty(response))
+            {
+                Program.removeLoadWindow();
+                return;
+            }
 
             // Only the OK reply carries the barcode list and message. After a PRINT reply,
             // RakatVonalkodokModel1 and its MSG keep whatever an earlier call stored.
@@ -106,6 +118,7 @@ namespace GalbeTro
 
                 Program.removeLoadWindow();
             }
+            Program.removeLoadWindow();
         }
 
         //2. Tartóvonalkódok
@@ -490,6 +503,7 @@ namespace GalbeTro
                 return null;
             }
 
+            Program.removeLoadWindow();
             return null;
         }
 

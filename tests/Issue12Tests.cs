@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar.EllFeladatValasztas;
 using GalbeTro.TermekRegisztracio;
@@ -21,6 +22,20 @@ namespace GalbeTro.Tests
             foreach (ListViewItem item in lista.Items)
                 item.Selected = false;
             lista.Items[sor].Selected = true;
+        }
+
+        [Fact]
+        public void ARefusedOrEmptyReplyToAPalletChoiceSavesNothingAndClosesTheLoadWindow()
+        {
+            // A save the server answers, then one it refuses or answers with nothing: no result is left from the first.
+            Program.getPC().EFVgetRakatValasztoSaveNotOk("R2001", "1", "");
+            Program.getPC().EFVgetRakatValasztoSaveNotOk("R-9999", "1", "");
+            Assert.Equal("", ProgramCommunication.RakaValasztoMSG);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Program.getPC().EFVgetRakatValasztoSaveOk("7101", "R2001", "1", "");
+            Program.getPC().EFVgetRakatValasztoSaveOk("R-9999", "R2001", "1", "");
+            Assert.Equal("", ProgramCommunication.RakaValasztoMSG);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
         }
 
         [Fact]
