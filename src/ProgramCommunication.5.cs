@@ -63,9 +63,10 @@ namespace GalbeTro
 
         /// <summary>
         /// Sends the received quantity and expiry for one order line. The expiry is sent under the
-        /// key szavatossagiNap, not under the parameter's name.
+        /// key szavatossagiNap, not under the parameter's name. Returns true when the server
+        /// answers "OK"; any other answer is shown and false returned.
         /// </summary>
-        public void selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(
+        public bool selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(
             string BTE_id, string ertek, string szavatossagDate
         )
         {
@@ -76,6 +77,12 @@ namespace GalbeTro
             string response = createAndSendRequest(request);
 
             Program.removeLoadWindow();
+            if (response != "OK")
+            {
+                MessageBox.Show(response);
+                return false;
+            }
+            return true;
         }
         #endregion
 
@@ -315,6 +322,7 @@ namespace GalbeTro
                 return false;
             }
 
+            Program.removeLoadWindow();
             // Any non-empty response is an error text from the server and is shown verbatim.
             if (response.Length > 0)
             {
@@ -486,7 +494,7 @@ namespace GalbeTro
             Program.createLoadWindow();
             
             String request = "{\"TYPE\":\"" + BIZONYLAT_TETEL_ROGZITES_SEARCH_CIKK_BY_NEV + "\",\"DATA\":" +
-                                           "{\"cikkNev\":\"" + cikkNev + "\"}}";
+                                           "{\"cikkNev\":\"" + escapeJsonValue(cikkNev) + "\"}}";
             string response = createAndSendRequest(request);
 
             if (response == null || response.Length == 0)
@@ -525,7 +533,7 @@ namespace GalbeTro
             Program.createLoadWindow();
 
             String request = "{\"TYPE\":\"VAKBEVET_ROGZITES_SEARCH_CIKK_BY_NEV\",\"DATA\":" +
-                                           "{\"cikkNev\":\"" + cikkNev + "\"}}";
+                                           "{\"cikkNev\":\"" + escapeJsonValue(cikkNev) + "\"}}";
             string response = createAndSendRequest(request);
 
             if (response == null || response.Length == 0)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.Bizonylat.Rogzites;
 using GalbeTro.View;
@@ -89,6 +90,7 @@ namespace GalbeTro.Tests
         public void ItemRecordingRejectsWrongInputAndSavesPackaging()
         {
             string[] elutasitott = null;
+            bool betoltes = true;
             Futtat(() => raktarMenu("egyeb_kivet"),
                 Ha<BizRogzites>(f => Billentyu(f, Keys.Enter)),
                 Ha<BizonylatLista>(f => Billentyu(f, Keys.Enter)),
@@ -110,6 +112,8 @@ namespace GalbeTro.Tests
                     Mezo<CheckBox>(f, "gongyolegCheckBox").Checked = true;
                     Gepel(f, "vonalkodTextBox", "5998200000011");
                     Gepel(f, "vonalkodTextBox", "5990000000017");
+                    // 9: the server's reply is empty, so nothing is saved.
+                    Gepel(f, "mennyisegTextBox", "9");
                     Gepel(f, "mennyisegTextBox", "5");
                     Assert.Equal("", Mezo<Label>(f, "termekLabel").Text);
                     f.Close();
@@ -117,13 +121,14 @@ namespace GalbeTro.Tests
                 Ha<BizonylatTetelFejRogzites>(f => f.Close()),
                 Ha<BizonylatLista>(f => { Mezo<ListView>(f, "listView1").Items[1].Selected = true; Billentyu(f, Keys.Enter); }),
                 Ha<BizonylatTetelFejRogzites>(f => Billentyu(f, Keys.D3)),
-                Ha<BizonylatTetelFejRogzites>(f => f.Close()),
+                Ha<BizonylatTetelFejRogzites>(f => { betoltes = Application.OpenForms.Cast<Form>().Any(b => b.GetType() == typeof(Form)); f.Close(); }),
                 Ha<BizonylatLista>(f => f.Close()),
                 Ha<BizRogzites>(f => { Mezo<ListView>(f, "listView1").Items[1].Selected = true; Billentyu(f, Keys.Enter); f.Close(); }));
 
             Assert.Equal(new[] { "Előbb olvasson be egy terméket!", "Nem található a termék", "A termék nincs a másik egységhez rendelve!",
                 "Nincs ilyen tárhely", "Hibás mennyiség!", "A tétel mentése nem sikerült!", "Nem göngyöleg a termék",
-                "A bizonylaton nincs rögzített tétel!", "Nincs rögzíthető bizonylat!" }, Uzenetek.ToArray());
+                "Hiba! Kérem ellenőrizze az internet kapcsolatot!", "A bizonylaton nincs rögzített tétel!", "Nincs rögzíthető bizonylat!" }, Uzenetek.ToArray());
+            Assert.False(betoltes);
             Assert.Equal(new[] { "1002", "2", "399" }, elutasitott);
             Assert.Equal(new[] { "5001", "9001", "1", "5", "7", "0" },
                 adatok("SAVE_BIZONYLAT_TETEL_ROGZITES", "bizonylatId", "cikkId", "gongyolege", "mennyiseg", "raklapAzonosito", "wmMode"));

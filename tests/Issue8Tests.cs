@@ -291,5 +291,25 @@ namespace GalbeTro.Tests
             Assert.Equal(new[] { "{\"TYPE\":\"BEVETELEZES_SZALLITOTOL_SZALLITOIRENDELES_KILEPES\",\"DATA\":{\"BF_id\":\"701\"}}" },
                 Keresek("BEVETELEZES_SZALLITOTOL_SZALLITOIRENDELES_KILEPES"));
         }
+
+        [Fact]
+        public void ARecordTheServerRefusesKeepsTheProductOpen()
+        {
+            Futtat(() => new FoMenu().ShowDialog(),
+                Ha<FoMenu>(f => Menupont(f, ". Bevételezés szállítótól")),
+                Ha<BevetelezesSzallitoiRendelesValasztas>(f => { Mezo<ListView>(f, "listView1").Items[1].Selected = true; Billentyu(f, Keys.Enter); }),
+                Ha<BevetelezesSzallitoiTermekValasztas>(f => Gepel(f, "vonalkodTextBox", "5990001000011")),
+                Ha<BevetelezesSzallitoiTermekAdatlap>(f =>
+                {
+                    Datum(f, DateTime.Today.AddDays(75));
+                    Gepel(f, "mennyisegTextBox", "2");
+                }),
+                Ha<BevetelezesSzallitoiTermekAdatlap>(f => f.Close()),
+                Ha<BevetelezesSzallitoiTermekValasztas>(f => Billentyu(f, Keys.Escape)),
+                Ha<BevetelezesSzallitoiRendelesValasztas>(f => Billentyu(f, Keys.Escape)),
+                Ha<FoMenu>(f => f.Close()));
+
+            Assert.Equal(new[] { "A rendelés sora már le van zárva!" }, Uzenetek.ToArray());
+        }
     }
 }

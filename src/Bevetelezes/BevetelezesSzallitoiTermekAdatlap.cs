@@ -489,9 +489,9 @@ namespace GalbeTro.Bevetelezes
                         "Helyes a mennyiség?", "Figyelmeztetés", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                     if (dr == DialogResult.Yes)
                     {
-                        Program.getPC().selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(model.BTE_id,
-                           "" + (Convert.ToDouble(model.szorzo) * Convert.ToDouble(mennyisegTextBox.Text)), datum);
-                        this.Close();
+                        if (Program.getPC().selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(model.BTE_id,
+                           "" + (Convert.ToDouble(model.szorzo) * Convert.ToDouble(mennyisegTextBox.Text)), datum))
+                            this.Close();
                     }
                     else
                     {
@@ -501,9 +501,9 @@ namespace GalbeTro.Bevetelezes
                 }
                 else
                 {
-                    Program.getPC().selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(model.BTE_id,
-                        "" + (Convert.ToDouble(model.szorzo) * Convert.ToDouble(mennyisegTextBox.Text)), datum);
-                    this.Close();
+                    if (Program.getPC().selectBevetelezesSzallitotolSzallitoirendelesTermekRecord(model.BTE_id,
+                        "" + (Convert.ToDouble(model.szorzo) * Convert.ToDouble(mennyisegTextBox.Text)), datum))
+                        this.Close();
                 }
             }
         }
