@@ -10,6 +10,7 @@ using GalbeTro.turarendeles.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace GalbeTro
@@ -463,7 +464,7 @@ namespace GalbeTro
             Program.createLoadWindow();            
             // BTE_id is sent quoted as a string, while ertek is spliced in via the double's
             // ToString as a bare JSON number. The szorzo argument is not part of the request.
-            string postje = "{\"TYPE\":\"KITAROLAS_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BTE_id\":\"" + BTE_id + "\",\"ertek\":" + menny + ",\"vonalkod\":" + toJsonString(vonalkod) + "}}";
+            string postje = "{\"TYPE\":\"KITAROLAS_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BTE_id\":\"" + BTE_id + "\",\"ertek\":" + menny.ToString(CultureInfo.InvariantCulture) + ",\"vonalkod\":" + toJsonString(vonalkod) + "}}";
             string respond = createAndSendRequest(postje);
             Program.removeLoadWindow();
         }

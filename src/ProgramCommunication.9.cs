@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using GalbeTro;
@@ -204,7 +205,7 @@ namespace GalbeTro
         {
             Program.createLoadWindow();
             String msg = "{\"TYPE\":\"SAVE_VEZETETT_KOMISSIO_TERMEK_MENNYISEG\",\"DATA\":{\"BF_id\":\""
-                + BF_id + "\",\"BTE_id\":\"" + bteId + "\",\"ertek\":"+szorzo*mennyiseg+",\"kiszedesiSorrend\":\"" 
+                + BF_id + "\",\"BTE_id\":\"" + bteId + "\",\"ertek\":"+(szorzo*mennyiseg).ToString(CultureInfo.InvariantCulture)+",\"kiszedesiSorrend\":\"" 
                 + kiszedesiSorrend + "\",\"raklapAzonosito\":\"" + raklapAzonosito 
                 + "\",\"szavDatum\":\"" + szavIdo + "\"}}";
 
@@ -703,7 +704,7 @@ namespace GalbeTro
             Program.createLoadWindow();
 
             String msg = "{\"TYPE\":\"TURA_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BF_id\":\""
-                + BF_id + "\",\"BTE_id\":\""+BTE_id+"\",\"ertek\":" + szorzo*menny + 
+                + BF_id + "\",\"BTE_id\":\""+BTE_id+"\",\"ertek\":" + (szorzo*menny).ToString(CultureInfo.InvariantCulture) + 
                 ",\"kiszedesiSorrend\":\"" + kiszedesiSorrend + "\",\"raklapAzonosito\":\"" + raklapAzonosito
                 + "\",\"vonalkod\":\"" + vonalkod + "\",\"szavDatum\":\"" + szavDatum+"\"}}";
 
@@ -897,7 +898,7 @@ namespace GalbeTro
             Program.createLoadWindow();
 
             String msg = "{\"TYPE\":\"TURA_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD\",\"DATA\":{\"BTE_id\":\""
-                + BTE_id + "\",\"ertek\":" + menny + ",\"vonalkod\":\"" + vonalkod + "\"}}";
+                + BTE_id + "\",\"ertek\":" + menny.ToString(CultureInfo.InvariantCulture) + ",\"vonalkod\":\"" + vonalkod + "\"}}";
 
             String response = createAndSendRequest(msg);
 

@@ -1,8 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.raktar.kitarolas_ellenorzes;
 using GalbeTro.turarendeles;
@@ -91,6 +93,35 @@ namespace GalbeTro.Tests
                 "SELECT_TURA_ELLENORZES_TERMEK_BY_VONALKOD", "TURA_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD",
                 "GET_TURA_ELLENORZES_CIKK_LISTA", "KILEPES_TURA_ELLENORZES_CIKK", "GET_TURA_ELLENORZES_LISTA" }, Tipusok(keresek));
             Assert.Contains("{\"BTE_id\":\"81001\",\"ertek\":12,\"vonalkod\":\"" + Tej + "\"}", keresek[4]);
+        }
+
+        [Fact]
+        public void UnderACommaCultureAFractionalCheckedQuantityIsSentWithAPoint()
+        {
+            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            try
+            {
+                Futtat(() => MintRaktarMenu(() => new KitarolasEllenorzoLista()),
+                    Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
+                    Ha<KitarolasEllenorzoCikkLista>(f => Gepel(f, "vonalkodTextBox", Tej)),
+                    Ha<VevoiRendelesEllenorzoCikkTermekView>(f => Gepel(f, "mennyisegBox", "1,5")),
+                    Ha<KitarolasEllenorzoCikkLista>(f => Billentyu(f, Keys.Escape)),
+                    Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Escape)));
+                Assert.Equal(1.5, (double)Keres("KITAROLAS_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
+
+                Futtat(() => MintRaktarMenu(() => new TuraEllenorzoLista()),
+                    Ha<TuraEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
+                    Ha<TuraEllenorzoCikkLista>(f => Gepel(f, "vonalkodTextBox", Tej)),
+                    Ha<VevoiRendelesEllenorzoCikkTermekView>(f => Gepel(f, "mennyisegBox", "1,5")),
+                    Ha<TuraEllenorzoCikkLista>(f => Kattint(f, "kilepesButton")),
+                    Ha<TuraEllenorzoLista>(f => Kattint(f, "visszaButton")));
+                Assert.Equal(1.5, (double)Keres("TURA_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = regi;
+            }
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.Leltar.Leltar;
 using GalbeTro.View;
@@ -151,6 +153,38 @@ namespace GalbeTro.Tests
             Assert.Contains("\"BF_id\":\"7001\",\"BTE_id\":\"801\",\"ertek\":10,\"kiszedesiSorrend\":\"3\",\"raklapAzonosito\":\"12\"", mentesek[0]);
             Assert.Contains("\"BTE_id\":\"802\",\"ertek\":12,", mentesek[1]);
             Assert.Equal(new[] { "Nem ez a termék! (Tej 2,8% 1 l)", "Nincs több kiszedendő termék." }, Uzenetek.ToArray());
+        }
+
+        [Fact]
+        public void UnderACommaCultureFractionalPickedQuantitiesAreSentWithAPoint()
+        {
+            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
+            string regiNaplo = RemoteCommunication.logFilePath;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            try
+            {
+                Futtat(() => new RendelesLista().ShowDialog(),
+                    Ha<RendelesLista>(f => { Mezo<ListView>(f, "rendeleslistView").Items[0].Selected = true; Kattint(f, "kivalasztButton"); }),
+                    Ha<TermekLista>(f =>
+                    {
+                        Mezo<ListView>(f, "termeklistView").Items[0].Selected = true;
+                        Kattint(f, "kivalasztButton");
+                        Gepel(f, "vonalkodTextBox", "5990001000011");
+                        Gepel(f, "mennyisegTextBox", "2,5");
+                    }),
+                    Ha<TermekLista>(f => Billentyu(f, Keys.Escape)),
+                    Ha<RendelesLista>(f => f.Close()));
+                Assert.Equal(2.5, (double)Keres("SAVE_VEZETETT_KOMISSIO_TERMEK_MENNYISEG")["ertek"]);
+
+                // A tour's picked quantity, szorzo × menny: 6 × 0,25.
+                Futtat(() => Program.getPC().sendTuraRendelesTermekKivalasztottMennyiseg("7001", 6, 0.25, 801, 3, 12, "5990002000028", ""));
+                Assert.Equal(1.5, (double)Keres("TURA_TERMEK_MENNYISEG_RECORD")["ertek"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = regi;
+                RemoteCommunication.logFilePath = regiNaplo;
+            }
         }
 
         [Fact]
