@@ -78,9 +78,8 @@ namespace GalbeTro
             Program.createLoadWindow();
             var requestJsonString = "{\"TYPE\":\"PRINT_RAKLAP\",\"DATA\":{\"raklap_id\":\"" + raklap_id + "\"}}";
             String response = createAndSendRequest(requestJsonString);
-            // This early return leaves the load window open and gives no beep, unlike the null
-            // paths in the other methods.
-            if (response == null) return null;
+            // This early return gives no beep, unlike the null paths in the other methods.
+            if (response == null) { Program.removeLoadWindow(); return null; }
 
             // JSONHelper.getTYPE reads the reply's TYPE field. Only a reply whose TYPE matches is
             // deserialized, so error replies never reach JsonConvert.

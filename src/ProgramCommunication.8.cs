@@ -831,6 +831,7 @@ namespace GalbeTro
             Program.createLoadWindow();
             String generatedText = "{\"TYPE\":\"SEND_KESZLETHIANY_JELENTESE\"}";
             String returnText = createAndSendRequest(generatedText);
+            Program.removeLoadWindow();
         }
 
         /// <summary>

@@ -113,8 +113,7 @@ namespace GalbeTro
         /// <summary>
         /// Closes the inspection for the given bf_id. The reply type is stored in
         /// sendEFVRakatValasztasEndType and the matching wrapper is kept on this instance, so the
-        /// caller must branch on that field. An unknown reply leaves the load window open and the
-        /// previous type in place.
+        /// caller must branch on that field. An unknown reply leaves the previous type in place.
         /// </summary>
         public void sendEFVRakatValasztasEnd(string bf_id)
         {
@@ -164,6 +163,7 @@ namespace GalbeTro
                 Program.removeLoadWindow();
             }
 
+            Program.removeLoadWindow();
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace GalbeTro
 
         /// <summary>
         /// Saves the selected pallets for the given exit gate. Returns the full reply on
-        /// SELECT_SAVE_OK and null otherwise; on any other reply the load window stays open.
+        /// SELECT_SAVE_OK and null otherwise.
         /// </summary>
         public EFVRakatValasztasRakatOkElmeVexModel saveEFVRakatValasztasRakatOk(string ki_kapu, string rakat_array)
         {
@@ -278,7 +278,10 @@ namespace GalbeTro
                 return wrapper;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
         }
 

@@ -43,7 +43,10 @@ namespace GalbeTro
                 }
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
         }
         /// <summary>
         /// Fetches one job item. The load window is removed before the reply is parsed, so the

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar;
@@ -230,6 +231,26 @@ namespace GalbeTro.Tests
                 Ha<RakatPozKivalasztas>(f => f.Close()));
             Assert.False(ProgramCommunication.BejelentkezesEszkozre);
             Assert.True(ProgramCommunication.FeladatFejadatNoData);
+        }
+
+        [Fact]
+        public void AJobWhoseItemListIsRefusedLeavesNoLoadWindowOpen()
+        {
+            int sorok = -1;
+            bool toltes = true;
+            Futtat(() => new RakatPozKivalasztas("egyedi_betar").ShowDialog(),
+                Ha<RakatPozKivalasztas>(f => Olvas("R1008")),
+                Ha<BejelentkezesEszkozreVonalkodOlvasas>(f => Olvas("ESZ07")),
+                Ha<FeladatFejAdatok>(f =>
+                {
+                    sorok = Mezo<ListView>(f, "listView1").Items.Count;
+                    toltes = Application.OpenForms.Cast<Form>().Any(t => t.GetType() == typeof(Form));
+                    Kattint(f, "visszaButton");
+                }),
+                Ha<RakatPozKivalasztas>(f => Billentyu(f, Keys.Escape)));
+
+            Assert.Equal(0, sorok);
+            Assert.False(toltes);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar.EllFeladatValasztas;
 using GalbeTro.TermekRegisztracio;
@@ -182,6 +183,14 @@ namespace GalbeTro.Tests
 
             Assert.Equal("A termék az R-7101 rakatra került. 2", rakatok);
             Assert.Equal(new[] { "A termék nem szerepel a rakaton!" }, Uzenetek.ToArray());
+        }
+
+        [Fact]
+        public void AnUnlistedEndReplyLeavesNoLoadWindowOpen()
+        {
+            // The stand-in answers an order it does not know with its ERROR reply.
+            Program.getPC().sendEFVRakatValasztasEnd("7999");
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
         }
 
         [Fact]

@@ -188,6 +188,13 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void AStockShortageReportLeavesNoLoadWindowOpen()
+        {
+            Program.getPC().sendKeszletiHianyJelentes();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+        }
+
+        [Fact]
         public void AnOrderTakenByAnotherPickerIsOnlyReported()
         {
             Futtat(() => new RendelesLista().ShowDialog(),
