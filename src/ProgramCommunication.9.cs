@@ -326,6 +326,8 @@ namespace GalbeTro
             
             Program.removeLoadWindow();
 
+            if (response == null)
+                return false;
             if (response.Length > 0)
             {
                 MessageBox.Show(response);
