@@ -15,7 +15,7 @@ namespace GalbeTro
 
         /// <summary>
         /// Loads the inspection order list. Returns null when the server reports none, and also for
-        /// any unrecognised reply type; in that last case the load window is not removed here.
+        /// any unrecognised reply type.
         /// </summary>
         public List<EFVRendelesListaModel> getEFVRendelesLista()
         {
@@ -44,7 +44,10 @@ namespace GalbeTro
                 return null;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
         }
 
@@ -298,7 +301,7 @@ namespace GalbeTro
             string request;
             if (chk)
             {
-                request = "{\"TYPE\":\"GET_WM_INSP_RAKAT\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
+                request = "{\"TYPE\":\"GET_WM_INSP_RAKAT\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
                 "\",\"bf_id\":\"" + bf_id + "\",\"job_id\":\"" + job_id + "\"}}";
 
                 string response = createAndSendRequest(request);
@@ -325,7 +328,7 @@ namespace GalbeTro
             }
             else
             {
-                request = "{\"TYPE\":\"SET_WM_INSP_RAKAT_AUTO_DONE\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
+                request = "{\"TYPE\":\"SET_WM_INSP_RAKAT_AUTO_DONE\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
                 "\",\"bf_id\":\"" + bf_id + "\",\"job_id\":\"" + job_id + "\"}}";
 
                 string response = createAndSendRequest(request);
@@ -358,8 +361,8 @@ namespace GalbeTro
         {
             Program.createLoadWindow();
 
-            string request = "{\"TYPE\":\"GET_WM_CIKK_INSP\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
-                "\",\"rakat\":\"" + rakat + "\"}}";
+            string request = "{\"TYPE\":\"GET_WM_CIKK_INSP\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
+                "\",\"rakat\":\"" + escapeJsonValue(rakat) + "\"}}";
 
             string response = createAndSendRequest(request);
 
@@ -379,7 +382,10 @@ namespace GalbeTro
                 return EFVTermekVonalkodWrapperModel.DATA;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
 
         }
