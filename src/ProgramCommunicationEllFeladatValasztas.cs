@@ -15,7 +15,7 @@ namespace GalbeTro
 
         /// <summary>
         /// Loads the inspection order list. Returns null when the server reports none, and also for
-        /// any unrecognised reply type; in that last case the load window is not removed here.
+        /// any unrecognised reply type.
         /// </summary>
         public List<EFVRendelesListaModel> getEFVRendelesLista()
         {
@@ -44,7 +44,10 @@ namespace GalbeTro
                 return null;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
         }
 
@@ -113,8 +116,7 @@ namespace GalbeTro
         /// <summary>
         /// Closes the inspection for the given bf_id. The reply type is stored in
         /// sendEFVRakatValasztasEndType and the matching wrapper is kept on this instance, so the
-        /// caller must branch on that field. An unknown reply leaves the load window open and the
-        /// previous type in place.
+        /// caller must branch on that field. An unknown reply leaves the previous type in place.
         /// </summary>
         public void sendEFVRakatValasztasEnd(string bf_id)
         {
@@ -164,6 +166,7 @@ namespace GalbeTro
                 Program.removeLoadWindow();
             }
 
+            Program.removeLoadWindow();
         }
 
         /// <summary>
@@ -259,7 +262,7 @@ namespace GalbeTro
 
         /// <summary>
         /// Saves the selected pallets for the given exit gate. Returns the full reply on
-        /// SELECT_SAVE_OK and null otherwise; on any other reply the load window stays open.
+        /// SELECT_SAVE_OK and null otherwise.
         /// </summary>
         public EFVRakatValasztasRakatOkElmeVexModel saveEFVRakatValasztasRakatOk(string ki_kapu, string rakat_array)
         {
@@ -278,7 +281,10 @@ namespace GalbeTro
                 return wrapper;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
         }
 
@@ -295,7 +301,7 @@ namespace GalbeTro
             string request;
             if (chk)
             {
-                request = "{\"TYPE\":\"GET_WM_INSP_RAKAT\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
+                request = "{\"TYPE\":\"GET_WM_INSP_RAKAT\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
                 "\",\"bf_id\":\"" + bf_id + "\",\"job_id\":\"" + job_id + "\"}}";
 
                 string response = createAndSendRequest(request);
@@ -322,7 +328,7 @@ namespace GalbeTro
             }
             else
             {
-                request = "{\"TYPE\":\"SET_WM_INSP_RAKAT_AUTO_DONE\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
+                request = "{\"TYPE\":\"SET_WM_INSP_RAKAT_AUTO_DONE\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
                 "\",\"bf_id\":\"" + bf_id + "\",\"job_id\":\"" + job_id + "\"}}";
 
                 string response = createAndSendRequest(request);
@@ -355,8 +361,8 @@ namespace GalbeTro
         {
             Program.createLoadWindow();
 
-            string request = "{\"TYPE\":\"GET_WM_CIKK_INSP\",\"DATA\":{\"vonalkod\":\"" + vonalkod +
-                "\",\"rakat\":\"" + rakat + "\"}}";
+            string request = "{\"TYPE\":\"GET_WM_CIKK_INSP\",\"DATA\":{\"vonalkod\":\"" + escapeJsonValue(vonalkod) +
+                "\",\"rakat\":\"" + escapeJsonValue(rakat) + "\"}}";
 
             string response = createAndSendRequest(request);
 
@@ -376,7 +382,10 @@ namespace GalbeTro
                 return EFVTermekVonalkodWrapperModel.DATA;
             }
             else
+            {
+                Program.removeLoadWindow();
                 return null;
+            }
 
 
         }

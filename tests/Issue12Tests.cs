@@ -200,6 +200,14 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void AnUnlistedEndReplyLeavesNoLoadWindowOpen()
+        {
+            // The stand-in answers an order it does not know with its ERROR reply.
+            Program.getPC().sendEFVRakatValasztasEnd("7999");
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+        }
+
+        [Fact]
         public void InElmevexModeTheCheckedPalletsGoToTheScannedGate()
         {
             int rakatok = 0;

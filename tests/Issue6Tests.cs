@@ -96,6 +96,35 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void UnderACommaCultureAFractionalCheckedQuantityIsSentWithAPoint()
+        {
+            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            try
+            {
+                Futtat(() => MintRaktarMenu(() => new KitarolasEllenorzoLista()),
+                    Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
+                    Ha<KitarolasEllenorzoCikkLista>(f => Gepel(f, "vonalkodTextBox", Tej)),
+                    Ha<VevoiRendelesEllenorzoCikkTermekView>(f => Gepel(f, "mennyisegBox", "1,5")),
+                    Ha<KitarolasEllenorzoCikkLista>(f => Billentyu(f, Keys.Escape)),
+                    Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Escape)));
+                Assert.Equal(1.5, (double)Keres("KITAROLAS_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
+
+                Futtat(() => MintRaktarMenu(() => new TuraEllenorzoLista()),
+                    Ha<TuraEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
+                    Ha<TuraEllenorzoCikkLista>(f => Gepel(f, "vonalkodTextBox", Tej)),
+                    Ha<VevoiRendelesEllenorzoCikkTermekView>(f => Gepel(f, "mennyisegBox", "1,5")),
+                    Ha<TuraEllenorzoCikkLista>(f => Kattint(f, "kilepesButton")),
+                    Ha<TuraEllenorzoLista>(f => Kattint(f, "visszaButton")));
+                Assert.Equal(1.5, (double)Keres("TURA_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = regi;
+            }
+        }
+
+        [Fact]
         public void ACustomerOrderCheckByRowShowsTheListTheServerReturns()
         {
             string[] sor = null;
