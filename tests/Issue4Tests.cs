@@ -98,6 +98,19 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void ARepeatedNameSearchOpensTheTourItMovedToWithItsLocation()
+        {
+            string cim = null;
+            Futtat(() => new KitarolasTuralista().ShowDialog(),
+                // Both names contain "túra": the second Enter moves from T-100 to T-101 (location B).
+                Ha<KitarolasTuralista>(f => { Gepel(f, "nevTextBox", "túra"); Gepel(f, "nevTextBox", "túra"); Kattint(f, "kivalasztButton"); }),
+                Ha<KitarolasTuraTetetelekListaja>(f => { cim = f.Text; f.Close(); }),
+                Ha<KitarolasTuralista>(f => f.Close()));
+
+            Assert.Equal("T-101 B", cim);
+        }
+
+        [Fact]
         public void PickingRefusesWrongBarcodesAndCorrectsAPickedLine()
         {
             string javitott = null;
@@ -139,7 +152,7 @@ namespace GalbeTro.Tests
             {
                 Futtat(() => new Letarolas().ShowDialog(),
                     Ha<Letarolas>(f => Billentyu(f, Keys.D2)),
-                    Ha<LetarolasTuralista>(f => { Lista(f, "listView1", 1); Kattint(f, "kivalasztButton"); }),
+                    Ha<LetarolasTuralista>(f => { Gepel(f, "bizonylatSzamTextBox", "L-300"); Gepel(f, "bizonylatSzamTextBox", "L-301"); Kattint(f, "kivalasztButton"); }),
                     Ha<VakbevetRaklapokElmeVex>(f => { raklapok = Lista(f, "listView1", 0).Items.Count; Billentyu(Mezo<ListView>(f, "listView1"), Keys.Enter); }),
                     Ha<KitarolasTuraTetetelekListaja>(f => { cim = f.Text; tetelek = Mezo<ListView>(f, "listView1").Items.Count; f.Close(); }),
                     Ha<VakbevetRaklapokElmeVex>(f => f.Close()),
@@ -157,6 +170,20 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void WithoutItsPalletListAScanAndANewPalletStillWork()
+        {
+            string[] ujRaklap = null;
+            Futtat(() => new VakbevetRaklapokElmeVex("NY-9", "Hibás bizonylat", "").ShowDialog(),
+                // The pallet list of NY-9 is not given by the server.
+                Ha<VakbevetRaklapokElmeVex>(f => { Scanner.SimulateScan("R-0201"); Kattint(f, "ujRaklapButton"); }),
+                Ha<KitarolasTuraTetetelekListaja>(f => { ujRaklap = Adatok("UJ_RAKLAP", "bizonylatId", "sorszam"); f.Close(); }),
+                Ha<VakbevetRaklapokElmeVex>(f => f.Close()));
+
+            Assert.Equal(new[] { "A megadott vonalkóddal nem található raklap!" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "NY-9", "1" }, ujRaklap);
+        }
+
+        [Fact]
         public void APalletLabelIsPrintedToTheFtpPrinter()
         {
             string mappa = Path.Combine(Path.GetTempPath(), "issue4-ftp-" + Guid.NewGuid().ToString("N"));
@@ -171,6 +198,8 @@ namespace GalbeTro.Tests
             {
                 for (int i = 0; i < 50 && !RemoteCommunication.checkIP("127.0.0.1", 2141); i++)
                     System.Threading.Thread.Sleep(100);
+                // A longer label of the same name left behind locally is overwritten whole.
+                File.WriteAllText("raklap_R-0292.zpl", "^XA^FO50,50^A0N,60,60^FDR-0292-REGI-CIMKE^FS^XZ");
                 Futtat(() => new VakbevetRaklapokElmeVex("NY-1", "Nyomtatás", "").ShowDialog(),
                     Ha<VakbevetRaklapokElmeVex>(f =>
                     {
@@ -184,7 +213,7 @@ namespace GalbeTro.Tests
                     }));
 
                 Assert.Equal(new[] { "Előbb válasszon egy tételt!", "Nyomtató hiba: Hibás IP cím (127.0.0.1) vagy port (2149)!" }, Uzenetek.ToArray());
-                Assert.Contains("^FDR-0292^FS", File.ReadAllText(Path.Combine(mappa, "raklap_R-0292.zpl")));
+                Assert.Equal("^XA^FO50,50^A0N,60,60^FDR-0292^FS^XZ", File.ReadAllText(Path.Combine(mappa, "raklap_R-0292.zpl")));
                 Assert.False(File.Exists("raklap_R-0292.zpl"));
             }
             finally

@@ -305,7 +305,7 @@ namespace GalbeTro.raktar.kitarolas
             // The first column holds the number even when its width is 0, so it can still be read
             // from the selected row.
             String turaSzam = listView1.Items[listView1.SelectedIndices[0]].Text;
-            String tarhely = listView1.Items[listView1.SelectedIndices[0]].SubItems[1].Text;
+            String tarhely = listView1.Items[listView1.SelectedIndices[0]].SubItems[2].Text;
             bool invalidated = false;
             if (Program.WMElmevexMode())
             {
@@ -415,6 +415,7 @@ namespace GalbeTro.raktar.kitarolas
                 // Every row whose first column contains the text gets selected, not just one.
                 // foundIndex ends on the last match, and that row is scrolled into view.
                 int ciklus = 0, foundIndex = -1;
+                this.listView1.SelectedItems.Clear();
                 foreach (ListViewItem itm in listView1.Items)
                 {    
                     if (itm.SubItems[0].Text.Contains(search))
@@ -463,6 +464,7 @@ namespace GalbeTro.raktar.kitarolas
             // third finds nothing past 5 and shows "Nincs találat", and the fourth selects 2
             // again.
             int ciklus = 0, rows = listView1.Items.Count, foundIndex = -1;
+            this.listView1.SelectedItems.Clear();
             foreach (ListViewItem itm in listView1.Items)
             {    
                 if (itm.SubItems[1].Text.ToLower().Contains(search)

@@ -113,13 +113,13 @@ namespace GalbeTro.raktar.letarolas
                 {
                     // This branch never reloads the list after the dialog closes, unlike the
                     // item-list branch.
-                    new vakbevet.VakbevetRaklapokElmeVex(turaSzam, turaNev, kitarMode).ShowDialog();
+                    using (Form raklapok = new vakbevet.VakbevetRaklapokElmeVex(turaSzam, turaNev, kitarMode)) { raklapok.ShowDialog(); }
                 }
                 else
                 {
                     try
                     {
-                        new KitarolasTuraTetetelekListaja(turaSzam, kitarMode, "", turaNev).ShowDialog();
+                        using (Form tetelek = new KitarolasTuraTetetelekListaja(turaSzam, kitarMode, "", turaNev)) { tetelek.ShowDialog(); }
                     }
                     catch (ObjectDisposedException)
                     {
@@ -236,6 +236,7 @@ namespace GalbeTro.raktar.letarolas
                 bool found = false;
                 int i = 0;
                 int topindex = -1;
+                listView1.SelectedItems.Clear();
                 // Every match gets selected, not only the first, and topindex ends up at the last
                 // match, which is the row scrolled into view.
                 foreach(ListViewItem k in listView1.Items)
@@ -277,6 +278,7 @@ namespace GalbeTro.raktar.letarolas
                 bool found = false;
                 int topindex=-1;
                 int i = 0;
+                listView1.SelectedItems.Clear();
                 foreach (ListViewItem k in listView1.Items)
                 {
                     // Searches the name column, which is subitem 1, with the same case-sensitive

@@ -18,7 +18,7 @@ namespace GalbeTro.raktar.vakbevet
         string bizonylatId = null;
         string bizNev = null;
         string kitarMode = null;
-        List<VakbevetRaklap> raklapok;
+        List<VakbevetRaklap> raklapok = new List<VakbevetRaklap>();
         public VakbevetRaklapokElmeVex(string bizonylatId, string bizNev, string kitarMode)
         {
             this.bizonylatId = bizonylatId;
@@ -348,7 +348,7 @@ namespace GalbeTro.raktar.vakbevet
                 // The label text is written as UTF-8 to a local file named fileName.fileExt. The
                 // client's "*.ext" filter then picks up local files of that extension and sends
                 // them.
-                FileStream write = File.OpenWrite(fileName + "." + fileExt);
+                FileStream write = File.Create(fileName + "." + fileExt);
 
                 byte[] info = System.Text.Encoding.UTF8.GetBytes(cimkeAdat);
                 write.Write(info, 0, info.Length);
