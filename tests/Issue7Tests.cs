@@ -215,6 +215,30 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void WithoutMovementsTheScreensStayOpenAndTheRowSearchOpensItsItem()
+        {
+            string termek = null;
+            Futtat(() =>
+                {
+                    new Kiadas.EgyebKiadasMozgas("703").ShowDialog();
+                    new Kiadas.EgyebKiadasMozgas("704").ShowDialog();
+                    new Bevet.EgyebBevetelMozgas("604").ShowDialog();
+                    new Kiadas.TetelekListaja("703", "3").ShowDialog();
+                },
+                // Document 703 has no movement types; for 704 and 604 the server answers an error.
+                Ha<Kiadas.EgyebKiadasMozgas>(f => { Billentyu(Mezo<ComboBox>(f, "mozgasComboBox"), Keys.Enter); f.Close(); }),
+                Ha<Kiadas.EgyebKiadasMozgas>(f => f.Close()),
+                Ha<Bevet.EgyebBevetelMozgas>(f => f.Close()),
+                // Row 4 holds Kakaó 250 ml (1002) alone; 10025 comes after it.
+                Ha<Kiadas.TetelekListaja>(f => { Gepel(f, "sorTextBox", "4"); Kattint(f, "modositButton"); }),
+                Ha<Kiadas.Rogzites>(f => { termek = Mezo<Label>(f, "termekLabel").Text; f.Close(); }),
+                Ha<Kiadas.TetelekListaja>(f => f.Close()));
+
+            Assert.Equal(new[] { "Nem választott!" }, Uzenetek.ToArray());
+            Assert.StartsWith("1002 Kakaó 250 ml", termek);
+        }
+
+        [Fact]
         public void EgyebKiadasPicksFromTheItemListAndRejectsWrongInput()
         {
             string[] kakao = null;

@@ -111,6 +111,7 @@ namespace GalbeTro.raktar.egyeb_bevet
                 bool found = false;
                 int itemSelected = 0;
                 int selectedIndex = -1;
+                this.listView.SelectedItems.Clear();
                 // Every matching row gets selected, and selectedIndex ends on the last match, so
                 // that is the row scrolled into view.
                 foreach (ListViewItem item in this.listView.Items)
@@ -149,6 +150,7 @@ namespace GalbeTro.raktar.egyeb_bevet
                 bool found = false;
                 int itemSelected = 0;
                 int selectedIndex = -1;
+                this.listView.SelectedItems.Clear();
                 foreach (ListViewItem item in this.listView.Items)
                 {
                     // SubItems[0] is the row's own text, the document number, so this search
@@ -199,7 +201,7 @@ namespace GalbeTro.raktar.egyeb_bevet
 
                 // If no number matches, an empty id is passed on. The list is reloaded after the
                 // dialog closes to show any changes.
-                new EgyebBevetelMozgas(bizonylatid).ShowDialog();
+                using (Form mozgas = new EgyebBevetelMozgas(bizonylatid)) { mozgas.ShowDialog(); }
                 this.loadList();
             }
         }

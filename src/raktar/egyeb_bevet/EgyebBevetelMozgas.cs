@@ -151,7 +151,7 @@ namespace GalbeTro.raktar.egyeb_bevet
         /// </summary>
         private void EgyebBevetelMozgas_Load(object sender, EventArgs e)
         {
-            models = Program.getPC().egyebBevetelGetMozgasok(bizonylatId);
+            models = Program.getPC().egyebBevetelGetMozgasok(bizonylatId) ?? new List<Mozgas>();
             foreach (Mozgas model in models)
             {
                 this.mozgasComboBox.Items.Add(model.nev);

@@ -114,6 +114,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
                     bool found = false;
                     int i = 0;
                     int tempi = -1;
+                    listView.SelectedItems.Clear();
                     // Every matching row is selected, not just the first. tempi keeps the index of
                     // the last match, which is the one scrolled into view.
                     foreach (ListViewItem fej in listView.Items)
@@ -156,6 +157,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
                     bool found = false;
                     int i = 0;
                     int tempi = -1;
+                    listView.SelectedItems.Clear();
                     foreach (ListViewItem fej in listView.Items)
                     {
                         if (fej.SubItems[0].Text.Contains(keres))

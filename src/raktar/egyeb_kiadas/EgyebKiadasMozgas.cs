@@ -147,15 +147,16 @@ namespace GalbeTro.raktar.egyeb_kiadas
 
         private void EgyebBevetelMozgas_Load(object sender, EventArgs e)
         {
-            this.models = Program.getPC().egyebKiadasGetMozgasok(bizonylatId);
+            this.models = Program.getPC().egyebKiadasGetMozgasok(bizonylatId) ?? new List<Mozgas>();
 
             foreach (Mozgas model in this.models)
             {
                 this.mozgasComboBox.Items.Add(model.nev);
             }
             // Selecting index 0 fires SelectedIndexChanged, so currentModel is set before any
-            // click; an empty list makes this throw.
-            this.mozgasComboBox.SelectedIndex = 0;
+            // click; with an empty list nothing is selected and the button only warns.
+            if (this.models.Count > 0)
+                this.mozgasComboBox.SelectedIndex = 0;
 
             // The value is the working area width despite its name, so the label and combo box
             // span the screen minus 4 pixels on each side.

@@ -174,8 +174,8 @@ namespace GalbeTro.raktar.egyeb_kiadas
                 int ii = 0;
                 int toScrollTo = -1;
 
-                // Rows are not deselected beforehand, so selections from an earlier search stay in
-                // place.
+                // Rows of an earlier search are deselected first.
+                listView1.SelectedItems.Clear();
                 foreach (ListViewItem item in listView1.Items)
                 {
                     if (item.Text.Contains(keresettCikkszam))
@@ -221,6 +221,7 @@ namespace GalbeTro.raktar.egyeb_kiadas
                 int ii = 0;
                 int toScrollTo = -1;
 
+                listView1.SelectedItems.Clear();
                 foreach (ListViewItem item in listView1.Items)
                 {
                     if (tetelek[ii].nev.Contains(keresettCikkszam))
@@ -257,20 +258,24 @@ namespace GalbeTro.raktar.egyeb_kiadas
                     return;
                 }
 
-                string keresettCikkszam = nevTextBox.Text;
+                string keresettCikkszam = sorTextBox.Text;
                 bool talalat = false;
                 int ii = 0;
                 int toScrollTo = -1;
 
+                listView1.SelectedItems.Clear();
                 foreach (ListViewItem item in listView1.Items)
                 {
-                    bool gibMirString = false;
+                    bool gibMirString = item.SubItems[4].Text.Equals(keresettCikkszam);
 
-                    listView1.Focus();
-                    item.Selected = true;
-                    item.Focused = true;
-                    talalat = true;
-                    toScrollTo = ii;
+                    if (gibMirString)
+                    {
+                        listView1.Focus();
+                        item.Selected = true;
+                        item.Focused = true;
+                        talalat = true;
+                        toScrollTo = ii;
+                    }
 
                     ii++;
                 }
@@ -320,11 +325,11 @@ namespace GalbeTro.raktar.egyeb_kiadas
             int i = 0;
             int toScrollTo = -1;
 
-            // The row is matched again by substring, and the last matching row wins. Example: if
-            // "123" is selected and "1234" comes after it, "1234" is the row opened.
+            // The selected row itself is the one found, even when another row's article number
+            // contains or equals its own.
             foreach (ListViewItem item in listView1.Items)
             {
-                if (item.Text.Contains(keresettCikkszam))
+                if (i == listView1.SelectedIndices[0])
                 {
                     talalat = true;
                     toScrollTo = i;
