@@ -199,6 +199,7 @@ namespace GalbeTro.raktar.cikk_check
                 {   this.vonalkodTextBox.Text = cikkKeresIabl.getModel().cikkszam;
                     searchByVonalkod();
                 }
+                cikkKeresIabl.Dispose();
                 this.barcode21.EnableScanner = true;
             }
         #endregion

@@ -84,10 +84,10 @@ namespace GalbeTro.raktar.egyeb_kiadas
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // With nothing selected, save shows its warning but the form still closes, and the
-                // result stays empty.
-                this.save();
-                this.Close();
+                // With nothing selected, save shows its warning and the form stays open, as with
+                // the button.
+                if (this.save())
+                    this.Close();
             }
         }
     }

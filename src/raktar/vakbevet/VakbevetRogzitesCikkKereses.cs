@@ -20,13 +20,13 @@ namespace GalbeTro.raktar.vakbevet
         [DllImport("coredll.dll")]
         public static extern IntPtr ImmGetContext(IntPtr hWnd);
         [DllImport("coredll.dll")]
-        public static extern bool ImmReleaseContext(IntPtr hWnd);
+        public static extern bool ImmReleaseContext(IntPtr hWnd, IntPtr hIMC);
         [DllImport("coredll.dll")]
         public static extern bool ImmSetConversionStatus(IntPtr hIMC, int fdwConversion, int fdwSentence);
         [DllImport("coredll.dll")]
         public static extern bool ImmSetOpenStatus(IntPtr hIMC, int fOpen);
         [DllImport("coredll.dll")]
-        public static extern int ImmAssociateContext(IntPtr hWnd, int hIMC);
+        public static extern int ImmAssociateContext(IntPtr hWnd, IntPtr hIMC);
 
         public enum ImeMode
         {
@@ -127,8 +127,8 @@ namespace GalbeTro.raktar.vakbevet
             {
                 return;
             }
-            // Item Text is the first column, the name, so this compares the name against cikkszam.
-            String cikkszam = listView1.Items[listView1.SelectedIndices[0]].Text;
+            // The second column holds the article number.
+            String cikkszam = listView1.Items[listView1.SelectedIndices[0]].SubItems[1].Text;
             selectedModel = null;
             foreach (VakbevetRogzitesSearchCikk m in models)
             {
@@ -190,14 +190,14 @@ namespace GalbeTro.raktar.vakbevet
                 switch (mode)
                 {
                     case ImeMode.DISABLE://영문상태로만
-                        ImmAssociateContext(Imm, 0);
+                        ImmAssociateContext(ctrl.Handle, IntPtr.Zero);
                         break;
                     case ImeMode.OFF://영문으로 초기상태 변경
-                        ImmAssociateContext(Imm, 1);
+                        ImmAssociateContext(ctrl.Handle, Imm);
                         ImmSetOpenStatus(Imm, 0);
                         break;
                     case ImeMode.ON://한글으로 초기상태 변경
-                        ImmAssociateContext(Imm, 1);
+                        ImmAssociateContext(ctrl.Handle, Imm);
                         ImmSetOpenStatus(Imm, 1);
                         break;
                     case ImeMode.KOREAFULL://한글, 전각
@@ -222,7 +222,7 @@ namespace GalbeTro.raktar.vakbevet
             }
             finally
             {
-                ImmReleaseContext(ctrl.Handle);
+                ImmReleaseContext(ctrl.Handle, Imm);
             }
         }
     }
