@@ -70,7 +70,7 @@ namespace GalbeTro.Tests
                     Gepel(f, "vonalkodTextBox", "5990009999999");
                     Kattint(f, "ujVonalkodButton");
                 }),
-                Ha<VakbevetRogzitesCikkKereses>(f => { Gepel(f, "textBox1", "lé"); Lista(f, "listView1", 0); Kattint(f, "kivalasztButton"); }),
+                Ha<VakbevetRogzitesCikkKereses>(f => { Gepel(f, "textBox1", "lé 1"); Lista(f, "listView1", 0); Kattint(f, "kivalasztButton"); }),
                 Ha<VonalkodTipusValasztas>(f => Billentyu(f, Keys.Enter)),
                 Ha<VakbevetRogzites>(f => { Gepel(f, "mennyisegTextBox", "0"); Gepel(f, "mennyisegTextBox", "2"); }),
                 Ha<VakbevetRaklapTetelek>(f => f.Close()));

@@ -58,8 +58,6 @@ namespace GalbeTro.automatikus_raktar.EllFeladatValasztas
 			EFVRakatValasztasRakatOkElmeVexModel valasz = Program.getPC().saveEFVRakatValasztasRakatOk(this.kapuTextBox.Text, string.Join(",", rakatok.ToArray()));
 			if (valasz == null)
 			{
-				// Mas valasznal a toltes ablak nyitva marad.
-				Program.removeLoadWindow();
 				MessageBox.Show("A mentés nem sikerült!");
 				return;
 			}

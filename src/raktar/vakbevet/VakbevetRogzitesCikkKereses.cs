@@ -90,7 +90,7 @@ namespace GalbeTro.raktar.vakbevet
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (textBox1.Text.Length < 0)
+                if (textBox1.Text.Length < 3)
                 {
                     MessageBox.Show("Minimum 3 karaktert meg kell adni");
                     return;
