@@ -44,7 +44,7 @@ int EnableWindow(void *hwnd, int enable)
 int MessageBeep(unsigned int type) { (void)type; return 1; }
 
 void *ImmGetContext(void *hwnd) { (void)hwnd; return NULL; }
-int ImmReleaseContext(void *hwnd) { (void)hwnd; return 1; }
+int ImmReleaseContext(void *hwnd, void *imc) { (void)hwnd; (void)imc; return 1; }
 int ImmSetConversionStatus(void *imc, int conversion, int sentence) { (void)imc; (void)conversion; (void)sentence; return 1; }
 int ImmSetOpenStatus(void *imc, int open) { (void)imc; (void)open; return 1; }
-int ImmAssociateContext(void *hwnd, int imc) { (void)hwnd; (void)imc; return 0; }
+int ImmAssociateContext(void *hwnd, void *imc) { (void)hwnd; (void)imc; return 0; }
