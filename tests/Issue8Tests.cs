@@ -181,7 +181,16 @@ namespace GalbeTro.Tests
         [Fact]
         public void AWrongLocationBarcodeOrQuantityIsRefused()
         {
+            string szorzo = null;
             Futtat(() => new AlternativVakbevetValasztas().ShowDialog(),
+                // Searched for one order, then another: Enter opens the one searched last (802,
+                // which needs a location).
+                Ha<AlternativVakbevetValasztas>(f =>
+                {
+                    Gepel(f, "textBox1", "SZR-2026/041");
+                    Gepel(f, "textBox1", "SZR-2026/044");
+                    Billentyu(Mezo<ListView>(f, "listView1"), Keys.Enter);
+                }),
                 Rendeles(1, "Tárhely"),
                 Rendeles(1, "X-99"),
                 Rendeles(1, "B-02-03"),
@@ -194,6 +203,11 @@ namespace GalbeTro.Tests
                 }),
                 Ha<AlternativVakbevetTermekAdatlap>(f =>
                 {
+                    // A lone decimal point is no quantity.
+                    Mezo<TextBox>(f, "mennyisegTextBox").Text = ".";
+                    Felenged(Mezo<TextBox>(f, "mennyisegTextBox"), Keys.OemPeriod);
+                    szorzo = Mezo<Label>(f, "szorzoLabel").Text;
+                    Gepel(f, "mennyisegTextBox", ".");
                     Valasz(f, DialogResult.Yes);
                     Gepel(f, "mennyisegTextBox", "0");
                 }),
@@ -208,11 +222,14 @@ namespace GalbeTro.Tests
                 Ha<AlternativVakbevetTermekValasztas>(f => Billentyu(f, Keys.Escape)),
                 Ha<AlternativVakbevetValasztas>(f => f.Close()));
 
+            Assert.Equal("", szorzo);
             Assert.Equal(new[]
             {
                 "Tárhely kitöltése kötelező!",
+                "Tárhely kitöltése kötelező!",
                 "Ismeretlen tárhely!",
                 "Nincs ilyen termék a rendelésben!",
+                "A mennyiséget ki kell tölteni!",
                 "A kiszedett mennyiség 0 eltér a rendelt mennyiségtől 12\nHelyes a mennyiség?",
                 "A kiszedett mennyiség 2 eltér a rendelt mennyiségtől 0\nHelyes a mennyiség?",
                 "A termék nincs a rendelésen, nem rögzíthető!",
@@ -261,6 +278,10 @@ namespace GalbeTro.Tests
                 Ha<BevetelezesSzallitoiTermekAdatlap>(f =>
                 {
                     Datum(f, lejarat);
+                    // A lone decimal point is no quantity.
+                    Mezo<TextBox>(f, "mennyisegTextBox").Text = ".";
+                    Felenged(Mezo<TextBox>(f, "mennyisegTextBox"), Keys.OemPeriod);
+                    Gepel(f, "mennyisegTextBox", ".");
                     Gepel(f, "mennyisegTextBox", "4");
                 }),
                 Ha<BevetelezesSzallitoiTermekValasztas>(f => Symbol.Barcode2.Design.Barcode2.SimulateScan("5990004000044")),
@@ -279,7 +300,7 @@ namespace GalbeTro.Tests
                 Ha<BevetelezesSzallitoiRendelesValasztas>(f => Billentyu(f, Keys.Escape)),
                 Ha<FoMenu>(f => f.Close()));
 
-            Assert.Equal(new[] { "Lot számot kötelező kitölteni!", "Nincs találat" }, Uzenetek.ToArray());
+            Assert.Equal(new[] { "A mennyiséget ki kell tölteni!", "Lot számot kötelező kitölteni!", "Nincs találat" }, Uzenetek.ToArray());
             string tipus = "SELECT_BEVETELEZES_SZALLITOTOL_SZALLITOIRENDELES_TERMEK_RECORD";
             Assert.Equal(new[]
             {

@@ -130,6 +130,12 @@ namespace GalbeTro.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(billentyu) });
         }
 
+        /// <summary>A key let go on the control (its KeyUp handler).</summary>
+        public static void Felenged(Control c, Keys billentyu)
+        {
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(billentyu) });
+        }
+
         /// <summary>Text typed into the screen's text box, then Enter.</summary>
         public static void Gepel(Form f, string mezo, string szoveg)
         {

@@ -477,7 +477,7 @@ namespace GalbeTro.Bevetelezes
                 datum = lotSzamTextBox.Text;
             }
             bool extraGongyolegTermiAL = false;
-            if (mennyisegTextBox.Text.Length == 0)
+            if (mennyisegTextBox.Text.Length == 0 || !double.TryParse(mennyisegTextBox.Text, out _))
             {
                 MessageBox.Show("A mennyiséget ki kell tölteni!");
             }
@@ -618,11 +618,11 @@ namespace GalbeTro.Bevetelezes
 
         /// <summary>
         /// Shows the received amount in base units with two decimals, and clears it when the box is
-        /// empty.
+        /// empty or holds no number.
         /// </summary>
         private void mennyisegTextBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (mennyisegTextBox.Text.Length == 0)
+            if (mennyisegTextBox.Text.Length == 0 || !double.TryParse(mennyisegTextBox.Text, out _))
             {
                 szorzoLabel.Text = "";
             }

@@ -377,10 +377,11 @@ namespace GalbeTro.Bevetelezes
                 int index = 0;
                 int positionIndex = -1;
 
+                this.listView1.SelectedItems.Clear();
                 foreach (ListViewItem item in this.listView1.Items)
                 {
-                    // Substring match on the document number; every matching row is selected and
-                    // the last match is scrolled into view.
+                    // Substring match on the document number; the earlier selection is cleared,
+                    // every matching row is selected and the last match is scrolled into view.
                     if (item.Text.Contains(searchString))
                     {
                         this.listView1.Focus();

@@ -473,7 +473,7 @@ namespace GalbeTro.Bevetelezes
 
             
 
-            if (mennyisegTextBox.Text.Length == 0)
+            if (mennyisegTextBox.Text.Length == 0 || !double.TryParse(mennyisegTextBox.Text, out _))
             {
                 MessageBox.Show("A mennyiséget ki kell tölteni!");
             }
@@ -514,7 +514,7 @@ namespace GalbeTro.Bevetelezes
         private void mennyisegTextBox_KeyUp(object sender, KeyEventArgs e)
         {
 
-            if (mennyisegTextBox.Text.Length == 0)
+            if (mennyisegTextBox.Text.Length == 0 || !double.TryParse(mennyisegTextBox.Text, out _))
             {
                 szorzoLabel.Text = "";
             }
