@@ -151,7 +151,7 @@ namespace GalbeTro
                 int full_height = Screen.PrimaryScreen.WorkingArea.Height;
                 int full_width = Screen.PrimaryScreen.WorkingArea.Width;
                 int margo_pizza = 2;
-                int nameSpace = 40;
+                int nameSpace = x - margo_pizza;
                 // Integer division: (295 - 22) / 250 = 1, so small rows are 20 px and large ones
                 // 45 px. A taller screen would change the factor, but this branch only runs at
                 // 295.
@@ -185,8 +185,8 @@ namespace GalbeTro
                 keszletVezetoMennyisegLabel.Width = (full_width - (margo_pizza * 3)) / 2;
 
 
-                // Shifts each left-column control 40 px left of its current position; running Load
-                // twice would shift it again.
+                // Shifts each left-column control from the generic layout's x to the margin; running
+                // Load twice would shift it again.
                 nevLabel.Location = new Point(nevLabel.Left - nameSpace, margo_pizza);
                 cikkszamLabel.Location = new Point(cikkszamLabel.Left - nameSpace, nevLabel.Location.Y + nevLabel.Height + margo_pizza);
 
@@ -239,7 +239,7 @@ namespace GalbeTro
 
         private void mennyisegBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (!this.mennyisegBox.Text.Equals(""))
+            if (!this.mennyisegBox.Text.Equals("") && double.TryParse(this.mennyisegBox.Text, out _))
             {
                 this.keszletVezetoMennyisegLabel.Text = (Convert.ToDouble(this.mennyisegBox.Text) * this.keszletVezetoMennyisegSzorzo).ToString();
             }
@@ -268,10 +268,11 @@ namespace GalbeTro
             }
 
 
-            // Enter with an empty box only shows a message and keeps the screen open.
+            // Enter with an empty box or no number in it only shows a message and keeps the screen
+            // open.
             if (e.KeyCode == Keys.Enter)
             {
-                if (this.mennyisegBox.Text.Equals(""))
+                if (this.mennyisegBox.Text.Equals("") || !double.TryParse(this.mennyisegBox.Text, out _))
                 {
                     MessageBox.Show("A mennyiséget ki kell tölteni!");
                 }

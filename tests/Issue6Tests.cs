@@ -63,12 +63,20 @@ namespace GalbeTro.Tests
             string[] keresek = Keresek(() => MintRaktarMenu(() => new KitarolasEllenorzoLista()),
                 Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
                 Ha<KitarolasEllenorzoCikkLista>(f => Gepel(f, "vonalkodTextBox", Tej)),
-                Ha<VevoiRendelesEllenorzoCikkTermekView>(f => { cim = f.Text; Gepel(f, "mennyisegBox", "12"); }),
+                Ha<VevoiRendelesEllenorzoCikkTermekView>(f =>
+                {
+                    cim = f.Text;
+                    // A lone decimal point is no quantity.
+                    Mezo<TextBox>(f, "mennyisegBox").Text = ".";
+                    Felenged(Mezo<TextBox>(f, "mennyisegBox"), Keys.OemPeriod);
+                    Gepel(f, "mennyisegBox", ".");
+                    Gepel(f, "mennyisegBox", "12");
+                }),
                 Ha<KitarolasEllenorzoCikkLista>(f => Billentyu(f, Keys.Escape)),
                 Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Escape)));
 
             Assert.Equal("Termék (VR-2026/131)", cim);
-            Assert.Empty(Uzenetek);
+            Assert.Equal(new[] { "A mennyiséget ki kell tölteni!" }, Uzenetek.ToArray());
             Assert.Equal(new[] { "GET_KITAROLAS_ELLENORZES_LISTA", "SELECT_KITAROLAS_ELLENORZES", "GET_KITAROLAS_ELLENORZES_CIKK_LISTA",
                 "SELECT_KITAROLAS_ELLENORZES_TERMEK_BY_VONALKOD", "KITAROLAS_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD",
                 "GET_KITAROLAS_ELLENORZES_CIKK_LISTA", "KILEPES_KITAROLAS_ELLENORZES_CIKK", "GET_KITAROLAS_ELLENORZES_LISTA" }, Tipusok(keresek));
