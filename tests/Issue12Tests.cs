@@ -182,6 +182,17 @@ namespace GalbeTro.Tests
 
             Assert.Equal("A termék az R-7101 rakatra került. 2", rakatok);
             Assert.Equal(new[] { "A termék nem szerepel a rakaton!" }, Uzenetek.ToArray());
+
+            // Escape pressed on the pallet list (the key goes to the focused control first) closes the
+            // pallet choice, as on the other screens.
+            Futtat(() => new EFVRakatValaszto().ShowDialog(),
+                Ha<EFVRakatValaszto>(f =>
+                {
+                    ListView lista = Mezo<ListView>(f, "listView1");
+                    Message m = Message.Create(lista.Handle, 0x0100, (IntPtr)(int)Keys.Escape, IntPtr.Zero);
+                    typeof(Control).GetMethod("ProcessKeyMessage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(lista, new object[] { m });
+                }));
         }
 
         [Fact]

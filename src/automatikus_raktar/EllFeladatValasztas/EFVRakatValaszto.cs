@@ -87,6 +87,7 @@ namespace GalbeTro.automatikus_raktar.EllFeladatValasztas
 			this.Controls.Add(this.button1);
 			this.Controls.Add(this.listView1);
 			this.Controls.Add(this.messageLabel);
+			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "EFVRakatValaszto";
