@@ -138,6 +138,27 @@ namespace GalbeTro.Tests
         }
 
         [Fact]
+        public void CodesThatAreNoNumbersAreNeitherLookedUpNorSaved()
+        {
+            UjAdatbazis();
+            Futtat(() => new EanEllenorzesView().ShowDialog(),
+                Ha<EanEllenorzesView>(f =>
+                {
+                    Gepel(f, "vonalkodTextBox", "5990001000011");
+                    Mezo<TextBox>(f, "vonalkodTextBox").Text = "5990001000011.";
+                    Gepel(f, "szorzoTextBox", "1");
+                    Mezo<TextBox>(f, "vonalkodTextBox").Text = "5990001000011";
+                    Gepel(f, "szorzoTextBox", "1");
+                    Gepel(f, "kartonosVonalkodTextBox", "KARTON-0001");
+                    Gepel(f, "kartonosSzorzoTextBox", "6");
+                    f.Close();
+                }));
+
+            Assert.Equal(new[] { "Az adatok rögzitése közben ismeretlen hiba lépett fel! (DB U/I), Hiba kód: EEV1", "Rögzítés sikeres volt!",
+                "Nincs találat!", "Rögzítés sikertelen!" }, Uzenetek.ToArray());
+        }
+
+        [Fact]
         public void WithoutADatabaseTheScreenStaysClosedAndAnUnknownCodeIsNotFound()
         {
             EanEllenorzesSQLiteDatabase.adatbazisFajl = Path.Combine(Path.GetTempPath(), "issue10-nincs", "ean.db");

@@ -384,8 +384,8 @@ namespace GalbeTro.eanellenorzes
 
         /// <summary>
         /// Scan text goes into whichever barcode box has focus. Focus is checked again to pick the
-        /// lookup, so a scan while a multiplier box has focus does nothing. Refresh draws the new
-        /// text before the lookup shows any MessageBox.
+        /// lookup, so a scan while a multiplier box has focus, or a failed scan, does nothing.
+        /// Refresh draws the new text before the lookup shows any MessageBox.
         /// </summary>
         private void barcode21_OnScan(ScanDataCollection scanDataCollection)
         {
@@ -400,6 +400,10 @@ namespace GalbeTro.eanellenorzes
                 {
                     kartonosVonalkodTextBox.Text = scanData.Text;                    
                 } 
+            }
+            else
+            {
+                return;
             }
             this.Refresh();
             if (vonalkodTextBox.Focused)
@@ -471,8 +475,12 @@ namespace GalbeTro.eanellenorzes
             EanEllenorzesSQLiteDatabase db = EanEllenorzesSQLiteDatabase.getInstance();
             string sql = "select ean.SZORZO as szorzo from NEANCIKK as ean where ean.EANKOD = @vonalkod";
 
-            // Same Int64 binding as the product lookup, but this method has no catch of its own,
-            // so a conversion error goes back to the key or scan handler.
+            // Same Int64 binding as the product lookup; a code that is no number is not looked up.
+            if (!long.TryParse(kartonosVonalkodTextBox.Text, out _))
+            {
+                MessageBox.Show("Nincs találat!");
+                return;
+            }
             Dictionary<string, object> pars = new Dictionary<string, object>
             {
                 {"@vonalkod", Convert.ToInt64(kartonosVonalkodTextBox.Text)}
@@ -648,7 +656,15 @@ namespace GalbeTro.eanellenorzes
 
                 if (!hibasSzorzo)
                 {                   
-                    processSimpleVonalkodSaveData();
+                    // A code that is no number or a failed database write is reported, not thrown.
+                    try
+                    {
+                        processSimpleVonalkodSaveData();
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Az adatok rögzitése közben ismeretlen hiba lépett fel! (DB U/I), Hiba kód: EEV1");
+                    }
                 }
             }
         }
@@ -754,7 +770,15 @@ namespace GalbeTro.eanellenorzes
 
                 if (!hibasSzorzo)
                 {                    
-                    processKartonosVonalkodSaveData();
+                    // As in the product step, a failed conversion or database write is reported.
+                    try
+                    {
+                        processKartonosVonalkodSaveData();
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Rögzítés sikertelen!");
+                    }
                 }
             }
         }
