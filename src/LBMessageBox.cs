@@ -102,12 +102,12 @@ namespace GalbeTro
             this.contentLabel.Location = new Point(margin + 4, margin + 4);
             this.contentLabel.Size = new Size(screenWidth - 2 * margin - 16, 60);
             
-            // Half the window width; e.g. width 240 gives 90, and the button starts at 90 + 41 =
-            // 131.
+            // Half the window width; e.g. width 240 gives 90, and the button is centred on it,
+            // starting at 90 - 41 = 49.
             int xLocation = (screenWidth - margin) / 2;
             // Placed 4 pixels below the label, so moving or resizing the label moves the button
             // too.
-            this.closeButton.Location = new Point(this.closeButton.Width / 2 + xLocation,
+            this.closeButton.Location = new Point(xLocation - this.closeButton.Width / 2,
                 this.contentLabel.Location.Y + contentLabel.Height + 4);
 
             this.Refresh();

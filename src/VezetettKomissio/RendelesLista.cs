@@ -145,6 +145,7 @@ namespace GalbeTro.VezetettKomissio
                         }              
                         TermekLista termeklista = new TermekLista(raklapAzonosito, kiszedesiSorrend);
                         termeklista.ShowDialog();
+                        termeklista.Dispose();
 
                         // The list is reloaded after the product list closes, so that orders whose
                         // state has changed on the server show up as they are now.

@@ -58,6 +58,7 @@ namespace GalbeTro.menu
 		{
             raktar.betarolas.BetarolasBizonylatValasztas betarolasBizonylatValasztas = new raktar.betarolas.BetarolasBizonylatValasztas();
             betarolasBizonylatValasztas.ShowDialog();
+            betarolasBizonylatValasztas.Dispose();
         }
 
 		private void vakbevetButton_Click(object sender, EventArgs e)
@@ -68,11 +69,13 @@ namespace GalbeTro.menu
             {
                 Bevetelezes.AlternativVakbevetValasztas vbAltChoice = new Bevetelezes.AlternativVakbevetValasztas();
                 vbAltChoice.ShowDialog();
+                vbAltChoice.Dispose();
                 
             } else
             {
                 raktar.vakbevet.BizonylatValasztas vakBizonylatValasztas = new raktar.vakbevet.BizonylatValasztas();
                 vakBizonylatValasztas.ShowDialog();
+                vakBizonylatValasztas.Dispose();
             }
             
         }
@@ -81,12 +84,14 @@ namespace GalbeTro.menu
 		{
 			raktar.attarolas.AttarolasCikklista attarolasCikklista = new raktar.attarolas.AttarolasCikklista();
 			attarolasCikklista.ShowDialog();
+			attarolasCikklista.Dispose();
 		}
 
 		private void kitarolasButton_Click(object sender, EventArgs e)
         {
             raktar.kitarolas.KitarolasTuralista kitarolasTuralista = new raktar.kitarolas.KitarolasTuralista();
 			kitarolasTuralista.ShowDialog();
+			kitarolasTuralista.Dispose();
 		}
 
         private void button1_Click(object sender, EventArgs e)
@@ -113,6 +118,7 @@ namespace GalbeTro.menu
                 {
                     Bizonylat.Rogzites.Rogzites rogzites = new Bizonylat.Rogzites.Rogzites((System.Collections.Generic.List<Bizonylat.Rogzites.models.GazdasagiEsemenyFejModel>)gevlista);
                     rogzites.ShowDialog();
+                    rogzites.Dispose();
                 }
             }
         }
@@ -134,6 +140,7 @@ namespace GalbeTro.menu
                 {
                     Bizonylat.Rogzites.Rogzites rogzites = new Bizonylat.Rogzites.Rogzites((System.Collections.Generic.List<Bizonylat.Rogzites.models.GazdasagiEsemenyFejModel>)kialista);
                     rogzites.ShowDialog();
+                    rogzites.Dispose();
                 }
             }
         }
@@ -282,12 +289,14 @@ namespace GalbeTro.menu
         {
             raktar.tarhely_check.TarhelyCheck checker = new raktar.tarhely_check.TarhelyCheck();
             checker.ShowDialog();
+            checker.Dispose();
         }
 
         private void button5_Click(object sender, EventArgs e)
         {
             raktar.cikk_check.CikkCheck checker = new raktar.cikk_check.CikkCheck();
             checker.ShowDialog();
+            checker.Dispose();
         }
 
         private void kitarolasEllenorzesButton_Click(object sender, EventArgs e)
@@ -309,6 +318,7 @@ namespace GalbeTro.menu
                     {
                         openFrm.ShowDialog();
                     }
+                    openFrm.Dispose();
                 } else
                 {
                     
@@ -318,6 +328,7 @@ namespace GalbeTro.menu
                     {
                         openFrm.ShowDialog();
                     }
+                    openFrm.Dispose();
                 }
             }
             else
@@ -333,6 +344,7 @@ namespace GalbeTro.menu
                 {
                     openFrm.ShowDialog();
                 }
+                openFrm.Dispose();
             }
 
             
@@ -342,6 +354,7 @@ namespace GalbeTro.menu
         {
             Bevetelezes.AlternativVakbevetValasztas vbAltChoice = new Bevetelezes.AlternativVakbevetValasztas();
             vbAltChoice.ShowDialog();
+            vbAltChoice.Dispose();
 
         }
 
@@ -349,6 +362,7 @@ namespace GalbeTro.menu
         {
             raktar.vakbevet.BizonylatValasztas vakBizonylatValasztas = new raktar.vakbevet.BizonylatValasztas();
             vakBizonylatValasztas.ShowDialog();
+            vakBizonylatValasztas.Dispose();
         }
 
         private void letarolasButton_Click(object sender, EventArgs e)
@@ -357,6 +371,7 @@ namespace GalbeTro.menu
             // Letarolas.
             raktar.letarolas.Letarolas vakBizonylatValasztas = new raktar.letarolas.Letarolas();
             vakBizonylatValasztas.ShowDialog();
+            vakBizonylatValasztas.Dispose();
         }
 
         protected override void Dispose(bool disposing)

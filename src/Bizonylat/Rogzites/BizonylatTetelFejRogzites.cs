@@ -186,6 +186,7 @@ namespace GalbeTro.Bizonylat.Rogzites
             BizonylatAttekintes attekintes = new BizonylatAttekintes(cikkList);
             Logger.bizonylatLog("open BizonylatAttekintes() dialog");
             attekintes.ShowDialog();
+            attekintes.Dispose();
 
             // Reloaded after each dialog because recording or review can move the document to
             // another pallet or sequence.
@@ -208,6 +209,7 @@ namespace GalbeTro.Bizonylat.Rogzites
             BizonylatTetelRogzites tetelRogzites = new BizonylatTetelRogzites(null, raklapAzonosito, kiszedesiSorrend);
             Logger.bizonylatLog("open BizonylatTetelRogzites() dialog");
             tetelRogzites.ShowDialog();
+            tetelRogzites.Dispose();
 
             loadRaktarDatas();
         }

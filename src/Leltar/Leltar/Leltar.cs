@@ -135,7 +135,7 @@ namespace GalbeTro.Leltar.Leltar
 			// The form is hidden while the review dialog runs and shown again once ShowDialog
 			// returns.
 			base.Hide();
-			new GalbeTro.Leltar.Leltar.LeltarRogzitesAttekintes(this.currentLeltarAzonosito.id, global::System.Convert.ToString(num), this.tarhelyTextBox.Text, this.currentLeltarAzonosito.BF_id, this.currentLeltarAzonosito.tip).ShowDialog();
+			using (var attekintes = new GalbeTro.Leltar.Leltar.LeltarRogzitesAttekintes(this.currentLeltarAzonosito.id, global::System.Convert.ToString(num), this.tarhelyTextBox.Text, this.currentLeltarAzonosito.BF_id, this.currentLeltarAzonosito.tip)) attekintes.ShowDialog();
 			base.Show();
 		}
 
@@ -166,6 +166,7 @@ namespace GalbeTro.Leltar.Leltar
                 leltarRogzites.setTitle("Fach:" + this.tarhelyTextBox.Text + " " + ((num == 1) ? "Elsőd." : "Ell.") + " - " + this.currentLeltarAzonosito.nev);
                 base.Hide();
                 leltarRogzites.ShowDialog();
+                leltarRogzites.Dispose();
                 base.Show();
                 this.barcode21.EnableScanner = true;
             }
