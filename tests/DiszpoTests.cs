@@ -1,6 +1,3 @@
-using System.Globalization;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.View;
 using Xunit;
@@ -60,21 +57,12 @@ namespace GalbeTro.Tests
         [Fact]
         public void AFractionalQuantityIsSentWithADecimalPointAndNoLoadWindowIsLeftOpen()
         {
-            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
-            try
-            {
-                // 3 × szorzo 0,5 on the handheld's comma culture.
-                Futtat(() => Program.getPC().sendRecord(0.5, 3, 502));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = regi;
-            }
+            // 3 × szorzo 0,5 on the handheld's comma culture.
+            Magyarul(() => Futtat(() => Program.getPC().sendRecord(0.5, 3, 502)));
             Assert.Equal("1.5", (string)Keres("RECORD")["ertek"]);
 
             Assert.False(Program.getPC().sendMaxDisposzam(5));
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Assert.False(Betoltoablak());
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar;
@@ -244,7 +243,7 @@ namespace GalbeTro.Tests
                 Ha<FeladatFejAdatok>(f =>
                 {
                     sorok = Mezo<ListView>(f, "listView1").Items.Count;
-                    toltes = Application.OpenForms.Cast<Form>().Any(t => t.GetType() == typeof(Form));
+                    toltes = Betoltoablak();
                     Kattint(f, "visszaButton");
                 }),
                 Ha<RakatPozKivalasztas>(f => Billentyu(f, Keys.Escape)));

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.automatikus_raktar.EllFeladatValasztas;
 using GalbeTro.TermekRegisztracio;
@@ -31,11 +30,11 @@ namespace GalbeTro.Tests
             Program.getPC().EFVgetRakatValasztoSaveNotOk("R2001", "1", "");
             Program.getPC().EFVgetRakatValasztoSaveNotOk("R-9999", "1", "");
             Assert.Equal("", ProgramCommunication.RakaValasztoMSG);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Assert.False(Betoltoablak());
             Program.getPC().EFVgetRakatValasztoSaveOk("7101", "R2001", "1", "");
             Program.getPC().EFVgetRakatValasztoSaveOk("R-9999", "R2001", "1", "");
             Assert.Equal("", ProgramCommunication.RakaValasztoMSG);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Assert.False(Betoltoablak());
         }
 
         [Fact]
@@ -215,7 +214,7 @@ namespace GalbeTro.Tests
         {
             // The stand-in answers an order it does not know with its ERROR reply.
             Program.getPC().sendEFVRakatValasztasEnd("7999");
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Assert.False(Betoltoablak());
         }
 
         [Fact]

@@ -1,10 +1,8 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.raktar.kitarolas_ellenorzes;
 using GalbeTro.turarendeles;
@@ -106,9 +104,7 @@ namespace GalbeTro.Tests
         [Fact]
         public void UnderACommaCultureAFractionalCheckedQuantityIsSentWithAPoint()
         {
-            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
-            try
+            Magyarul(() =>
             {
                 Futtat(() => MintRaktarMenu(() => new KitarolasEllenorzoLista()),
                     Ha<KitarolasEllenorzoLista>(f => Billentyu(f, Keys.Enter)),
@@ -125,11 +121,7 @@ namespace GalbeTro.Tests
                     Ha<TuraEllenorzoCikkLista>(f => Kattint(f, "kilepesButton")),
                     Ha<TuraEllenorzoLista>(f => Kattint(f, "visszaButton")));
                 Assert.Equal(1.5, (double)Keres("TURA_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = regi;
-            }
+            });
         }
 
         [Fact]
@@ -158,20 +150,14 @@ namespace GalbeTro.Tests
         [Fact]
         public void FractionalQuantitiesAreSentWithADecimalPointUnderACommaCulture()
         {
-            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
-            try
+            Magyarul(() =>
             {
                 Futtat(() =>
                 {
                     Assert.NotNull(Program.getPC().sendVevoiRendelesEllenorzesCikkTermekKivalasztottMennyiseg(1, 2.5, 91001, Tej));
                     Program.getPC().sendVevoiRendelesTermekKivalasztottMennyiseg("9001", 1, 2.5, 91001, 1, 1, Tej, "");
                 });
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = regi;
-            }
+            });
             Assert.Equal("2.5", (string)Keres("VEVOI_RENDELES_ELLENORZES_CIKK_TERMEK_MENNYISEG_RECORD")["ertek"]);
             Assert.Equal("2.5", (string)Keres("VEVOI_RENDELES_TERMEK_MENNYISEG_RECORD")["ertek"]);
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using GalbeTro.Bizonylat.Rogzites;
 using GalbeTro.View;
@@ -121,7 +120,7 @@ namespace GalbeTro.Tests
                 Ha<BizonylatTetelFejRogzites>(f => f.Close()),
                 Ha<BizonylatLista>(f => { Mezo<ListView>(f, "listView1").Items[1].Selected = true; Billentyu(f, Keys.Enter); }),
                 Ha<BizonylatTetelFejRogzites>(f => Billentyu(f, Keys.D3)),
-                Ha<BizonylatTetelFejRogzites>(f => { betoltes = Application.OpenForms.Cast<Form>().Any(b => b.GetType() == typeof(Form)); f.Close(); }),
+                Ha<BizonylatTetelFejRogzites>(f => { betoltes = Betoltoablak(); f.Close(); }),
                 Ha<BizonylatLista>(f => f.Close()),
                 Ha<BizRogzites>(f => { Mezo<ListView>(f, "listView1").Items[1].Selected = true; Billentyu(f, Keys.Enter); f.Close(); }));
 

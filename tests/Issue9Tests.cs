@@ -1,9 +1,7 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using GalbeTro.Leltar.Leltar;
 using GalbeTro.View;
@@ -158,31 +156,31 @@ namespace GalbeTro.Tests
         [Fact]
         public void UnderACommaCultureFractionalPickedQuantitiesAreSentWithAPoint()
         {
-            CultureInfo regi = Thread.CurrentThread.CurrentCulture;
             string regiNaplo = RemoteCommunication.logFilePath;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
             try
             {
-                Futtat(() => new RendelesLista().ShowDialog(),
-                    Ha<RendelesLista>(f => { Mezo<ListView>(f, "rendeleslistView").Items[0].Selected = true; Kattint(f, "kivalasztButton"); }),
-                    Ha<TermekLista>(f =>
-                    {
-                        Mezo<ListView>(f, "termeklistView").Items[0].Selected = true;
-                        Kattint(f, "kivalasztButton");
-                        Gepel(f, "vonalkodTextBox", "5990001000011");
-                        Gepel(f, "mennyisegTextBox", "2,5");
-                    }),
-                    Ha<TermekLista>(f => Billentyu(f, Keys.Escape)),
-                    Ha<RendelesLista>(f => f.Close()));
-                Assert.Equal(2.5, (double)Keres("SAVE_VEZETETT_KOMISSIO_TERMEK_MENNYISEG")["ertek"]);
+                Magyarul(() =>
+                {
+                    Futtat(() => new RendelesLista().ShowDialog(),
+                        Ha<RendelesLista>(f => { Mezo<ListView>(f, "rendeleslistView").Items[0].Selected = true; Kattint(f, "kivalasztButton"); }),
+                        Ha<TermekLista>(f =>
+                        {
+                            Mezo<ListView>(f, "termeklistView").Items[0].Selected = true;
+                            Kattint(f, "kivalasztButton");
+                            Gepel(f, "vonalkodTextBox", "5990001000011");
+                            Gepel(f, "mennyisegTextBox", "2,5");
+                        }),
+                        Ha<TermekLista>(f => Billentyu(f, Keys.Escape)),
+                        Ha<RendelesLista>(f => f.Close()));
+                    Assert.Equal(2.5, (double)Keres("SAVE_VEZETETT_KOMISSIO_TERMEK_MENNYISEG")["ertek"]);
 
-                // A tour's picked quantity, szorzo × menny: 6 × 0,25.
-                Futtat(() => Program.getPC().sendTuraRendelesTermekKivalasztottMennyiseg("7001", 6, 0.25, 801, 3, 12, "5990002000028", ""));
-                Assert.Equal(1.5, (double)Keres("TURA_TERMEK_MENNYISEG_RECORD")["ertek"]);
+                    // A tour's picked quantity, szorzo × menny: 6 × 0,25.
+                    Futtat(() => Program.getPC().sendTuraRendelesTermekKivalasztottMennyiseg("7001", 6, 0.25, 801, 3, 12, "5990002000028", ""));
+                    Assert.Equal(1.5, (double)Keres("TURA_TERMEK_MENNYISEG_RECORD")["ertek"]);
+                });
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = regi;
                 RemoteCommunication.logFilePath = regiNaplo;
             }
         }
@@ -191,7 +189,7 @@ namespace GalbeTro.Tests
         public void AStockShortageReportLeavesNoLoadWindowOpen()
         {
             Program.getPC().sendKeszletiHianyJelentes();
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType() == typeof(Form));
+            Assert.False(Betoltoablak());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -177,6 +178,30 @@ namespace GalbeTro.Tests
             }
             Assert.NotNull(utolso);
             return JObject.Parse(utolso.Substring(tipus.Length + 1));
+        }
+
+        /// <summary>Whether the load window ("Kérem várjon...", a bare Form) is open.</summary>
+        public static bool Betoltoablak()
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType() == typeof(Form))
+                    return true;
+            return false;
+        }
+
+        /// <summary>Runs the action under the handheld's comma culture (hu-HU), then restores the culture.</summary>
+        public static void Magyarul(Action tenni)
+        {
+            CultureInfo regi = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+            try
+            {
+                tenni();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = regi;
+            }
         }
 
         public static void Kattint(Form f, string gomb)
